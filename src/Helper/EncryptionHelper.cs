@@ -1,0 +1,15 @@
+namespace CloudAdminCommon.Helper
+{
+    public class EncryptionHelper
+    {
+        public string DecryptPassword(string pwd)
+        {
+            return pwd;
+        }
+
+        public string EncryptPassword(string pwd)
+        {
+            return pwd;
+        }
+    }
+}
