@@ -7,17 +7,6 @@ using System.DirectoryServices.ActiveDirectory;
 namespace CloudAdminCommon.User
 {
     /// <summary>
-    /// Each value's name becomes the identity's AuthenticationType string through ToString, so
-    /// renaming a value changes that string.
-    /// </summary>
-    public enum vCCAuthType
-    {
-        DomainIntegrated,
-        StandaloneDomainPassword,
-        StandaloneUsernamePassword
-    }
-
-    /// <summary>
     /// only needed to implement IIDentity Interface
     /// </summary>
     public class vCCIdentity : IvCCIdentity, IIdentity
