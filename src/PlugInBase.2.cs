@@ -1,5 +1,6 @@
 using CloudAdminCommon.Interfaces;
 using CloudAdminAPI;
+using BaseIds = CloudAdminAPI.BaseIds;
 using CloudAdminCommon.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -246,6 +247,97 @@ namespace CloudAdminCommon
             ret.Add(nodeRoleGroup);
 
             // A new list is returned on every call, in the order the groups were added.
+            return ret;
+        }
+        #endregion
+
+        #region IPlugInNodeTypes, IPlugInSecurityTypes, IPlugInProtocols Members
+
+        /// <summary>
+        /// Ids of the items whose status image can change without a change of their text, so the
+        /// tree builders rebuild their level on every refresh.
+        /// </summary>
+        public static System.Collections.Generic.List<Guid> ShowStatusImageIds = new System.Collections.Generic.List<Guid>();
+
+        /// <summary>
+        /// The node types of the navigation tree, each with its text and image.
+        /// </summary>
+        public System.Collections.Generic.List<CloudAdminAPI.Interfaces.INodeType> GetPlugInNodeTypes()
+        {
+            var ret = new System.Collections.Generic.List<CloudAdminAPI.Interfaces.INodeType>();
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.FolderConnections, Text = Properties.Resources.NodeType_FolderConnections_Text, ImageId = BaseIds.ImageIds.Folder });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.Connection, Text = Properties.Resources.NodeType_Connection_Text, ImageId = BaseIds.ImageIds.Connection });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.FolderCredentials, Text = Properties.Resources.NodeType_FolderCredentials_Text, ImageId = BaseIds.ImageIds.Folder });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.Credential, Text = Properties.Resources.NodeType_Credential_Text, ImageId = BaseIds.ImageIds.Credential });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.FolderApplications, Text = Properties.Resources.NodeType_FolderApplications_Text, ImageId = BaseIds.ImageIds.Folder });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.Application, Text = Properties.Resources.NodeType_Application_Text, ImageId = BaseIds.ImageIds.Application });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.FolderFavorites, Text = Properties.Resources.NodeType_FolderFavorites_Text, ImageId = BaseIds.ImageIds.RootFavorites });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.FavoritesLink, Text = Properties.Resources.NodeType_FavoritesLink_Text, ImageId = BaseIds.ImageIds.RootLinkedItems });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.FolderLink, Text = Properties.Resources.NodeType_FolderLink_Text, ImageId = BaseIds.ImageIds.RootLinkedItems });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.Layout, Text = Properties.Resources.NodeType_Layout_Text, ImageId = BaseIds.ImageIds.Layout });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.View, Text = Properties.Resources.NodeType_View_Text, ImageId = BaseIds.ImageIds.View });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.Session, Text = Properties.Resources.NodeType_Session_Text, ImageId = BaseIds.ImageIds.Session });
+            ret.Add(new CloudAdminAPI.DataObjects.NodeType { NodeTypeId = BaseIds.NodeTypeIds.Settings, Text = Properties.Resources.NodeType_Settings_Text, ImageId = BaseIds.ImageIds.Settings });
+            return ret;
+        }
+
+        /// <summary>
+        /// The permissions that Security/ItemSecurity shows for the items of each node type. An
+        /// ident is "&lt;node type&gt;_&lt;right&gt;_", as the permission checks match it by its
+        /// right part; folders also get CreateSubItems.
+        /// </summary>
+        public System.Collections.Generic.List<CloudAdminAPI.Security.ItemSecurityType> GetPlugInSecurityTypes()
+        {
+            var ret = new System.Collections.Generic.List<CloudAdminAPI.Security.ItemSecurityType>();
+            var rights = new System.Collections.Generic.Dictionary<string, string>
+            {
+                { "Read", Properties.Resources.SecurityType_Read_Text },
+                { "Edit", Properties.Resources.SecurityType_Edit_Text },
+                { "EditPer", Properties.Resources.SecurityType_EditPer_Text },
+                { "Delete", Properties.Resources.SecurityType_Delete_Text },
+                { "Private", Properties.Resources.SecurityType_Private_Text },
+                { "CreateSubItems", Properties.Resources.SecurityType_CreateSubItems_Text }
+            };
+            var secured = new System.Collections.Generic.Dictionary<Guid, string>
+            {
+                { BaseIds.NodeTypeIds.FolderConnections, "FolderConnections" }, { BaseIds.NodeTypeIds.Connection, "Connection" },
+                { BaseIds.NodeTypeIds.FolderCredentials, "FolderCredentials" }, { BaseIds.NodeTypeIds.Credential, "Credential" },
+                { BaseIds.NodeTypeIds.FolderApplications, "FolderApplications" }, { BaseIds.NodeTypeIds.Application, "Application" },
+                { BaseIds.NodeTypeIds.Layout, "Layout" }, { BaseIds.NodeTypeIds.View, "View" }
+            };
+            foreach (CloudAdminAPI.Interfaces.INodeType nodeType in GetPlugInNodeTypes())
+            {
+                if (!secured.ContainsKey(nodeType.NodeTypeId))
+                {
+                    continue;
+                }
+                string key = secured[nodeType.NodeTypeId];
+                foreach (var right in rights)
+                {
+                    // Only folders hold sub items.
+                    if (right.Key == "CreateSubItems" && !key.StartsWith("Folder"))
+                    {
+                        continue;
+                    }
+                    ret.Add(new CloudAdminAPI.Security.ItemSecurityType { NodeTypeId = nodeType.NodeTypeId, SecurityIdent = key + "_" + right.Key + "_", GroupText = nodeType.Text, ResourceText = right.Value });
+                }
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// The connection protocols that this program offers, each with its name and image.
+        /// </summary>
+        public System.Collections.Generic.List<CloudAdminAPI.Interfaces.IConnectionProtocol> GetPlugInProtocols()
+        {
+            var ret = new System.Collections.Generic.List<CloudAdminAPI.Interfaces.IConnectionProtocol>();
+            ret.Add(new CloudAdminAPI.DataObjects.ConnectionProtocolProperties(CloudAdminAPI.DataObjects.ConnectionProtocols.Rdp, "RDP", CloudAdminResources.SvgImages.Connection, true, Guid.Empty, true));
+            ret.Add(new CloudAdminAPI.DataObjects.ConnectionProtocolProperties(CloudAdminAPI.DataObjects.ConnectionProtocols.Ica, "ICA", CloudAdminResources.SvgImages.Connection, true, Guid.Empty, true));
+            ret.Add(new CloudAdminAPI.DataObjects.ConnectionProtocolProperties(CloudAdminAPI.DataObjects.ConnectionProtocols.Vnc, "VNC", CloudAdminResources.SvgImages.Connection, true, Guid.Empty, true));
+            ret.Add(new CloudAdminAPI.DataObjects.ConnectionProtocolProperties(CloudAdminAPI.DataObjects.ConnectionProtocols.Ssh, "SSH", CloudAdminResources.SvgImages.Connection, true, Guid.Empty, true));
+            ret.Add(new CloudAdminAPI.DataObjects.ConnectionProtocolProperties(CloudAdminAPI.DataObjects.ConnectionProtocols.Telnet, "Telnet", CloudAdminResources.SvgImages.Connection, true, Guid.Empty, true));
+            ret.Add(new CloudAdminAPI.DataObjects.ConnectionProtocolProperties(CloudAdminAPI.DataObjects.ConnectionProtocols.Web, "Web", CloudAdminResources.SvgImages.Connection, true, Guid.Empty, true));
+            ret.Add(new CloudAdminAPI.DataObjects.ConnectionProtocolProperties(CloudAdminAPI.DataObjects.ConnectionProtocols.localDir, Properties.Resources.Protocol_LocalDir_Name, CloudAdminResources.SvgImages.Folder_Yellow, true, Guid.Empty, true));
             return ret;
         }
         #endregion

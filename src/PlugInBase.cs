@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CloudAdminAPI;
+using BaseIds = CloudAdminAPI.BaseIds;
 using CloudAdminAPI.DataObjects;
 using CommonHelper.CommonExtensions;
 using CommonUIHelper.Forms;
@@ -11,6 +12,7 @@ using CloudAdminCommon.Interfaces;
 using CommonUIHelper;
 using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.DataObjects;
+using LayoutSettings = CloudAdminCommon.DataObjects.LayoutSettings;
 
 namespace CloudAdminCommon
 {

@@ -1,5 +1,6 @@
 using System;
 using CloudAdminAPI;
+using BaseIds = CloudAdminAPI.BaseIds;
 using CloudAdminCommon.DataObjects;  
 using CommonHelper.Helper;
 using CloudAdminAPI.Interfaces;

@@ -10,7 +10,7 @@ namespace CloudAdminCommon.Access
     internal class SysLogHandler
     {
         private static List<SyslogServer> SysLogServers;
-        private static LoggingModule SysLogModule;
+        private static SyslogLogging.LoggingModule SysLogModule;
 
         public enum SysLogTypes
         {
@@ -47,7 +47,7 @@ namespace CloudAdminCommon.Access
 
                     if (SysLogModule == null)
                     {
-                        SysLogModule = new LoggingModule(SysLogServers, true);
+                        SysLogModule = new SyslogLogging.LoggingModule(SysLogServers, true);
                     }
 
                     try

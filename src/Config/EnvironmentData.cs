@@ -56,7 +56,7 @@ namespace CloudAdminCommon.Config
                         retVal = Resources.ProtectionType_UsernamePassword;
                     }
 
-                    if (EnvironmentProtection == EnvironmentProtectionTypes.Windows)
+                    if (EnvironmentProtection == EnvironmentProtectionTypes.WindowsAccount)
                     {
                         retVal = Resources.ProtectionType_WindowsAccount;
                     }

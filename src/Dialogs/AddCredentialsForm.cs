@@ -13,6 +13,7 @@ using CommonHelper.Helper;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using prileno.vSIT2;
+using CloudAdminCommon.Config;
 using IBaseItem = CloudAdminAPI.Interfaces.IBaseItem;
 
 namespace CloudAdminCommon.Dialogs

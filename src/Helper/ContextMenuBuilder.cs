@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using CloudAdminAPI;
+using BaseIds = CloudAdminAPI.BaseIds;
 using CloudAdminCommon.Access;
 using CloudAdminAPI.Interfaces;
 using CloudAdminResources;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using DevComponents.AdvTree;
 using CloudAdminAPI;
+using BaseIds = CloudAdminAPI.BaseIds;
 using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.Access;
 using System.Text.RegularExpressions;

@@ -1,9 +1,10 @@
 using CloudAdminAPI;
+using BaseIds = CloudAdminAPI.BaseIds;
 using CloudAdminAPI.Access;
 using CloudAdminAPI.DataObjects;
 using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.Access;
-using CloudAdminCommon.DataObjects.ConnectionSettings;
+using static CloudAdminCommon.DataObjects.ConnectionSettings;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;

@@ -1,4 +1,5 @@
 using CloudAdminAPI;
+using BaseIds = CloudAdminAPI.BaseIds;
 using CloudAdminAPI.Interfaces;
 using DevExpress.Data;
 using DevExpress.XtraTreeList;

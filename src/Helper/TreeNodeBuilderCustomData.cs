@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DevComponents.AdvTree;
 using CloudAdminAPI.Interfaces;
 using CloudAdminAPI;
+using BaseIds = CloudAdminAPI.BaseIds;
 using System.Drawing;
 using CloudAdminAPI.Access;
 using CloudAdminCommon.Access;

@@ -4167,5 +4167,186 @@ namespace CloudAdminCommon.Properties
                 return ResourceManager.GetString("View_Type_LayoutFilter", resourceCulture);
             }
         }
-    }
+    
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Application.
+        /// </summary>
+        internal static string NodeType_Application_Text {
+            get {
+                return ResourceManager.GetString("NodeType_Application_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Connection.
+        /// </summary>
+        internal static string NodeType_Connection_Text {
+            get {
+                return ResourceManager.GetString("NodeType_Connection_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Credential.
+        /// </summary>
+        internal static string NodeType_Credential_Text {
+            get {
+                return ResourceManager.GetString("NodeType_Credential_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Favorite.
+        /// </summary>
+        internal static string NodeType_FavoritesLink_Text {
+            get {
+                return ResourceManager.GetString("NodeType_FavoritesLink_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Applications folder.
+        /// </summary>
+        internal static string NodeType_FolderApplications_Text {
+            get {
+                return ResourceManager.GetString("NodeType_FolderApplications_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Connections folder.
+        /// </summary>
+        internal static string NodeType_FolderConnections_Text {
+            get {
+                return ResourceManager.GetString("NodeType_FolderConnections_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Credentials folder.
+        /// </summary>
+        internal static string NodeType_FolderCredentials_Text {
+            get {
+                return ResourceManager.GetString("NodeType_FolderCredentials_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Favorites folder.
+        /// </summary>
+        internal static string NodeType_FolderFavorites_Text {
+            get {
+                return ResourceManager.GetString("NodeType_FolderFavorites_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Linked folder.
+        /// </summary>
+        internal static string NodeType_FolderLink_Text {
+            get {
+                return ResourceManager.GetString("NodeType_FolderLink_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Layout.
+        /// </summary>
+        internal static string NodeType_Layout_Text {
+            get {
+                return ResourceManager.GetString("NodeType_Layout_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Session.
+        /// </summary>
+        internal static string NodeType_Session_Text {
+            get {
+                return ResourceManager.GetString("NodeType_Session_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Settings.
+        /// </summary>
+        internal static string NodeType_Settings_Text {
+            get {
+                return ResourceManager.GetString("NodeType_Settings_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to View.
+        /// </summary>
+        internal static string NodeType_View_Text {
+            get {
+                return ResourceManager.GetString("NodeType_View_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Local folder.
+        /// </summary>
+        internal static string Protocol_LocalDir_Name {
+            get {
+                return ResourceManager.GetString("Protocol_LocalDir_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Create sub items.
+        /// </summary>
+        internal static string SecurityType_CreateSubItems_Text {
+            get {
+                return ResourceManager.GetString("SecurityType_CreateSubItems_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Delete.
+        /// </summary>
+        internal static string SecurityType_Delete_Text {
+            get {
+                return ResourceManager.GetString("SecurityType_Delete_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Edit permissions.
+        /// </summary>
+        internal static string SecurityType_EditPer_Text {
+            get {
+                return ResourceManager.GetString("SecurityType_EditPer_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Edit.
+        /// </summary>
+        internal static string SecurityType_Edit_Text {
+            get {
+                return ResourceManager.GetString("SecurityType_Edit_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Private items.
+        /// </summary>
+        internal static string SecurityType_Private_Text {
+            get {
+                return ResourceManager.GetString("SecurityType_Private_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Read.
+        /// </summary>
+        internal static string SecurityType_Read_Text {
+            get {
+                return ResourceManager.GetString("SecurityType_Read_Text", resourceCulture);
+            }
+        }
+}
 }

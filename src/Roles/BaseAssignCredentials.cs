@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using CloudAdminAPI;
+using BaseIds = CloudAdminAPI.BaseIds;
 using CloudAdminAPI.Interfaces;
 using CloudAdminAPI.Access;
 using CloudAdminCommon.DataObjects;

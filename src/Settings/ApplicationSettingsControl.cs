@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using CloudAdminResources;
 using CloudAdminAPI.Access;
+using CloudAdminCommon.Config;
 
 namespace CloudAdminCommon.Settings
 {

@@ -12,6 +12,7 @@ namespace CloudAdminCommon.Settings
 	using CloudAdminAPI.Access;
 	using CommonUIHelper.KeyValue;
 	using CloudAdminCommon.DataObjects;
+	using LayoutSettings = CloudAdminCommon.DataObjects.LayoutSettings;
 	using CloudAdminCommon.Properties;
 
 	#endregion

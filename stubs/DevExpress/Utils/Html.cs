@@ -1,0 +1,16 @@
+// Stand-in for DevExpress.Utils.Html (DevExpress can't be had here): named HTML item templates, kept by name only.
+using System.Collections.Generic;
+
+namespace DevExpress.Utils.Html
+{
+    public class HtmlTemplate
+    {
+        public string Name { get; set; }
+        public string Template { get; set; }
+        public string Styles { get; set; }
+    }
+
+    public class HtmlTemplateCollection : List<HtmlTemplate>
+    {
+    }
+}
