@@ -1,11 +1,15 @@
 using System;
 using System.Windows.Forms;
+using CloudAdminAPI.Access;
+using CloudAdminAPI.Interfaces;
+using CloudAdminCommon;
 using CloudAdminCommon.Helper;
 
 namespace CloudAdminHost
 {
     /// <summary>
-    /// The start: reads the command line as the program does, then shows the main window.
+    /// The start: reads the command line as the program does, loads the plug-in, opens the
+    /// environment, signs the user in and shows the main window.
     /// </summary>
     public static class Program
     {
@@ -19,7 +23,19 @@ namespace CloudAdminHost
             }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainWindow(arguments));
+
+            var mainWindow = new MainWindow(arguments);
+            PlugInLoader.Load((IPlugIn)new PlugInBase());
+            try
+            {
+                Startup.OpenAndSignIn(Startup.GetEnvironment(arguments));
+            }
+            catch (Exception ex)
+            {
+                MessagesAccessor.Messages.AddMessage(null, MessageTypes.Error, ex.Message, ex);
+                return 1;
+            }
+            Application.Run(mainWindow);
             return 0;
         }
     }

@@ -4348,5 +4348,32 @@ namespace CloudAdminCommon.Properties
                 return ResourceManager.GetString("SecurityType_Read_Text", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Modified.
+        /// </summary>
+        internal static string FileExplorer_ColumnModified {
+            get {
+                return ResourceManager.GetString("FileExplorer_ColumnModified", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Name.
+        /// </summary>
+        internal static string FileExplorer_ColumnName {
+            get {
+                return ResourceManager.GetString("FileExplorer_ColumnName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Size.
+        /// </summary>
+        internal static string FileExplorer_ColumnSize {
+            get {
+                return ResourceManager.GetString("FileExplorer_ColumnSize", resourceCulture);
+            }
+        }
 }
 }

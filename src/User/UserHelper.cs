@@ -17,7 +17,7 @@ public class UserHelper
         };
 
         // The cast throws if the identity is not a vCCIdentity.
-        if (((CloudAdminAPI.User.vCCIdentity)currAdminIvCC).vCCAuthType == CloudAdminAPI.User.vCCAuthType.StandaloneUsernamePassword)
+        if (((vCCIdentity)currAdminIvCC).vCCAuthType == vCCAuthType.StandaloneUsernamePassword)
         {
             currAdmin.UserType = CloudAdminAPI.Security.SecurityGroupUserTypes.StandaloneUser;
         }
@@ -26,7 +26,7 @@ public class UserHelper
             currAdmin.UserType = CloudAdminAPI.Security.SecurityGroupUserTypes.ActiveDirectoryUser;
             // Directory accounts are keyed by SID; the security principal's SID is used when it is
             // a vCCPrincipal, otherwise the Windows account running the process.
-            if (System.Threading.Thread.CurrentPrincipal is CloudAdminAPI.User.vCCPrincipal currUser)
+            if (System.Threading.Thread.CurrentPrincipal is vCCPrincipal currUser)
             {
                 currAdmin.SID = currUser.UserSid;
             }

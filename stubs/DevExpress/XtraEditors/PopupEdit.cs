@@ -49,9 +49,11 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    /// <summary>A borderless window that closes when it loses activation.</summary>
-    internal class PopupWindow : Form
+    /// <summary>A borderless window that closes when it loses activation or a mouse button goes down outside it.</summary>
+    internal class PopupWindow : Form, IMessageFilter
     {
+        private Control owner;
+
         public PopupWindow()
         {
             FormBorderStyle = FormBorderStyle.None;
@@ -76,8 +78,25 @@ namespace DevExpress.XtraEditors
                 location.X = Math.Max(area.Left, area.Right - size.Width);
             Bounds = new Rectangle(location, size);
             IsOpen = true;
+            this.owner = owner;
+            Application.AddMessageFilter(this);
             Show(owner.FindForm());
             Activate();
+        }
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            // Mouse button down (client or non-client area) anywhere but in this window or the owner.
+            int msg = m.Msg;
+            bool down = msg == 0x201 || msg == 0x204 || msg == 0x207 || msg == 0xA1 || msg == 0xA4 || msg == 0xA7;
+            if (down && IsOpen)
+            {
+                Point p = Cursor.Position;
+                bool inOwner = owner != null && owner.RectangleToScreen(owner.ClientRectangle).Contains(p);
+                if (!Bounds.Contains(p) && !inOwner)
+                    BeginInvoke(new Action(() => CloseUp(true)));
+            }
+            return false;
         }
 
         public void CloseUp(bool accept)
@@ -85,6 +104,7 @@ namespace DevExpress.XtraEditors
             if (!IsOpen)
                 return;
             IsOpen = false;
+            Application.RemoveMessageFilter(this);
             Hide();
             Closing2?.Invoke(accept);
         }
@@ -152,15 +172,15 @@ namespace DevExpress.XtraEditors
                 window = new PopupWindow();
                 window.Closing2 += OnPopupClosed;
             }
+            Size size = Properties.PopupFormSize;
+            if (size.Width <= 0 || size.Height <= 0)
+                size = content.Parent == window ? window.Size : content.Size;
             if (content.Parent != window)
             {
                 content.Parent = window;
                 content.Dock = DockStyle.Fill;
             }
             content.Visible = true;
-            Size size = Properties.PopupFormSize;
-            if (size.Width <= 0 || size.Height <= 0)
-                size = content.Size;
             size = new Size(Math.Max(size.Width, Width), Math.Max(size.Height, 50));
             OnPopupShowing();
             window.Open(this, size);

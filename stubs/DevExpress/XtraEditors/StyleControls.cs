@@ -44,10 +44,10 @@ namespace DevExpress.XtraEditors
 
         public LabelControl()
         {
-            AutoSize = true;
             Appearance = new AppearanceObject();
             Appearance.Changed += (s, e) => ApplyAppearance();
             ImageOptions = new LabelControlImageOptions(this);
+            AutoSize = true;
         }
 
         public AppearanceObject Appearance { get; }

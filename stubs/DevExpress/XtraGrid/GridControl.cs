@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -73,6 +74,8 @@ namespace DevExpress.XtraGrid
             Views = new BaseViewCollection(this);
             EmbeddedNavigator = new ControlNavigator();
         }
+
+        protected override Size DefaultSize => new Size(200, 150);
 
         public ViewRepositoryCollection ViewCollection { get; }
         public BaseViewCollection Views { get; }

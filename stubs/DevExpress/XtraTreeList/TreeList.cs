@@ -45,6 +45,8 @@ namespace DevExpress.XtraTreeList
             Controls.Add(hScroll);
         }
 
+        protected override Size DefaultSize => new Size(200, 150);
+
         public TreeListNodes Nodes { get; }
         public TreeListColumnCollection Columns { get; }
         public TreeListMultiSelection Selection { get; }

@@ -241,7 +241,8 @@ namespace DevExpress.Utils.Layout
                 // width. Controls keep their own height, centred in the cell (or at the anchored edge).
                 Size p = Preferred(c, r.Width);
                 int w = c is Label && (c.AutoSize || c.Dock == DockStyle.None) ? Math.Min(p.Width, r.Width) : r.Width;
-                int h = Math.Min(c is Label ? p.Height : c.Height, r.Height);
+                bool stretch = (c.Anchor & (AnchorStyles.Top | AnchorStyles.Bottom)) == (AnchorStyles.Top | AnchorStyles.Bottom);
+                int h = stretch ? r.Height : Math.Min(c is Label ? p.Height : c.Height, r.Height);
                 int y = (c.Anchor & (AnchorStyles.Top | AnchorStyles.Bottom)) == AnchorStyles.Bottom ? r.Bottom - h
                     : r.Y + (r.Height - h) / 2;
                 c.Bounds = new Rectangle(r.X, y, w, h);

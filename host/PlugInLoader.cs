@@ -1,0 +1,44 @@
+using CloudAdminAPI.Access;
+using CloudAdminAPI.Interfaces;
+using CloudAdminCommon.Access;
+
+namespace CloudAdminHost
+{
+    /// <summary>
+    /// Loads a plug-in as the program does: every registration it offers reaches its registry.
+    /// </summary>
+    public static class PlugInLoader
+    {
+        public static void Load(IPlugIn plugIn)
+        {
+            if (plugIn is IPlugInImages images)
+            {
+                ImagesAccessor.Register(images);
+            }
+            if (plugIn is IPlugInNodeTypes nodeTypes)
+            {
+                NodeTypesAccessor.Register(nodeTypes.GetPlugInNodeTypes());
+            }
+            if (plugIn is IPlugInNodeRoleGroups roleGroups)
+            {
+                NodeRolesAccessor.RegisterGroups(roleGroups.GetPlugInNodeRoleGroups());
+            }
+            if (plugIn is IPlugInNodeRoles roles)
+            {
+                NodeRolesAccessor.Register(roles.GetPlugInNodeRoles());
+            }
+            if (plugIn is IPlugInNodeRoleProperties roleProperties)
+            {
+                NodeRolePropertiesAccessor.Register(roleProperties.GetPlugInNodeRoleProperties());
+            }
+            if (plugIn is IPlugInSecurityTypes securityTypes)
+            {
+                SecurityTypesAccessor.Register(securityTypes.GetPlugInSecurityTypes());
+            }
+            if (plugIn is IPlugInProtocols protocols)
+            {
+                ConnectionProtocolsAccessor.Register(protocols.GetPlugInProtocols());
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace CloudAdminAPI.DataObjects
+{
+    /// <summary>One icon of the program's icon settings (CloudAdminCommon's IconSettings).</summary>
+    [Serializable]
+    public class IconParams
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace CloudAdminCommon.Interfaces
+{
+    /// <summary>
+    /// A connection open in the host's document area: the window that holds a client control
+    /// (IClientControl). The host's document implements it; ConnectionManager keeps them.
+    /// </summary>
+    public interface IConnectionDocument
+    {
+    }
+}

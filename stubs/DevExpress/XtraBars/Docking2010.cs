@@ -1,0 +1,296 @@
+// Stand-in for DevExpress.XtraBars.Docking2010 (DevExpress can't be had here): a document manager whose tabbed view shows documents (any control, dock panels too) under tabs drawn by the docking painters.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010.Views;
+using DevExpress.XtraBars.Docking2010.Views.Tabbed;
+using DevExpress.XtraBars.Styles;
+
+namespace DevExpress.XtraBars.Docking2010
+{
+    public class DocumentManager : Component
+    {
+        private Control containerControl;
+        private BaseView view;
+
+        public DocumentManager() { View = new TabbedView(); }
+
+        public DocumentManager(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
+        public BaseView View
+        {
+            get => view;
+            set
+            {
+                view?.Display.Parent?.Controls.Remove(view.Display);
+                view = value;
+                Attach();
+            }
+        }
+
+        /// <summary>The control the view fills.</summary>
+        public Control ContainerControl
+        {
+            get => containerControl;
+            set
+            {
+                containerControl = value;
+                Attach();
+            }
+        }
+
+        private void Attach()
+        {
+            if (containerControl == null || view == null || view.Display.Parent == containerControl)
+                return;
+            view.Display.Dock = DockStyle.Fill;
+            containerControl.Controls.Add(view.Display);
+            view.Display.BringToFront();
+        }
+    }
+}
+
+namespace DevExpress.XtraBars.Docking2010.Views
+{
+    public class BaseDocument : Component
+    {
+        internal BaseDocument(BaseView view, Control control)
+        {
+            View = view;
+            Control = control;
+            Caption = control.Text;
+        }
+
+        public BaseView View { get; }
+        public Control Control { get; }
+        public string Caption { get; set; }
+        public object Tag { get; set; }
+    }
+
+    public class DocumentEventArgs : EventArgs
+    {
+        public DocumentEventArgs(BaseDocument document) { Document = document; }
+        public BaseDocument Document { get; }
+    }
+
+    public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
+
+    public class DocumentCancelEventArgs : CancelEventArgs
+    {
+        public DocumentCancelEventArgs(BaseDocument document) { Document = document; }
+        public BaseDocument Document { get; }
+    }
+
+    public delegate void DocumentCancelEventHandler(object sender, DocumentCancelEventArgs e);
+
+    public abstract class BaseView : Component
+    {
+        private BaseDocument activeDocument;
+
+        protected BaseView()
+        {
+            Documents = new DocumentCollection();
+        }
+
+        public DocumentCollection Documents { get; }
+
+        /// <summary>The control that shows the view.</summary>
+        internal abstract Control Display { get; }
+
+        public BaseDocument ActiveDocument => activeDocument;
+
+        public event DocumentEventHandler DocumentActivated;
+        public event DocumentEventHandler DocumentAdded;
+        public event DocumentCancelEventHandler DocumentClosing;
+        public event DocumentEventHandler DocumentClosed;
+
+        public BaseDocument AddDocument(Control control)
+        {
+            BaseDocument document = Documents.FirstOrDefault(d => d.Control == control);
+            if (document != null)
+                return document;
+            document = new Document(this, control);
+            Documents.Add(document);
+            OnDocumentsChanged();
+            DocumentAdded?.Invoke(this, new DocumentEventArgs(document));
+            ActivateDocument(control);
+            return document;
+        }
+
+        public void ActivateDocument(Control control)
+        {
+            BaseDocument document = Documents.FirstOrDefault(d => d.Control == control);
+            if (document == null || document == activeDocument)
+                return;
+            activeDocument = document;
+            OnDocumentsChanged();
+            DocumentActivated?.Invoke(this, new DocumentEventArgs(document));
+        }
+
+        /// <summary>Closes a document unless a DocumentClosing handler cancels it.</summary>
+        public bool CloseDocument(BaseDocument document)
+        {
+            var e = new DocumentCancelEventArgs(document);
+            DocumentClosing?.Invoke(this, e);
+            if (e.Cancel)
+                return false;
+            RemoveDocument(document.Control);
+            DocumentClosed?.Invoke(this, new DocumentEventArgs(document));
+            return true;
+        }
+
+        public void RemoveDocument(Control control)
+        {
+            BaseDocument document = Documents.FirstOrDefault(d => d.Control == control);
+            if (document == null)
+                return;
+            int index = Documents.IndexOf(document);
+            Documents.Remove(document);
+            control.Parent?.Controls.Remove(control);
+            if (activeDocument == document)
+            {
+                activeDocument = null;
+                if (Documents.Count > 0)
+                    ActivateDocument(Documents[Math.Min(index, Documents.Count - 1)].Control);
+            }
+            OnDocumentsChanged();
+        }
+
+        internal abstract void OnDocumentsChanged();
+    }
+}
+
+namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
+{
+    public class Document : BaseDocument
+    {
+        internal Document(BaseView view, Control control) : base(view, control) { }
+    }
+
+    public class DocumentCollection : IEnumerable<BaseDocument>
+    {
+        private readonly List<BaseDocument> documents = new List<BaseDocument>();
+
+        public int Count => documents.Count;
+        public BaseDocument this[int index] => documents[index];
+        internal void Add(BaseDocument d) => documents.Add(d);
+        internal void Remove(BaseDocument d) => documents.Remove(d);
+        public int IndexOf(BaseDocument d) => documents.IndexOf(d);
+        public IEnumerator<BaseDocument> GetEnumerator() => documents.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => documents.GetEnumerator();
+    }
+
+    /// <summary>Documents under a row of tabs; the active one fills the rest.</summary>
+    public class TabbedView : BaseView
+    {
+        private readonly TabbedDisplay display;
+
+        public TabbedView()
+        {
+            display = new TabbedDisplay(this);
+        }
+
+        /// <summary>The name of the paint style in BarManagerPaintStyleCollection.Default that draws the tabs.</summary>
+        public string PaintStyleName { get; set; }
+
+        internal override Control Display => display;
+
+        internal override void OnDocumentsChanged() => display.UpdateDocuments();
+
+        private class TabbedDisplay : Control
+        {
+            private readonly TabbedView view;
+            private readonly Panel content = new Panel();
+            private readonly List<KeyValuePair<BaseDocument, Rectangle>> tabs = new List<KeyValuePair<BaseDocument, Rectangle>>();
+
+            public TabbedDisplay(TabbedView view)
+            {
+                this.view = view;
+                SetStyle(ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint, true);
+                Controls.Add(content);
+            }
+
+            private int TabHeight => Font.Height + 10;
+
+            public void UpdateDocuments()
+            {
+                BaseDocument active = view.ActiveDocument;
+                foreach (BaseDocument d in view.Documents)
+                {
+                    if (d.Control.Parent != content)
+                    {
+                        d.Control.Dock = DockStyle.Fill;
+                        content.Controls.Add(d.Control);
+                    }
+                    d.Control.Visible = d == active;
+                }
+                if (active != null)
+                    active.Control.BringToFront();
+                PerformLayout();
+                Invalidate();
+            }
+
+            protected override void OnLayout(LayoutEventArgs levent)
+            {
+                base.OnLayout(levent);
+                int h = view.Documents.Count > 0 ? TabHeight : 0;
+                content.Bounds = new Rectangle(0, h, ClientSize.Width, Math.Max(0, ClientSize.Height - h));
+                tabs.Clear();
+                int x = 2;
+                using (Graphics g = CreateGraphics())
+                {
+                    foreach (BaseDocument d in view.Documents)
+                    {
+                        string text = d.Caption ?? d.Control.Text;
+                        int w = Math.Min(220, TextRenderer.MeasureText(g, text, new Font(Font, FontStyle.Bold)).Width + 40);
+                        tabs.Add(new KeyValuePair<BaseDocument, Rectangle>(d, new Rectangle(x, 2, w, TabHeight - 2)));
+                        x += w + 1;
+                    }
+                }
+            }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                base.OnPaint(e);
+                e.Graphics.Clear(SystemColors.Control);
+                var painter = BarManagerPaintStyleCollection.Default.Get(view.PaintStyleName).ElementsPainter;
+                foreach (var tab in tabs)
+                {
+                    BaseDocument d = tab.Key;
+                    var args = new Docking.Paint.DrawTabArgs(e.Graphics, tab.Value, Font, d.Caption ?? d.Control.Text, d == view.ActiveDocument, false);
+                    painter.DrawTab(args);
+                    Rectangle x = CloseBox(tab.Value);
+                    e.Graphics.DrawLine(SystemPens.ControlText, x.Left, x.Top, x.Right, x.Bottom);
+                    e.Graphics.DrawLine(SystemPens.ControlText, x.Left, x.Bottom, x.Right, x.Top);
+                }
+            }
+
+            private static Rectangle CloseBox(Rectangle tab) => new Rectangle(tab.Right - 14, tab.Y + tab.Height / 2 - 4, 8, 8);
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                base.OnMouseDown(e);
+                foreach (var tab in tabs)
+                {
+                    if (!tab.Value.Contains(e.Location))
+                        continue;
+                    if (e.Button == MouseButtons.Middle || e.Button == MouseButtons.Left && Rectangle.Inflate(CloseBox(tab.Value), 3, 3).Contains(e.Location))
+                        view.CloseDocument(tab.Key);
+                    else
+                    {
+                        view.ActivateDocument(tab.Key.Control);
+                        tab.Key.Control.Select();
+                    }
+                    break;
+                }
+            }
+        }
+    }
+}

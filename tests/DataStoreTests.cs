@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using CloudAdminAPI.DataObjects;
+using CloudAdminAPI.Security;
+using CloudAdminCommon.Access;
+using CloudAdminCommon.Config;
+using CloudAdminCommon.DataObjects;
+using CloudAdminCommon.User;
+using CloudAdminHost;
+using CommonHelper.Helper;
+using prileno.vSIT2;
+using Xunit;
+using BaseIds = CloudAdminAPI.BaseIds;
+
+namespace CloudAdminCommon.Tests
+{
+    public class DataStoreTests : IDisposable
+    {
+        private readonly string m_Folder = Path.Combine(Path.GetTempPath(), "cloudadmin-" + Guid.NewGuid().ToString("N"));
+        private readonly EnvironmentData m_Environment;
+
+        public DataStoreTests()
+        {
+            TestHost.EnsurePlugInLoaded();
+            ConfigDataAccessor.SettingsFilePath = Path.Combine(m_Folder, "settings");
+            m_Environment = new EnvironmentData { EnvironmentName = "Test", EnvironmentType = EnvironmentTypes.LocalDesktop, ConnectionString = Path.Combine(m_Folder, "env") };
+            Startup.OpenAndSignIn(m_Environment);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(m_Folder, true);
+        }
+
+        private static BaseItem AddItem(Guid parentId, Guid nodeTypeId, string text)
+        {
+            var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parentId, NodeTypeId = nodeTypeId, Text = text };
+            DataAccessor.BaseItemSet(item);
+            return item;
+        }
+
+        private static void SetProperties(BaseItem item, Guid propertiesId, object value)
+        {
+            DataAccessor.PropertiesSet(item, new PropertiesItemData { ItemId = item.ItemId, PropertiesId = propertiesId, XmlData = SerializerFunctions.GetXmlStringForObject(value.GetType(), value) });
+        }
+
+        [Fact]
+        public void ItemAndPropertiesSurviveReopeningTheEnvironment()
+        {
+            BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "server01");
+            SetProperties(item, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "server01.example", Protocol = ConnectionProtocols.Rdp });
+
+            Startup.OpenAndSignIn(m_Environment);
+
+            Assert.Equal("server01", DataAccessor.BaseItemGet(item.ItemId).Text);
+            var stored = (ConnectionProperties)SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionProperties),
+                DataAccessor.PropertiesGet(item.ItemId, BaseIds.NodeTypeIds.Connection, BaseIds.NodeRolePropertyIds.ConnectionProperties));
+            Assert.Equal("server01.example", stored.Destination);
+            Assert.Equal(ConnectionProtocols.Rdp, stored.Protocol);
+        }
+
+        [Fact]
+        public void ChildrenAndInheritedProperties()
+        {
+            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "folder");
+            BaseItem child = AddItem(folder.ItemId, BaseIds.NodeTypeIds.Connection, "child");
+            SetProperties(folder, BaseIds.NodeRolePropertyIds.BaseDisplay, new DisplayProperties { ResolutionX = 1280 });
+
+            Assert.Contains(DataAccessor.BaseItemGetChilds(folder.ItemId), i => i.ItemId == child.ItemId);
+            Assert.Equal(1280, Width(child));
+
+            SetProperties(child, BaseIds.NodeRolePropertyIds.BaseDisplay, new DisplayProperties { ResolutionX = 640 });
+            Assert.Equal(640, Width(child));
+            child.PropertiesUsage = new List<PropertiesItemUsage> { new PropertiesItemUsage { PropertiesId = BaseIds.NodeRolePropertyIds.BaseDisplay, UsageType = PropertiesUsageTypes.Ignore } };
+            DataAccessor.BaseItemSet(child);
+            Assert.Equal(1280, Width(child));
+        }
+
+        private static int Width(BaseItem item)
+        {
+            var data = DataAccessor.GetActiveDataForItemProperties(item.ItemId, BaseIds.NodeRolePropertyIds.BaseDisplay);
+            return ((DisplayProperties)SerializerFunctions.GetObjectFromXmlString(typeof(DisplayProperties), data.XmlData)).ResolutionX;
+        }
+
+        [Fact]
+        public void SettingsAndProfileAreSavedAndReadBack()
+        {
+            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.EnvironmentSettings_Tags,
+                new TagSettings { Tags = new List<TagInfo> { new TagInfo { Tag = "prod" } } });
+            Assert.Equal("prod", ConfigDataAccessor.TagSettings.Tags[0].Tag);
+
+            ProfileAccessor.Profile.ImageSize = 24;
+            ProfileAccessor.SaveProfile();
+            ProfileAccessor.ProfileFile = ProfileAccessor.ProfileFile;
+            Assert.Equal(24, ProfileAccessor.Profile.ImageSize);
+        }
+
+        [Fact]
+        public void StoredPasswordsAreEncryptedAndWrongInputFails()
+        {
+            byte[] stored = vSecureIT2.SetClearTextPassword("secret");
+            Assert.DoesNotContain("secret", System.Text.Encoding.UTF8.GetString(stored));
+            Assert.Equal("secret", vSecureIT2.GetClearTextPassword(stored));
+            Assert.Equal("abc", vSecureIT2.Decrypt(vSecureIT2.Encrypt("abc")));
+            Assert.ThrowsAny<Exception>(() => vSecureIT2.Decrypt("bm90IGVuY3J5cHRlZA=="));
+        }
+
+        [Fact]
+        public void PermissionIsRefusedUntilGrantedAndAdministratorsMayAll()
+        {
+            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "restricted");
+            BaseItem child = AddItem(folder.ItemId, BaseIds.NodeTypeIds.Connection, "inside");
+            Assert.True(DataAccessor.SecurityItemIsAllowedForIdent(child, "_Read_"));
+
+            var guest = new vCCIdentity(vCCAuthType.StandaloneUsernamePassword, true, "guest", string.Empty, string.Empty);
+            Guid groupId = Guid.NewGuid();
+            DataAccessor.SecurityGroupUsersAdd(new SecurityGroupUsers { GroupId = groupId, Username = "guest", UserType = SecurityGroupUserTypes.StandaloneUser });
+            DataAccessor.InitializeUserSecurity(guest, new List<string>());
+            Assert.False(DataAccessor.SecurityItemIsAllowedForIdent(child, "_Read_"));
+
+            var assignments = new List<SecurityGroupAssignments> { new SecurityGroupAssignments { ItemId = folder.ItemId, GroupId = groupId, SecurityIdents = new List<string> { "FolderConnections_Read_" } } };
+            SetProperties(folder, BaseIds.NodeRolePropertyIds.BaseSecurity, assignments);
+            Assert.True(DataAccessor.SecurityItemIsAllowedForIdent(child, "_Read_"));
+            Assert.False(DataAccessor.SecurityItemIsAllowedForIdent(child, "_Delete_"));
+
+            assignments[0].SecurityIdents[0] = "FolderConnections_Read_:NoInherit";
+            SetProperties(folder, BaseIds.NodeRolePropertyIds.BaseSecurity, assignments);
+            Assert.True(DataAccessor.SecurityItemIsAllowedForIdent(folder, "_Read_"));
+            Assert.False(DataAccessor.SecurityItemIsAllowedForIdent(child, "_Read_"));
+        }
+    }
+}
