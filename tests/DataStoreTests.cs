@@ -15,24 +15,8 @@ using BaseIds = CloudAdminAPI.BaseIds;
 
 namespace CloudAdminCommon.Tests
 {
-    public class DataStoreTests : IDisposable
+    public class DataStoreTests : TempEnvironment
     {
-        private readonly string m_Folder = Path.Combine(Path.GetTempPath(), "cloudadmin-" + Guid.NewGuid().ToString("N"));
-        private readonly EnvironmentData m_Environment;
-
-        public DataStoreTests()
-        {
-            TestHost.EnsurePlugInLoaded();
-            ConfigDataAccessor.SettingsFilePath = Path.Combine(m_Folder, "settings");
-            m_Environment = new EnvironmentData { EnvironmentName = "Test", EnvironmentType = EnvironmentTypes.LocalDesktop, ConnectionString = Path.Combine(m_Folder, "env") };
-            Startup.OpenAndSignIn(m_Environment);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(m_Folder, true);
-        }
-
         private static BaseItem AddItem(Guid parentId, Guid nodeTypeId, string text)
         {
             var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parentId, NodeTypeId = nodeTypeId, Text = text };
@@ -51,7 +35,7 @@ namespace CloudAdminCommon.Tests
             BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "server01");
             SetProperties(item, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "server01.example", Protocol = ConnectionProtocols.Rdp });
 
-            Startup.OpenAndSignIn(m_Environment);
+            Startup.OpenAndSignIn(Environment);
 
             Assert.Equal("server01", DataAccessor.BaseItemGet(item.ItemId).Text);
             var stored = (ConnectionProperties)SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionProperties),
