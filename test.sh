@@ -7,6 +7,7 @@ need=()
 command -v mono >/dev/null 2>&1 || need+=(mono-complete)
 command -v xvfb-run >/dev/null 2>&1 || need+=(xvfb)
 command -v xauth >/dev/null 2>&1 || need+=(xauth)
+[ -x /usr/sbin/slapd ] && command -v ldapadd >/dev/null 2>&1 || need+=(slapd ldap-utils)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y "${need[@]}"

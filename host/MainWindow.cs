@@ -1,22 +1,49 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
+using ClouAdminCommon.Helper;
 using CloudAdminAPI.Access;
 using CloudAdminAPI.DataObjects;
 using CloudAdminAPI.Interfaces;
+using CloudAdminCommon.Access;
+using CloudAdminCommon.Controls;
+using CloudAdminCommon.DataObjects;
+using CloudAdminCommon.Dialogs;
 using CloudAdminCommon.Helper;
+using CloudAdminCommon.Interfaces;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraBars.Docking2010;
+using DevExpress.XtraBars.Docking2010.Views.Tabbed;
+using DevExpress.XtraBars.Styles;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
 using prileno.vRDCommonLib;
+using BaseIds = CloudAdminAPI.BaseIds;
 
 namespace CloudAdminHost
 {
     /// <summary>
-    /// The host's main window; it serves the program's desktop and message services.
+    /// The host's main window: the navigation tree of the environment in a dock panel, the open
+    /// connections as documents beside it; it serves the program's desktop and message services.
     /// </summary>
     public class MainWindow : Form, IDesktopInterface, IMessages
     {
+        /// <summary>The id of the navigation panel in saved dock layouts.</summary>
+        public static readonly Guid NavigationPanelId = new Guid("5d0c7c11-8b8e-4f0e-a3d2-6a0f3c2b9e10");
+
         private readonly StatusStrip statusStrip = new StatusStrip();
+        private readonly MenuStrip menuStrip = new MenuStrip();
         private readonly Dictionary<ViewType, string> m_NavigationViews = new Dictionary<ViewType, string>();
+        private readonly Panel documentArea = new Panel { Dock = DockStyle.Fill };
+        private readonly DocumentManager documentManager = new DocumentManager();
+        private readonly TabbedView tabbedView = new TabbedView();
+        private readonly CustomDockManager dockManager;
 
         public MainWindow(CmdLineArguments arguments)
         {
@@ -25,7 +52,31 @@ namespace CloudAdminHost
             ClientSize = new Size(1000, 700);
             StartPosition = FormStartPosition.CenterScreen;
             statusStrip.Items.Add(new ToolStripStatusLabel());
+
+            BarManagerPaintStyleCollection.Default.Add(new CustomDockingPaintStyle(BarManagerPaintStyleCollection.Default));
+            tabbedView.PaintStyleName = "CustomDockingPaintStyle";
+            tabbedView.DocumentClosed += (s, e) => (e.Document.Control as ConnectionDocument)?.CloseDocument();
+            documentManager.View = tabbedView;
+            documentManager.ContainerControl = documentArea;
+            Controls.Add(documentArea);
+
+            dockManager = new CustomDockManager(this) { PaintStyleName = "CustomDockingPaintStyle" };
+            NavigationPanel = (CustomDockPanel)dockManager.AddPanel(DockingStyle.Left);
+            NavigationPanel.ID = NavigationPanelId;
+            NavigationPanel.Text = "Navigation";
+            NavigationPanel.DockedSize = new Size(300, 300);
+            TreeList = new CustomTreeList { Dock = DockStyle.Fill };
+            NavigationPanel.ControlContainer.Controls.Add(TreeList);
+            SetUpTree();
+
+            var tools = new ToolStripMenuItem("Tools");
+            tools.DropDownItems.Add("Options", null, (s, e) => OpenOptions());
+            tools.DropDownItems.Add("Logs", null, (s, e) => OpenLogs());
+            menuStrip.Items.Add(tools);
+            Controls.Add(menuStrip);
             Controls.Add(statusStrip);
+            MainMenuStrip = menuStrip;
+
             DesktopAccessor.DesktopInterface = this;
             MessagesAccessor.Messages = this;
         }
@@ -37,6 +88,249 @@ namespace CloudAdminHost
 
         /// <summary>Whether the extended keyboard shortcuts are on.</summary>
         public bool HookManagerActive { get; private set; }
+
+        #region Navigation
+
+        public CustomDockPanel NavigationPanel { get; }
+
+        public CustomTreeList TreeList { get; }
+
+        public TreeListBuilder TreeBuilder { get; } = new TreeListBuilder { SvgImages = new SvgImageCollection() };
+
+        /// <summary>The connection documents in the document area.</summary>
+        public TabbedView DocumentView => tabbedView;
+
+        private void SetUpTree()
+        {
+            foreach (string field in new[] { "Text", "State", "Description", "Type" })
+            {
+                TreeListColumn column = TreeList.Columns.Add();
+                column.FieldName = field;
+                column.Visible = field == "Text";
+            }
+            TreeList.AutoFillColumn = TreeList.Columns[0];
+            TreeList.ViewStyle = DevExpress.XtraTreeList.TreeListViewStyle.TreeView;
+            TreeList.OptionsBehavior.Editable = false;
+            TreeList.OptionsSelection.MultiSelect = true;
+            TreeList.OptionsView.ShowColumns = false;
+            TreeList.OptionsView.ShowIndicator = false;
+            TreeList.SelectImageList = TreeBuilder.SvgImages;
+            TreeBuilder.IgnoreItemsFromType.Add(BaseIds.NodeTypeIds.Settings);
+            new TreeListKeyboardHandler(TreeList).AddArrowKeySupport();
+            ContextMenuHelper.NavigationTreeListBuilder = TreeBuilder;
+            TreeList.AfterExpand += (s, e) => LoadChildren(e.Node);
+            TreeList.MouseUp += TreeList_MouseUp;
+            TreeList.DoubleClick += (s, e) => DoubleClickItem(TreeList.FocusedNode?.Tag as IBaseItem);
+            ConnectionManagerAccessor.ConnectionManager.ConnectionOpened += RefreshConnectionNode;
+            ConnectionManagerAccessor.ConnectionManager.ConnectionClosed += RefreshConnectionNode;
+        }
+
+        /// <summary>Builds the tree from the environment's root items; expanded nodes stay expanded.</summary>
+        public void LoadTree()
+        {
+            TreeBuilder.ExpandedNodes = ExpandedIds(TreeList.Nodes).ToList();
+            TreeBuilder.CreateRootNodes(DataAccessor.BaseItemGetChilds(Guid.Empty), TreeList);
+        }
+
+        private static IEnumerable<Guid> ExpandedIds(TreeListNodes nodes)
+        {
+            return nodes.Where(n => n.Expanded && n.Tag is IBaseItem).SelectMany(n => new[] { ((IBaseItem)n.Tag).ItemId }.Concat(ExpandedIds(n.Nodes)));
+        }
+
+        /// <summary>An expanded node shows its children as the store holds them now.</summary>
+        private void LoadChildren(TreeListNode node)
+        {
+            if (node?.Tag is IBaseItem item && !TreeBuilder.m_LinkedItems.ContainsKey(item.ItemId)
+                && item.NodeTypeId != BaseIds.NodeTypeIds.FolderLink && item.NodeTypeId != BaseIds.NodeTypeIds.FavoritesLink)
+            {
+                TreeBuilder.UpdateNodes(DataAccessor.BaseItemGetChilds(item.ItemId), node.Nodes);
+            }
+        }
+
+        private void RefreshConnectionNode(IConnectionDocument connDoc)
+        {
+            TreeListNode node = TreeBuilder.FindNodeItem(TreeList.Nodes, connDoc.ConnectionParams.BaseItem.ItemId);
+            if (node != null)
+                TreeBuilder.RefreshNode(node, (IBaseItem)node.Tag);
+        }
+
+        private void TreeList_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+                return;
+            TreeListNode node = TreeList.GetNodeAt(e.Location);
+            if (node == null)
+                return;
+            TreeList.FocusedNode = node;
+            BuildNodeMenu((IBaseItem)node.Tag).ShowPopup(TreeList, e.Location);
+        }
+
+        /// <summary>The context menu of a node: connect, connect as, external applications for a connection; properties.</summary>
+        public DXPopupMenu BuildNodeMenu(IBaseItem item)
+        {
+            var menu = new DXPopupMenu();
+            if (item.NodeTypeId == BaseIds.NodeTypeIds.Connection)
+            {
+                menu.Items.Add(new DXMenuItem("Connect", (s, e) => Connect(item)));
+                var connectAs = new DXSubMenuItem("Connect as");
+                ContextMenuBuilder.BuildConnectAsMenu(connectAs, item, DataAccessor.BaseItemGet(ConnectionManager.ID_CREDENTIALS_ROOT),
+                    true, false, false, true, true, true, (s, e) => Connect(item), null);
+                connectAs.Caption = "Connect as";
+                menu.Items.Add(connectAs);
+                var extApps = new DXSubMenuItem("External applications");
+                ContextMenuBuilder.BuildConnectExtAppMenu(extApps, DataAccessor.BaseItemGet(RootItemIds.Applications), (s, e) => { });
+                extApps.Caption = "External applications";
+                menu.Items.Add(extApps);
+            }
+            else if (item.NodeTypeId == BaseIds.NodeTypeIds.Layout && item.ItemId != ConnectionManager.ID_LAYOUTS_ROOT)
+            {
+                menu.Items.Add(new DXMenuItem("Restore layout", (s, e) => LayoutViewManager.LoadLayout(item)));
+            }
+            else if (item.NodeTypeId == BaseIds.NodeTypeIds.View && item.ItemId != RootItemIds.Views)
+            {
+                menu.Items.Add(new DXMenuItem("Activate view", (s, e) => LayoutViewManager.ActivateView(item)));
+            }
+            menu.Items.Add(new DXMenuItem("Properties", (s, e) => OpenPropertiesDialog(this, item, true)) { BeginGroup = menu.Items.Count > 0 });
+            return menu;
+        }
+
+        /// <summary>What a double-click on the item does: a layout is restored, a view applied, a connection connected as its folders say.</summary>
+        public void DoubleClickItem(IBaseItem item)
+        {
+            if (item == null)
+                return;
+            if (item.NodeTypeId == BaseIds.NodeTypeIds.Layout && item.ItemId != ConnectionManager.ID_LAYOUTS_ROOT)
+            {
+                LayoutViewManager.LoadLayout(item);
+            }
+            else if (item.NodeTypeId == BaseIds.NodeTypeIds.View && item.ItemId != RootItemIds.Views)
+            {
+                LayoutViewManager.ActivateView(item);
+            }
+            else if (item.NodeTypeId == BaseIds.NodeTypeIds.Connection)
+            {
+                if (GetDoubleClickAction(item) == DoubleClickAction.ConnectMultipleOptions)
+                {
+                    using (var dialog = new ConnectMultipleOptions())
+                    {
+                        if (ShowModal(dialog) != DialogResult.OK)
+                            return;
+                    }
+                }
+                Connect(item);
+            }
+        }
+
+        /// <summary>The double-click action of the nearest folder above the item that sets one; else connect.</summary>
+        public static DoubleClickAction GetDoubleClickAction(IBaseItem item)
+        {
+            for (IBaseItem folder = DataAccessor.BaseItemGet(item.ParentItemId); folder != null; folder = DataAccessor.BaseItemGet(folder.ParentItemId))
+            {
+                var props = (FolderConnectionProperties)CommonHelper.Helper.SerializerFunctions.GetObjectFromXmlString(typeof(FolderConnectionProperties),
+                    DataAccessor.PropertiesGet(folder, folder.NodeTypeId, BaseIds.NodeRolePropertyIds.FolderConnection));
+                if (props != null && props.DoubleClickAction != DoubleClickAction.Default)
+                    return props.DoubleClickAction;
+            }
+            return DoubleClickAction.Connect;
+        }
+
+        /// <summary>Shows a dialog of the window modally.</summary>
+        protected virtual DialogResult ShowModal(Form dialog)
+        {
+            return dialog.ShowDialog(this);
+        }
+
+        #endregion
+
+        #region Connections
+
+        /// <summary>
+        /// Opens the item's connection as the program does: its parameters, the client control a
+        /// plug-in gives for its protocol, a document in the document area kept by ConnectionManager.
+        /// </summary>
+        public ConnectionDocument Connect(IBaseItem item)
+        {
+            ConnectionParameter connection = StandardItemHelper.GetConnection(this, item.ItemId);
+            if (connection == null)
+                return null;
+            // Without stored display settings (none on the item, its folders or the default connection) the defaults apply.
+            connection.DisplayProperties = connection.DisplayProperties ?? new DisplayProperties();
+            ConnectionProtocols protocol = connection.ConnectionProperties.Protocol;
+            IClientControl client = PlugInLoader.PlugIns.OfType<IPlugInConnectionControl>().Select(p => p.GetClientControl(protocol)).FirstOrDefault(c => c != null);
+            if (client == null)
+            {
+                MessagesAccessor.Messages.AddMessage(this, CloudAdminAPI.Access.MessageTypes.Warning,
+                    string.Format("No plug-in offers a client control for the protocol {0} ({1}).", protocol, item.Text));
+                return null;
+            }
+            var document = new ConnectionDocument(connection, client, d => tabbedView.RemoveDocument(d));
+            tabbedView.AddDocument(document).Caption = item.Text;
+            if (!client.Connect(connection, connection.CredentialsParameter))
+            {
+                tabbedView.RemoveDocument(document);
+                MessagesAccessor.Messages.AddMessage(this, CloudAdminAPI.Access.MessageTypes.Warning,
+                    string.Format("{0} could not connect to {1}.", item.Text, connection.ConnectionProperties.Destination));
+                return null;
+            }
+            ConnectionManagerAccessor.ConnectionManager.AddConnection(document);
+            return document;
+        }
+
+        #endregion
+
+        #region Start and end
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            RestoreLayouts();
+            LoadTree();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ConnectionManagerAccessor.ConnectionManager.ConnectionOpened -= RefreshConnectionNode;
+                ConnectionManagerAccessor.ConnectionManager.ConnectionClosed -= RefreshConnectionNode;
+            }
+            base.Dispose(disposing);
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (e.Cancel)
+                return;
+            SaveLayouts();
+            ConnectionManagerAccessor.ConnectionManager.DisconnectAll(false);
+        }
+
+        /// <summary>Keeps the tree's layout when the application settings ask for it.</summary>
+        public void SaveLayouts()
+        {
+            if (ConfigDataAccessor.ApplicationSettings.SaveTreeView)
+                LayoutSaveHelper.SaveTreeListLayout(TreeList, LayoutSaveHelper.LayoutControlIds.Navigation);
+        }
+
+        public void RestoreLayouts()
+        {
+            if (ConfigDataAccessor.ApplicationSettings.SaveTreeView)
+                LayoutSaveHelper.RestoreTreeListLayout(TreeList, LayoutSaveHelper.LayoutControlIds.Navigation);
+        }
+
+        private void OpenOptions()
+        {
+            using (var window = new OptionsWindow())
+                ShowModal(window);
+        }
+
+        private void OpenLogs()
+        {
+            new LogWindow().Show(this);
+        }
+
+        #endregion
 
         #region IDesktopInterface
 
@@ -62,35 +356,93 @@ namespace CloudAdminHost
             statusStrip.Visible = !hide;
         }
 
+        /// <summary>The tree is built again with the changed layout settings (node texts, favourites, icons).</summary>
         public virtual void LayoutSettingsChanged()
         {
+            LoadTree();
         }
 
+        /// <summary>Opens the item's Properties window; after a save the tree shows the change.</summary>
         public virtual Guid OpenPropertiesDialog(IWin32Window owner, IBaseItem item, bool modal)
         {
-            return Guid.Empty;
+            var window = new PropertiesWindow(item);
+            if (modal)
+            {
+                using (window)
+                {
+                    if (ShowModal(window) == DialogResult.OK)
+                        RefreshNodeChilds(item);
+                }
+            }
+            else
+            {
+                window.FormClosed += (s, e) =>
+                {
+                    if (window.DialogResult == DialogResult.OK)
+                        RefreshNodeChilds(item);
+                };
+                window.Show(owner);
+            }
+            return item.ItemId;
         }
 
+        /// <summary>Shows the item's changes in the tree: its node, else its parent's children.</summary>
         public virtual void RefreshNodeChilds(IBaseItem item)
         {
+            IBaseItem stored = DataAccessor.BaseItemGet(item.ItemId) ?? item;
+            TreeListNode node = TreeBuilder.FindNodeItem(TreeList.Nodes, item.ItemId);
+            if (node != null)
+            {
+                TreeBuilder.RefreshNode(node, stored);
+            }
+            else
+            {
+                IBaseItem parent = DataAccessor.BaseItemGet(item.ParentItemId);
+                if (parent != null)
+                    TreeBuilder.RefreshNodeChilds(TreeList.Nodes, parent);
+            }
+            TreeBuilder.CheckLinkedObjectsForRefresh(stored);
         }
 
+        /// <summary>The dock layout of the window as XML.</summary>
         public virtual string SaveBarLayoutToXml()
         {
-            return string.Empty;
+            using (var stream = new MemoryStream())
+            {
+                dockManager.SaveLayoutToStream(stream);
+                return Encoding.UTF8.GetString(stream.ToArray());
+            }
         }
 
+        /// <summary>Puts the panels back as the layout says and reopens its connections.</summary>
         public virtual void RestoreDockingLayout(string layoutXml, IEnumerable<object> restoreConnections)
         {
+            if (!string.IsNullOrEmpty(layoutXml))
+            {
+                using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(layoutXml)))
+                    dockManager.RestoreLayoutFromStream(stream);
+            }
+            foreach (ConnStateParams p in (restoreConnections ?? Enumerable.Empty<object>()).OfType<ConnStateParams>())
+            {
+                IBaseItem item = DataAccessor.BaseItemGet(p.ItemId);
+                if (item != null)
+                    Connect(item);
+            }
+            LoadTree();
         }
 
+        /// <summary>A layout view lays the navigation tree out as its data says; filter and find views are kept.</summary>
         public void SetCurrentNavigationView(ViewType viewType, string data)
         {
             m_NavigationViews[viewType] = data;
+            if (viewType == ViewType.LAYOUT)
+                LayoutSaveHelper.RestoreTreeListLayout(TreeList, data);
         }
 
         public string GetCurrentNavigationView(ViewType viewType)
         {
+            if (viewType == ViewType.LAYOUT)
+                return LayoutSaveHelper.GetTreeListLayout(TreeList);
             return m_NavigationViews.TryGetValue(viewType, out string data) ? data : string.Empty;
         }
 

@@ -9,8 +9,14 @@ namespace CloudAdminHost
     /// </summary>
     public static class PlugInLoader
     {
+        /// <summary>The plug-ins loaded, in order.</summary>
+        public static System.Collections.Generic.List<IPlugIn> PlugIns { get; } = new System.Collections.Generic.List<IPlugIn>();
+
         public static void Load(IPlugIn plugIn)
         {
+            if (!PlugIns.Contains(plugIn))
+                PlugIns.Add(plugIn);
+            PlugInAccessor.Register(plugIn);
             if (plugIn is IPlugInImages images)
             {
                 ImagesAccessor.Register(images);

@@ -9,34 +9,77 @@ namespace CloudAdminHost
 {
     /// <summary>
     /// The start: reads the command line as the program does, loads the plug-in, opens the
-    /// environment, signs the user in and shows the main window.
+    /// environment, signs the user in and shows the main window. A job switch (export, sync,
+    /// database, licence) runs its job without a window instead and ends the program.
     /// </summary>
     public static class Program
     {
+        /// <summary>The command line of this start; the windows read it ("/readonly" opens pages read-only).</summary>
+        public static CmdLineArguments Arguments { get; private set; } = new CmdLineArguments();
+
+        /// <summary>Whether pages and dialogs open read-only ("/readonly", "/runsilent").</summary>
+        public static bool ReadOnly => Arguments.ReadOnly;
+
         [STAThread]
         public static int Main(string[] args)
         {
-            var arguments = new CmdLineArguments();
-            if (!arguments.ReadArguments(args))
+            if (!Prepare(args))
             {
                 return 0;
             }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            var mainWindow = new MainWindow(arguments);
+            if (CommandLineJobs.IsJob(Arguments))
+            {
+                MessagesAccessor.Messages = new ConsoleMessages();
+                PlugInLoader.Load((IPlugIn)new PlugInBase());
+                try
+                {
+                    return CommandLineJobs.Run(Arguments);
+                }
+                catch (Exception ex)
+                {
+                    MessagesAccessor.Messages.AddMessage(null, MessageTypes.Error, ex.Message, ex);
+                    return 1;
+                }
+            }
+            if (!Startup.ClaimSingleInstance(Arguments))
+            {
+                return 0;
+            }
+
+            var mainWindow = new MainWindow(Arguments);
             PlugInLoader.Load((IPlugIn)new PlugInBase());
             try
             {
-                Startup.OpenAndSignIn(Startup.GetEnvironment(arguments));
+                Startup.OpenAndSignIn(Startup.GetEnvironment(Arguments));
+                Startup.AfterSignIn(Arguments);
             }
             catch (Exception ex)
             {
                 MessagesAccessor.Messages.AddMessage(null, MessageTypes.Error, ex.Message, ex);
                 return 1;
             }
+            mainWindow.Shown += (s, e) => CommandLineJobs.RunStartAction(mainWindow, Arguments);
             Application.Run(mainWindow);
             return 0;
+        }
+
+        /// <summary>
+        /// Reads the command line into Arguments and applies the switches that set up the start;
+        /// false after "/?" (the help was shown).
+        /// </summary>
+        public static bool Prepare(string[] args)
+        {
+            var arguments = new CmdLineArguments();
+            if (!arguments.ReadArguments(args))
+            {
+                return false;
+            }
+            Arguments = arguments;
+            Startup.ApplySwitches(arguments);
+            return true;
         }
     }
 }

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Security.Principal;
 using System.Threading;
 using CloudAdminCommon.Access;
 using CloudAdminCommon.Config;
+using CloudAdminCommon.DataObjects;
 using CloudAdminCommon.Helper;
 using CloudAdminCommon.User;
 using CommonHelper.Helper;
@@ -19,6 +21,85 @@ namespace CloudAdminHost
     {
         /// <summary>The local environment opened when the command line names none.</summary>
         public const string DefaultEnvironmentName = "Local";
+
+        private static Mutex s_InstanceMutex;
+
+        /// <summary>
+        /// The portable copy's values (portable.xml beside the program). When the file exists the
+        /// program runs portable: its settings stay in the Settings folder beside the file, and
+        /// the local environment last opened opens again.
+        /// </summary>
+        public static PortableData Portable { get; set; } = new PortableData(true);
+
+        public static bool PortableMode => File.Exists(Portable.PortableFileName);
+
+        /// <summary>
+        /// The switches that set up the start before anything is read: portable mode,
+        /// "/settingsfile:" (the folder of the settings), "/profilefile:", "/tracefile:",
+        /// "/activatetrace" and "/activatewebrequesttrace" (trace entries are written).
+        /// </summary>
+        public static void ApplySwitches(CmdLineArguments arguments)
+        {
+            if (PortableMode)
+            {
+                ConfigDataAccessor.SettingsFilePath = Path.Combine(Path.GetDirectoryName(Portable.PortableFileName), "Settings");
+                if (arguments.StartInstance == string.Empty && arguments.ConfigFile == string.Empty && arguments.DCS == string.Empty)
+                {
+                    arguments.StartInstance = Portable.GetValueAsString("Environment");
+                }
+            }
+            if (arguments.SettingsFile != string.Empty)
+            {
+                ConfigDataAccessor.SettingsFilePath = arguments.SettingsFile;
+            }
+            if (arguments.ProfileFile != string.Empty)
+            {
+                ProfileAccessor.ProfileFile = arguments.ProfileFile;
+            }
+            if (arguments.TraceFile != string.Empty)
+            {
+                ConfigDataAccessor.TraceFile = arguments.TraceFile;
+            }
+            if (arguments.ActivateTrace || arguments.ActivateWebRequestTrace)
+            {
+                ConfigDataAccessor.ActiveLogging = true;
+            }
+            if (ConfigDataAccessor.ActiveLogging)
+            {
+                TraceHelper.LogTraceEntry("Start: " + string.Join(" ", Environment.GetCommandLineArgs()));
+            }
+        }
+
+        /// <summary>
+        /// With "/onlyoneinstance" or the profile's "allow only once": false when another start of
+        /// this user already runs.
+        /// </summary>
+        public static bool ClaimSingleInstance(CmdLineArguments arguments)
+        {
+            if (!arguments.OnlyOneInstance && !ProfileAccessor.Profile.AllowOnlyOnce)
+            {
+                return true;
+            }
+            s_InstanceMutex = new Mutex(true, "CloudAdmin-" + Environment.UserName, out bool created);
+            return created;
+        }
+
+        /// <summary>
+        /// What follows the sign-in: "/resetlayout" drops the user's saved layouts, and a portable
+        /// copy remembers the local environment.
+        /// </summary>
+        public static void AfterSignIn(CmdLineArguments arguments)
+        {
+            if (arguments.ResetLayout)
+            {
+                ConfigDataAccessor.LayoutControlSettings = new List<LayoutControlData>();
+            }
+            EnvironmentData environment = EnvironmentAccessor.CurrentEnvironment;
+            if (PortableMode && environment.EnvironmentType == EnvironmentTypes.LocalDesktop)
+            {
+                Portable.SetValue("Environment", environment.EnvironmentName);
+            }
+        }
 
         /// <summary>
         /// The environment of "/configfile:" (an environment file), "/dcs:" (a database by its

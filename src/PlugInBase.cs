@@ -406,9 +406,9 @@ namespace CloudAdminCommon
 			{
 				NodeTypeId = BaseIds.NodeTypeIds.Settings,
 				RolePropertiesId = BaseIds.NodeRolePropertyIds.UserSettings_QuickSearch,
-				PropertyControlFullname = string.Empty,
+				PropertyControlFullname = "CloudAdminCommon.Settings.QuickSearchSettingsControl",
 				AllowedUsageType = PropertiesAllowedUsageTypes.UserSettings,
-				Text = string.Empty,
+				Text = Properties.Resources.QuickSearchSettings_CaptionSettings,
 				PropertyDataObject = new QuickSearchSettings(),
 				NodeRoleId = BaseIds.NodeRoleIds.UserSettings,
 				ShowAlways = true,

@@ -227,6 +227,14 @@ namespace CloudAdminDataAccess
             }
         }
 
+        public List<SecurityGroup> SecurityGroupsGet()
+        {
+            lock (m_Lock)
+            {
+                return m_Groups.ToList();
+            }
+        }
+
         public List<SecurityGroupUsers> SecurityGroupUsersGet(Guid groupId)
         {
             lock (m_Lock)

@@ -52,6 +52,9 @@ namespace CloudAdminDataAccess
 
         SecurityGroup SecurityGroupGet(Guid groupId);
 
+        /// <summary>Every security group of the environment.</summary>
+        List<SecurityGroup> SecurityGroupsGet();
+
         /// <summary>The members of a group; Guid.Empty: the members of every group.</summary>
         List<SecurityGroupUsers> SecurityGroupUsersGet(Guid groupId);
 

@@ -153,6 +153,11 @@ namespace CloudAdminDataAccess
                 r => new SecurityGroup { GroupId = r.GetGuid(0), Groupname = r.GetString(1) }, groupId).FirstOrDefault();
         }
 
+        public List<SecurityGroup> SecurityGroupsGet()
+        {
+            return Query("SELECT GroupId, Groupname FROM SecurityGroups", r => new SecurityGroup { GroupId = r.GetGuid(0), Groupname = r.GetString(1) });
+        }
+
         public List<SecurityGroupUsers> SecurityGroupUsersGet(Guid groupId)
         {
             return Query("SELECT GroupId, Username, UserType, SID, Domain FROM SecurityGroupUsers WHERE @p0 = @p1 OR GroupId = @p0",

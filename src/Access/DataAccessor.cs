@@ -324,6 +324,9 @@ namespace CloudAdminCommon.Access
                 LogId = item.LogId, LogType = (int)item.LogType, ItemId = item.ItemId, ItemName = item.ItemName ?? string.Empty, UserId = item.UserId,
                 Username = item.Username, Computername = item.Computername, Timestamp = item.Timestamp, Details = item.Details ?? string.Empty
             });
+            // The entry also goes to the syslog servers when the settings turn syslog on.
+            SysLogHandler.AddLog(item.LogType == LogTypes.ErrorLog ? SysLogHandler.SysLogTypes.Error : SysLogHandler.SysLogTypes.Info,
+                string.Join(ConfigDataAccessor.SysLogSettings.Delimiter, item.LogType, item.Username, item.Computername, item.ItemName, item.Details));
         }
 
         private static void AddChangeLog(Guid itemId, string itemName, string resourceId, List<string> parameters)

@@ -50,14 +50,14 @@ namespace CloudAdminCommon.Access
         private static bool CreateRootItems()
         {
             bool created = DataAccessor.BaseItemGet(RootItemIds.Settings) == null;
-            AddRoot(RootItemIds.Connections, Guid.Empty, NodeTypeIds.FolderConnections, "Connections", ImageIds.RootConnections);
-            AddRoot(RootItemIds.Credentials, Guid.Empty, NodeTypeIds.FolderCredentials, "Credentials", ImageIds.RootCredentials);
-            AddRoot(RootItemIds.Applications, Guid.Empty, NodeTypeIds.FolderApplications, "Applications", ImageIds.RootApplications);
-            AddRoot(RootItemIds.Favorites, Guid.Empty, NodeTypeIds.FolderFavorites, "Favorites", ImageIds.RootFavorites);
-            AddRoot(RootItemIds.Layouts, Guid.Empty, NodeTypeIds.Layout, "Layouts", ImageIds.RootLayouts);
-            AddRoot(RootItemIds.Views, Guid.Empty, NodeTypeIds.View, "Views", ImageIds.RootViews);
-            AddRoot(RootItemIds.Settings, Guid.Empty, NodeTypeIds.Settings, "Settings", ImageIds.Settings);
-            AddRoot(GlobalIds.ID_DEFAULT_CONNECTION, RootItemIds.Settings, NodeTypeIds.Connection, "Default connection", ImageIds.Connection);
+            AddRoot(RootItemIds.Connections, Guid.Empty, NodeTypeIds.FolderConnections, Properties.Resources.RootItem_Connections, ImageIds.RootConnections);
+            AddRoot(RootItemIds.Credentials, Guid.Empty, NodeTypeIds.FolderCredentials, Properties.Resources.RootItem_Credentials, ImageIds.RootCredentials);
+            AddRoot(RootItemIds.Applications, Guid.Empty, NodeTypeIds.FolderApplications, Properties.Resources.RootItem_Applications, ImageIds.RootApplications);
+            AddRoot(RootItemIds.Favorites, Guid.Empty, NodeTypeIds.FolderFavorites, Properties.Resources.RootItem_Favorites, ImageIds.RootFavorites);
+            AddRoot(RootItemIds.Layouts, Guid.Empty, NodeTypeIds.Layout, Properties.Resources.RootItem_Layouts, ImageIds.RootLayouts);
+            AddRoot(RootItemIds.Views, Guid.Empty, NodeTypeIds.View, Properties.Resources.RootItem_Views, ImageIds.RootViews);
+            AddRoot(RootItemIds.Settings, Guid.Empty, NodeTypeIds.Settings, Properties.Resources.RootItem_Settings, ImageIds.Settings);
+            AddRoot(GlobalIds.ID_DEFAULT_CONNECTION, RootItemIds.Settings, NodeTypeIds.Connection, Properties.Resources.RootItem_DefaultConnection, ImageIds.Connection);
             return created;
         }
 

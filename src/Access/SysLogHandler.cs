@@ -28,7 +28,7 @@ namespace CloudAdminCommon.Access
             SysLogSettings settings = ConfigDataAccessor.SysLogSettings;
             if (settings.ActivateSysLog && settings.Servers != null && settings.Servers.Count > 0)
             {
-                if (settings.Format == SysLogSettings.SysLogFormats.SysLogServer)
+                if (settings.Format == (int)SysLogSettings.SysLogFormats.SysLogServer)
                 {
                     // The server list and logging module are built once and cached, so changes to
                     // the server settings are not picked up until the process restarts.
@@ -91,7 +91,7 @@ namespace CloudAdminCommon.Access
                     // and the message is always sent as Informational regardless of type.
                     foreach (CloudAdminCommon.DataObjects.SysLogServer server in settings.Servers)
                     {
-                        if (settings.Format == SysLogSettings.SysLogFormats.RFC3164)
+                        if (settings.Format == (int)SysLogSettings.SysLogFormats.RFC3164)
                         {
                             SyslogLogger logger = new SyslogLogger(server.Server,
                             CloudAdminCommon.Helper.SyslogFacility.Syslog,
@@ -100,7 +100,7 @@ namespace CloudAdminCommon.Access
                             logger.Log(SyslogSeverity.Informational, text, "ID0");
                         }
 
-                        if (settings.Format == SysLogSettings.SysLogFormats.RFC5424)
+                        if (settings.Format == (int)SysLogSettings.SysLogFormats.RFC5424)
                         {
                             // RFC5424 always sends to port 514 and ignores the configured server
                             // port.

@@ -25,5 +25,11 @@ namespace CloudAdminCommon.DataObjects
         public const string RdpStartProgram = "RdpStartProgram";
         public const string RdpExecutablePath = "RdpExecutablePath";
         public const string RdpStartFolder = "RdpStartFolder";
+        public const string CredentialName = "CredentialName";
+        public const string CredentialDescription = "CredentialDescription";
+        public const string CredentialExternalId = "CredentialExternalId";
+        public const string CredentialUsername = "CredentialUsername";
+        public const string CredentialDomain = "CredentialDomain";
+        public const string CredentialPassword = "CredentialPassword";
     }
 }

@@ -11,6 +11,9 @@ namespace CloudAdminCommon.DataObjects
     /// </summary>
     public class SysLogSettings
     {
+        /// <summary>Values of Format: through the SyslogLogging module, or RFC 3164 / 5424 datagrams.</summary>
+        public enum SysLogFormats { SysLogServer, RFC3164, RFC5424 }
+
         public Boolean ActivateSysLog;
         public List<SysLogServer> Servers;
         public Boolean UseSpaces = true;

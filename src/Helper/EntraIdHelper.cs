@@ -104,7 +104,7 @@ namespace CloudAdminCommon.Helper
                             {
                                 // With caching off, ForceLogin makes the user enter credentials
                                 // again instead of reusing a browser session.
-                                authResult = await app.AcquireTokenInteractive(scopes).WithPrompt(Prompt.ForceLogin).ExecuteAsync();
+                                authResult = await app.AcquireTokenInteractive(scopes).WithPrompt(Microsoft.Identity.Client.Prompt.ForceLogin).ExecuteAsync();
                             }
                             else
                             {
@@ -150,7 +150,7 @@ namespace CloudAdminCommon.Helper
         /// Never prompts. Returns null when nothing is cached or the silent token needs user
         /// interaction. Other errors propagate.
         /// </summary>
-        public static async Task<User> GetCachedAccount(string clientId, string tenantId, EntraIdScopes scope)
+        public static async Task<Microsoft.Graph.Models.User> GetCachedAccount(string clientId, string tenantId, EntraIdScopes scope)
         {
             string[] scopes;
             switch (scope)
@@ -200,10 +200,10 @@ namespace CloudAdminCommon.Helper
         /// Follows OdataNextLink until the last page. On error, the pages already read are returned
         /// and the error is only reported to the user.
         /// </summary>
-        public static async Task<List<User>> GetAllUsers(GraphServiceClient graph, IWin32Window owner)
+        public static async Task<List<Microsoft.Graph.Models.User>> GetAllUsers(GraphServiceClient graph, IWin32Window owner)
 
         {
-            List<User> allUsers = new List<User>();
+            List<Microsoft.Graph.Models.User> allUsers = new List<Microsoft.Graph.Models.User>();
 
             try
             {

@@ -58,4 +58,30 @@ namespace CloudAdminCommon.Helper
     /// </summary>
     public delegate void OperationCompletedDelegate(Guid connId, string itemName, SMOperation operation, SMReturnCode retCode, string errorMessage, bool needConnect, bool lastItem);
     #endregion
+    /// <summary>
+    /// The session monitor: it knows, per connection, the host and the login it watches the
+    /// host's sessions with.
+    /// </summary>
+    public class SessionWatcher
+    {
+        private readonly Dictionary<Guid, SMConnectionLogin> m_Logins = new Dictionary<Guid, SMConnectionLogin>();
+
+        public static SessionWatcher Instance { get; } = new SessionWatcher();
+
+        /// <summary>Takes over a connection's host and login (password encrypted) after its properties were saved.</summary>
+        public void SetConnection(Guid connId, string destination, string user, byte[] password)
+        {
+            lock (m_Logins)
+            {
+                m_Logins[connId] = new SMConnectionLogin { Destination = destination, User = user, Password = password };
+            }
+        }
+
+        private class SMConnectionLogin
+        {
+            public string Destination;
+            public string User;
+            public byte[] Password;
+        }
+    }
 }

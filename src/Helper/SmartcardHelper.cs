@@ -226,7 +226,7 @@ namespace CloudAdminCommon.Helper
                 Reference reference = new Reference
                 {
                     Uri = String.Empty,
-                    DigestMethod = SignedXml.XmlEncSHA256Url
+                    DigestMethod = SignedXml.XmlDsigSHA256Url
                 };
 
                 // Add an enveloped transformation to the reference.

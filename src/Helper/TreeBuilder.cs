@@ -6,8 +6,6 @@ using CloudAdminAPI.BaseIds;
 using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.Access;
 using CloudAdminCommon.DataObjects;
-using CloudAdminCommon.DataObjects.CompoundItems;
-using CloudAdminCommon.DataObjects.SubItems;
 using CloudAdminCommon.Properties;
 using System;
 using System.Collections.Generic;

@@ -327,7 +327,7 @@ namespace CloudAdminCommon.Helper
 				{
 					bool isFound = false;
 
-					if (viewRow.RowType == ViewRowType.Filter)
+					if (viewRow.RowType == ViewRowType.Contains)
 					{
 						// Select the Node String
 						string toSearch = string.Empty;
@@ -336,22 +336,22 @@ namespace CloudAdminCommon.Helper
 						string nodePropertiesAsString = string.Empty;
 						ConnectionProperties connectionProperties = null;
 
-						switch (viewRow.SearchField)
+						switch ((ViewRowSearchField)viewRow.SearchField)
 						{
-							case ViewRowField.Name:
+							case ViewRowSearchField.Name:
 								toSearch = node.Text;
 								break;
-							case ViewRowField.Description:
+							case ViewRowSearchField.Description:
 								item = DataAccessor.BaseItemGet(new Guid(node.Tag.ToString()));
 								if (item != null)
 									toSearch = item.Description;
 								break;
-							case ViewRowField.NameDescription:
+							case ViewRowSearchField.NameDescrition:
 								item = DataAccessor.BaseItemGet(new Guid(node.Tag.ToString()));
 								if (item != null)
 									toSearch = node.Text + item.Description;
 								break;
-							case ViewRowField.PropertiesConnDestination:
+							case ViewRowSearchField.Destination:
 								nodePropertiesAsString = DataAccessor.PropertiesGet(new Guid(node.Tag.ToString()), BaseIds.NodeTypeIds.Connection, BaseIds.NodeRolePropertyIds.ConnectionProperties);
 								// Connection properties are stored as XML; if they cannot be read,
 								// toSearch stays empty and only an empty search text can match.
@@ -359,25 +359,25 @@ namespace CloudAdminCommon.Helper
 								if (connectionProperties != null)
 									toSearch = connectionProperties.Destination;
 								break;
-							case ViewRowField.PropertiesConnProtocol:
+							case ViewRowSearchField.Protocol:
 								nodePropertiesAsString = DataAccessor.PropertiesGet(new Guid(node.Tag.ToString()), BaseIds.NodeTypeIds.Connection, BaseIds.NodeRolePropertyIds.ConnectionProperties);
 								connectionProperties = (ConnectionProperties)CommonHelper.Helper.SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionProperties), nodePropertiesAsString);
 								if (connectionProperties != null)
 									toSearch = connectionProperties.Protocol.ToString();
 								break;
-							case ViewRowField.PropertiesCustom1:
+							case ViewRowSearchField.Custom1:
 								nodePropertiesAsString = DataAccessor.PropertiesGet(new Guid(node.Tag.ToString()), BaseIds.NodeTypeIds.Connection, BaseIds.NodeRolePropertyIds.ConnectionProperties);
 								connectionProperties = (ConnectionProperties)CommonHelper.Helper.SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionProperties), nodePropertiesAsString);
 								if (connectionProperties != null)
 									toSearch = connectionProperties.Custom1;
 								break;
-							case ViewRowField.PropertiesCustom2:
+							case ViewRowSearchField.Custom2:
 								nodePropertiesAsString = DataAccessor.PropertiesGet(new Guid(node.Tag.ToString()), BaseIds.NodeTypeIds.Connection, BaseIds.NodeRolePropertyIds.ConnectionProperties);
 								connectionProperties = (ConnectionProperties)CommonHelper.Helper.SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionProperties), nodePropertiesAsString);
 								if (connectionProperties != null)
 									toSearch = connectionProperties.Custom2;
 								break;
-							case ViewRowField.PropertiesCustom3:
+							case ViewRowSearchField.Custom3:
 								nodePropertiesAsString = DataAccessor.PropertiesGet(new Guid(node.Tag.ToString()), BaseIds.NodeTypeIds.Connection, BaseIds.NodeRolePropertyIds.ConnectionProperties);
 								connectionProperties = (ConnectionProperties)CommonHelper.Helper.SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionProperties), nodePropertiesAsString);
 								if (connectionProperties != null)

@@ -267,7 +267,7 @@ namespace CloudAdminCommon.Helper
                 else
                 {
                     conLog.ActionType = conLog.Disconnect
-                        ? ConnectionActionTypes.Stop
+                        ? ConnectionActionTypes.Disconnect
                         : ConnectionActionTypes.Start;
                 }
                 // Lets LogItemAdd keep the entry's existing timestamp instead of stamping the time
@@ -329,7 +329,7 @@ namespace CloudAdminCommon.Helper
                     newItem.Text = layoutData.Name;
                     newItem.UserId = item.UserId;
                     newItem.Private = true;
-                    newItem.ParentItemId = ConnectionManager.ID_LAYOUTS_ROOT;
+                    newItem.ParentItemId = RootItemIds.Layouts;
                     // Each converted layout gets a new id, so running this twice would create
                     // duplicates rather than overwrite.
                     newItem.ItemId = Guid.NewGuid();

@@ -1,3 +1,5 @@
+using CloudAdminCommon.DataObjects;
+
 namespace CloudAdminCommon.Interfaces
 {
     /// <summary>
@@ -6,5 +8,9 @@ namespace CloudAdminCommon.Interfaces
     /// </summary>
     public interface IConnectionDocument
     {
+        ConnectionParameter ConnectionParams { get; }
+
+        /// <summary>Disconnects the client control and closes the document.</summary>
+        void CloseDocument();
     }
 }

@@ -4375,5 +4375,707 @@ namespace CloudAdminCommon.Properties
                 return ResourceManager.GetString("FileExplorer_ColumnSize", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to IP addresses.
+        /// </summary>
+        internal static string MultipleIpAddress_Title {
+            get {
+                return ResourceManager.GetString("MultipleIpAddress_Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to IP address:.
+        /// </summary>
+        internal static string MultipleIpAddress_Primary {
+            get {
+                return ResourceManager.GetString("MultipleIpAddress_Primary", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Additional IP addresses (one per line):.
+        /// </summary>
+        internal static string MultipleIpAddress_Additional {
+            get {
+                return ResourceManager.GetString("MultipleIpAddress_Additional", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} is not a valid IP address..
+        /// </summary>
+        internal static string MultipleIpAddress_Invalid {
+            get {
+                return ResourceManager.GetString("MultipleIpAddress_Invalid", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Select security groups.
+        /// </summary>
+        internal static string SelectSecurityGroup_Title {
+            get {
+                return ResourceManager.GetString("SelectSecurityGroup_Title", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No licence location is set..
+        /// </summary>
+        internal static string License_NoLocation {
+            get {
+                return ResourceManager.GetString("License_NoLocation", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No licence could be obtained from {0}..
+        /// </summary>
+        internal static string License_Refused {
+            get {
+                return ResourceManager.GetString("License_Refused", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tag.
+        /// </summary>
+        internal static string TagsSettings_Tag {
+            get {
+                return ResourceManager.GetString("TagsSettings_Tag", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Domain.
+        /// </summary>
+        internal static string DomainSettings_Domain {
+            get {
+                return ResourceManager.GetString("DomainSettings_Domain", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to User name.
+        /// </summary>
+        internal static string DomainSettings_Username {
+            get {
+                return ResourceManager.GetString("DomainSettings_Username", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Password.
+        /// </summary>
+        internal static string DomainSettings_Password {
+            get {
+                return ResourceManager.GetString("DomainSettings_Password", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Send log entries to syslog servers.
+        /// </summary>
+        internal static string SysLogSettings_Activate {
+            get {
+                return ResourceManager.GetString("SysLogSettings_Activate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Format.
+        /// </summary>
+        internal static string SysLogSettings_Format {
+            get {
+                return ResourceManager.GetString("SysLogSettings_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Syslog server.
+        /// </summary>
+        internal static string SysLogSettings_FormatSysLogServer {
+            get {
+                return ResourceManager.GetString("SysLogSettings_FormatSysLogServer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Header format.
+        /// </summary>
+        internal static string SysLogSettings_HeaderFormat {
+            get {
+                return ResourceManager.GetString("SysLogSettings_HeaderFormat", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Use spaces.
+        /// </summary>
+        internal static string SysLogSettings_UseSpaces {
+            get {
+                return ResourceManager.GetString("SysLogSettings_UseSpaces", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Delimiter.
+        /// </summary>
+        internal static string SysLogSettings_Delimiter {
+            get {
+                return ResourceManager.GetString("SysLogSettings_Delimiter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Servers.
+        /// </summary>
+        internal static string SysLogSettings_Servers {
+            get {
+                return ResourceManager.GetString("SysLogSettings_Servers", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Server.
+        /// </summary>
+        internal static string SysLogSettings_Server {
+            get {
+                return ResourceManager.GetString("SysLogSettings_Server", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Port.
+        /// </summary>
+        internal static string SysLogSettings_Port {
+            get {
+                return ResourceManager.GetString("SysLogSettings_Port", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to A variable NAME is written as %CUSTOM_NAME%..
+        /// </summary>
+        internal static string VariablesSettings_Info {
+            get {
+                return ResourceManager.GetString("VariablesSettings_Info", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Name.
+        /// </summary>
+        internal static string VariablesSettings_Name {
+            get {
+                return ResourceManager.GetString("VariablesSettings_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Value.
+        /// </summary>
+        internal static string VariablesSettings_Value {
+            get {
+                return ResourceManager.GetString("VariablesSettings_Value", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Show favorites.
+        /// </summary>
+        internal static string FavoritesSettings_ShowFavorites {
+            get {
+                return ResourceManager.GetString("FavoritesSettings_ShowFavorites", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Show "Add to favorites".
+        /// </summary>
+        internal static string FavoritesSettings_AddFavoritesVisible {
+            get {
+                return ResourceManager.GetString("FavoritesSettings_AddFavoritesVisible", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Expand folders when adding favorites.
+        /// </summary>
+        internal static string FavoritesSettings_ExpandFoldersInAdd {
+            get {
+                return ResourceManager.GetString("FavoritesSettings_ExpandFoldersInAdd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Show favorites in italics.
+        /// </summary>
+        internal static string FavoritesSettings_ItalicFont {
+            get {
+                return ResourceManager.GetString("FavoritesSettings_ItalicFont", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Use the icon of the linked folder.
+        /// </summary>
+        internal static string FavoritesSettings_UseLinkedFolderIcon {
+            get {
+                return ResourceManager.GetString("FavoritesSettings_UseLinkedFolderIcon", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Custom color.
+        /// </summary>
+        internal static string FavoritesSettings_CustomColor {
+            get {
+                return ResourceManager.GetString("FavoritesSettings_CustomColor", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wake on LAN.
+        /// </summary>
+        internal static string NetworkSettings_Wol {
+            get {
+                return ResourceManager.GetString("NetworkSettings_Wol", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Port.
+        /// </summary>
+        internal static string NetworkSettings_WolPort {
+            get {
+                return ResourceManager.GetString("NetworkSettings_WolPort", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Method.
+        /// </summary>
+        internal static string NetworkSettings_WolMethod {
+            get {
+                return ResourceManager.GetString("NetworkSettings_WolMethod", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Broadcast (standard).
+        /// </summary>
+        internal static string NetworkSettings_WolBroadcast {
+            get {
+                return ResourceManager.GetString("NetworkSettings_WolBroadcast", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Send to the IP address of the item.
+        /// </summary>
+        internal static string NetworkSettings_WolUnicast {
+            get {
+                return ResourceManager.GetString("NetworkSettings_WolUnicast", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Description.
+        /// </summary>
+        internal static string IconSettings_Name {
+            get {
+                return ResourceManager.GetString("IconSettings_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Text.
+        /// </summary>
+        internal static string IconSettings_Text {
+            get {
+                return ResourceManager.GetString("IconSettings_Text", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to A field NAME is written as %CustomField_NAME%..
+        /// </summary>
+        internal static string AddCustomFieldsSettings_Info {
+            get {
+                return ResourceManager.GetString("AddCustomFieldsSettings_Info", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Name.
+        /// </summary>
+        internal static string AddCustomFields_Name {
+            get {
+                return ResourceManager.GetString("AddCustomFields_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Default value.
+        /// </summary>
+        internal static string AddCustomFields_DefaultValue {
+            get {
+                return ResourceManager.GetString("AddCustomFields_DefaultValue", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Value.
+        /// </summary>
+        internal static string AddCustomFields_Value {
+            get {
+                return ResourceManager.GetString("AddCustomFields_Value", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Do not show the connected icon in the navigation tree.
+        /// </summary>
+        internal static string ConnectionsSettings_DoNotShowConnectedIcon {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_DoNotShowConnectedIcon", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Tooltip.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to None.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip_None {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip_None", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Server name.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip_Servername {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip_Servername", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Server name and description.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip_ServernameDescription {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip_ServernameDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Server name and protocol.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip_ServernameProtocol {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip_ServernameProtocol", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Server name, protocol and description.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip_ServernameProtocolDescription {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip_ServernameProtocolDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to IP address.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip_IPAddress {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip_IPAddress", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to IP address and description.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip_IPAddressDescription {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip_IPAddressDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to IP address, protocol and description.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip_IPAddressProtocolDescription {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip_IPAddressProtocolDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Protocol.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip_Protocol {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip_Protocol", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Protocol and description.
+        /// </summary>
+        internal static string ConnectionsSettings_Tooltip_ProtocolDescription {
+            get {
+                return ResourceManager.GetString("ConnectionsSettings_Tooltip_ProtocolDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Activate permissions.
+        /// </summary>
+        internal static string PermissionSettings_ActivatePermissions {
+            get {
+                return ResourceManager.GetString("PermissionSettings_ActivatePermissions", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Take the groups from the Windows sign-in.
+        /// </summary>
+        internal static string PermissionSettings_UseWindowsIdentity {
+            get {
+                return ResourceManager.GetString("PermissionSettings_UseWindowsIdentity", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Include nested groups.
+        /// </summary>
+        internal static string PermissionSettings_NestedGroups {
+            get {
+                return ResourceManager.GetString("PermissionSettings_NestedGroups", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Always ask for the password of credentials.
+        /// </summary>
+        internal static string PermissionSettings_EnforcePromptForPassword {
+            get {
+                return ResourceManager.GetString("PermissionSettings_EnforcePromptForPassword", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Allow passwords of public credentials in variables.
+        /// </summary>
+        internal static string PermissionSettings_AllowParsingPublicPwd {
+            get {
+                return ResourceManager.GetString("PermissionSettings_AllowParsingPublicPwd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Name.
+        /// </summary>
+        internal static string BaseProperties_Name {
+            get {
+                return ResourceManager.GetString("BaseProperties_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Image.
+        /// </summary>
+        internal static string BaseProperties_Image {
+            get {
+                return ResourceManager.GetString("BaseProperties_Image", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to (Default).
+        /// </summary>
+        internal static string BaseProperties_DefaultImage {
+            get {
+                return ResourceManager.GetString("BaseProperties_DefaultImage", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to User name.
+        /// </summary>
+        internal static string Credentials_Username {
+            get {
+                return ResourceManager.GetString("Credentials_Username", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Domain.
+        /// </summary>
+        internal static string Credentials_Domain {
+            get {
+                return ResourceManager.GetString("Credentials_Domain", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Password.
+        /// </summary>
+        internal static string Credentials_Password {
+            get {
+                return ResourceManager.GetString("Credentials_Password", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Always ask for the password.
+        /// </summary>
+        internal static string Credentials_AlwaysPrompt {
+            get {
+                return ResourceManager.GetString("Credentials_AlwaysPrompt", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Password changed.
+        /// </summary>
+        internal static string Credentials_PwLastModified {
+            get {
+                return ResourceManager.GetString("Credentials_PwLastModified", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to External source.
+        /// </summary>
+        internal static string Credentials_ResolveCredExternal {
+            get {
+                return ResourceManager.GetString("Credentials_ResolveCredExternal", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Select the roles of this folder..
+        /// </summary>
+        internal static string BaseRoles_Info {
+            get {
+                return ResourceManager.GetString("BaseRoles_Info", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to not reachable: .
+        /// </summary>
+        internal static string BrowseAD_ErrorText {
+            get {
+                return ResourceManager.GetString("BrowseAD_ErrorText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  (connecting...).
+        /// </summary>
+        internal static string BrowseAD_Connecting {
+            get {
+                return ResourceManager.GetString("BrowseAD_Connecting", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No object matching "{0}" was found..
+        /// </summary>
+        internal static string BrowseAD_NothingFound {
+            get {
+                return ResourceManager.GetString("BrowseAD_NothingFound", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Connections.
+        /// </summary>
+        internal static string RootItem_Connections {
+            get {
+                return ResourceManager.GetString("RootItem_Connections", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Credentials.
+        /// </summary>
+        internal static string RootItem_Credentials {
+            get {
+                return ResourceManager.GetString("RootItem_Credentials", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Applications.
+        /// </summary>
+        internal static string RootItem_Applications {
+            get {
+                return ResourceManager.GetString("RootItem_Applications", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Favorites.
+        /// </summary>
+        internal static string RootItem_Favorites {
+            get {
+                return ResourceManager.GetString("RootItem_Favorites", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Layouts.
+        /// </summary>
+        internal static string RootItem_Layouts {
+            get {
+                return ResourceManager.GetString("RootItem_Layouts", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Views.
+        /// </summary>
+        internal static string RootItem_Views {
+            get {
+                return ResourceManager.GetString("RootItem_Views", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Settings.
+        /// </summary>
+        internal static string RootItem_Settings {
+            get {
+                return ResourceManager.GetString("RootItem_Settings", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Default connection.
+        /// </summary>
+        internal static string RootItem_DefaultConnection {
+            get {
+                return ResourceManager.GetString("RootItem_DefaultConnection", resourceCulture);
+            }
+        }
 }
 }

@@ -8,7 +8,6 @@ using CloudAdminCommon.DataObjects;
 using CloudAdminCommon.Access;
 using CloudAdminCommon.Helper;
 using CloudAdminCommon.Properties;
-using CloudAdminCommon.BaseCommands;
 using CloudAdminCommon.Dialogs;
 using CloudAdminCommon.Interfaces;
 using DevExpress.Utils.Layout;

@@ -41,10 +41,10 @@ namespace CloudAdminCommon.Roles
             comboBoxEditDoubleClick.Properties.Items.Clear();
             comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.Default, Resources.ConnectionSettings_ConnectAction_Default));
             comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.Connect, Resources.ConnectionSettings_ConnectAction_Connect));
-            comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.CustomCreds, Resources.ConnectionSettings_ConnectAction_CustomCreds));
-            comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.NoConnection, Resources.ConnectionSettings_ConnectAction_None));
-            comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.MultipleOptions, Resources.ConnectionSettings_ConnectAction_MultipleOptions));
-            comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.DynamicPort, Resources.ConnectionSettings_ConnectAction_DynamicPort));
+            comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.ConnectCustomCreds, Resources.ConnectionSettings_ConnectAction_CustomCreds));
+            comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.ConnectNone, Resources.ConnectionSettings_ConnectAction_None));
+            comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.ConnectMultipleOptions, Resources.ConnectionSettings_ConnectAction_MultipleOptions));
+            comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.ConnectDynamicPort, Resources.ConnectionSettings_ConnectAction_DynamicPort));
 
             RegisterFocusLostHandlers(Controls);
         }

@@ -131,8 +131,8 @@ namespace CloudAdminCommon.Settings
 			// Strips the "&" mnemonic marker so screen readers do not announce it.
 			comboBoxEditDisplayPing.Properties.AccessibleName = Resources.LayoutSettings_PingPosition.Replace("&", string.Empty);
 			comboBoxEditDisplayPing.Properties.Items.Clear();
-			comboBoxEditDisplayPing.Properties.Items.Add(new KeyValueIntString((int) PingDisplayTypes.Right, Resources.LayoutSettings_Ping_Right));
-			comboBoxEditDisplayPing.Properties.Items.Add(new KeyValueIntString((int) PingDisplayTypes.ReplaceMachineNameWithImage, Resources.LayoutSettings_Ping_Replace));
+			comboBoxEditDisplayPing.Properties.Items.Add(new KeyValueIntString((int) PingDisplayTypes.ImageAfterText, Resources.LayoutSettings_Ping_Right));
+			comboBoxEditDisplayPing.Properties.Items.Add(new KeyValueIntString((int) PingDisplayTypes.ReplaceImage, Resources.LayoutSettings_Ping_Replace));
 
 			comboBoxEditToolbarTabPosition.Properties.AccessibleName = Resources.LayoutSettings_ToolbarPositionTabView.Replace("&", string.Empty);
 			comboBoxEditToolbarTabPosition.Properties.Items.Clear();

@@ -82,17 +82,17 @@ namespace CloudAdminCommon.Settings
 
             //On connect to connected by other
             comboBoxEditActionOnConnectedByOthers.Properties.Items.Clear();
-            // Items are keyed by the enum's int value, in the order Nothing, Warning, Block.
+            // Items are keyed by the enum's int value, in the order Nothing, Warning, Blocked.
             // ReadValues casts the Key back to the enum.
             comboBoxEditActionOnConnectedByOthers.Properties.Items.Add(new KeyValueIntString((int)LockStatusSettings.ActionOncOonnect.Nothing, CloudAdminCommon.Properties.Resources.LockStateAction_Nothing));
             comboBoxEditActionOnConnectedByOthers.Properties.Items.Add(new KeyValueIntString((int)LockStatusSettings.ActionOncOonnect.Warning, CloudAdminCommon.Properties.Resources.LockStateAction_Warning));
-            comboBoxEditActionOnConnectedByOthers.Properties.Items.Add(new KeyValueIntString((int)LockStatusSettings.ActionOncOonnect.Block, CloudAdminCommon.Properties.Resources.LockStateAction_Block));
+            comboBoxEditActionOnConnectedByOthers.Properties.Items.Add(new KeyValueIntString((int)LockStatusSettings.ActionOncOonnect.Blocked, CloudAdminCommon.Properties.Resources.LockStateAction_Block));
 
             //On connect to locked by other
             comboBoxEditActionOnLockedByOthers.Properties.Items.Clear();
             comboBoxEditActionOnLockedByOthers.Properties.Items.Add(new KeyValueIntString((int)LockStatusSettings.ActionOncOonnect.Nothing, CloudAdminCommon.Properties.Resources.LockStateAction_Nothing));
             comboBoxEditActionOnLockedByOthers.Properties.Items.Add(new KeyValueIntString((int)LockStatusSettings.ActionOncOonnect.Warning, CloudAdminCommon.Properties.Resources.LockStateAction_Warning));
-            comboBoxEditActionOnLockedByOthers.Properties.Items.Add(new KeyValueIntString((int)LockStatusSettings.ActionOncOonnect.Block, CloudAdminCommon.Properties.Resources.LockStateAction_Block));
+            comboBoxEditActionOnLockedByOthers.Properties.Items.Add(new KeyValueIntString((int)LockStatusSettings.ActionOncOonnect.Blocked, CloudAdminCommon.Properties.Resources.LockStateAction_Block));
         }
 
         private void TileViewLockedByCurrentUser_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)

@@ -65,6 +65,7 @@ namespace CloudAdminCommon.Settings
 			comboBoxEditSearchMode.Properties.Items.Add(new KeyValueIntString(2, DevExpress.XtraEditors.Controls.SearchMode.AutoFilter.ToString()));
 			comboBoxEditSearchMode.Properties.Items.Add(new KeyValueIntString(4, DevExpress.XtraEditors.Controls.SearchMode.AutoSearch.ToString()));
 			comboBoxEditSearchMode.Properties.Items.Add(new KeyValueIntString(0, DevExpress.XtraEditors.Controls.SearchMode.OnlyInPopup.ToString()));
+			comboBoxEditSearchMode.Properties.Items.Add(new KeyValueIntString(3, DevExpress.XtraEditors.Controls.SearchMode.Contains.ToString()));
 		}
 
 		public object Properties

@@ -41,6 +41,12 @@ namespace CloudAdminAPI.Access
             s_Groups.Add(entries);
         }
 
+        /// <summary>Every registered role in registration order (a new list).</summary>
+        public static List<INodeRole> GetNodeRoles()
+        {
+            return s_Roles.FindAll(r => true);
+        }
+
         /// <summary>The role with this id, or null.</summary>
         public static INodeRole GetNodeRole(Guid nodeRoleId)
         {

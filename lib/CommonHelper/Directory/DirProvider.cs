@@ -22,12 +22,24 @@ namespace CommonHelper.Directory
                 username = null;
                 password = null;
             }
-            using (var rootDse = new DirectoryEntry(prefix + "RootDSE", username, password, AuthenticationTypes.Secure))
+            // Mono's provider reads "rootDSE" as a DN and takes the empty DN for the root DSE instead.
+            string rootDsePath = Type.GetType("Mono.Runtime") == null ? prefix + "rootDSE" : prefix.TrimEnd('/');
+            using (var rootDse = new DirectoryEntry(rootDsePath, username, password, AuthenticationTypes.Secure))
+            using (var searcher = new DirectorySearcher(rootDse, "(objectClass=*)", new[] { "defaultNamingContext", "namingContexts", "dnsHostName" }, SearchScope.Base))
             {
-                string namingContext = (string)rootDse.Properties["defaultNamingContext"].Value;
-                CurrentServer = (string)rootDse.Properties["dnsHostName"].Value ?? server;
+                // AD names its domain in defaultNamingContext; other LDAP servers list theirs in
+                // namingContexts (the first is taken).
+                SearchResult result = searcher.FindOne();
+                string namingContext = First(result, "defaultNamingContext") ?? First(result, "namingContexts");
+                CurrentServer = First(result, "dnsHostName") ?? server;
                 DirRoot = new DirectoryEntry(prefix + namingContext, username, password, AuthenticationTypes.Secure);
             }
+        }
+
+        private static string First(SearchResult result, string property)
+        {
+            var values = result?.Properties[property];
+            return values != null && values.Count > 0 ? (string)values[0] : null;
         }
 
         /// <summary>

@@ -37,8 +37,8 @@ namespace CommonHelper.Directory
             NodeType = nodeType;
             DirectoryProvider = provider ?? parent?.DirectoryProvider;
             m_Filter = filter ?? parent?.m_Filter ?? "(objectClass=*)";
-            NodeName = (string)entry.Properties["distinguishedName"].Value ?? entry.Path;
-            Name = parent == null ? DomainName(NodeName) : (string)entry.Properties["name"].Value ?? entry.Name;
+            NodeName = (string)entry.Properties["distinguishedName"].Value ?? DnOf(entry.Path);
+            Name = parent == null ? DomainName(NodeName) : (string)entry.Properties["name"].Value ?? entry.Name.Substring(entry.Name.IndexOf('=') + 1);
         }
 
         /// <summary>
@@ -122,6 +122,17 @@ namespace CommonHelper.Directory
                 return TreeNodeType.GroupNode;
             }
             return classes.Contains("user") ? TreeNodeType.UserNode : TreeNodeType.OUNode;
+        }
+
+        /// <summary>
+        /// The distinguished name in an ADsPath ("LDAP://server/DN"), for servers without the
+        /// distinguishedName attribute.
+        /// </summary>
+        private static string DnOf(string path)
+        {
+            int start = path.IndexOf("://", StringComparison.Ordinal);
+            int slash = start < 0 ? -1 : path.IndexOf('/', start + 3);
+            return slash < 0 ? path : path.Substring(slash + 1);
         }
 
         private static string DomainName(string distinguishedName)

@@ -2,8 +2,6 @@ using CloudAdminAPI.ExceptionHandling;
 using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.Helper;
 using CloudAdminCommon.User;
-using Microsoft.Graph;
-using Microsoft.Graph.Models;
 using System.DirectoryServices;
 using System.DirectoryServices.Protocols;
 using static System.Windows.Forms.LinkLabel;

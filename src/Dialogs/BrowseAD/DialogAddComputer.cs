@@ -227,6 +227,7 @@ namespace CloudAdminCommon.Dialogs.BrowseAD {
 			this.simpleButtonAddSelected.Size = new System.Drawing.Size(75, 23);
 			this.simpleButtonAddSelected.TabIndex = 0;
 			this.simpleButtonAddSelected.Text = "Add";
+			this.simpleButtonAddSelected.Click += new System.EventHandler(this.buttonAddSelected_Click);
 			// 
 			// simpleButtonCheckName
 			// 
@@ -305,10 +306,11 @@ namespace CloudAdminCommon.Dialogs.BrowseAD {
 				// unverified again.
 				this.richTextBox.TextChanged -= m_TextChangedEventHandler;
 				this.richTextBox.Text = String.Empty;
-				// Clearing the text first leaves a base RTF document ending in "\par\r\n}\r\n".
-				// That ending is cut off and added back so the underlined display text is inserted
+				// Clearing the text first leaves a base RTF document ending in "\par" and the closing
+				// brace (with \r\n or, under Mono, \n line ends). That ending is cut off at the last
+				// "\par" and added back so the underlined display text is inserted
 				// before the closing brace.
-				this.richTextBox.Rtf = this.richTextBox.Rtf.Substring(0, this.richTextBox.Rtf.Length - "\\par\r\n}\r\n".Length) + "\\ul " + displayText + "\\par\r\n}\r\n";
+				this.richTextBox.Rtf = this.richTextBox.Rtf.Substring(0, this.richTextBox.Rtf.LastIndexOf("\\par")) + "\\ul " + displayText + "\\par\r\n}\r\n";
 				this.richTextBox.TextChanged += m_TextChangedEventHandler;
 				m_itemVerified = true;
 				this.simpleButtonCheckName.Enabled = false;
@@ -349,7 +351,7 @@ namespace CloudAdminCommon.Dialogs.BrowseAD {
 			// The text is rewritten through RTF so that the underline formatting from the verified
 			// state is dropped. The handler is detached so this rewrite does not call back into
 			// this method.
-			this.richTextBox.Rtf = this.richTextBox.Rtf.Substring(0, this.richTextBox.Rtf.Length -"\\par\r\n}\r\n".Length) + text +"\\par\r\n}\r\n";
+			this.richTextBox.Rtf = this.richTextBox.Rtf.Substring(0, this.richTextBox.Rtf.LastIndexOf("\\par")) + text +"\\par\r\n}\r\n";
 			this.richTextBox.TextChanged += m_TextChangedEventHandler;			
 			// The caret goes back to where it was, clamped to the end when the text got shorter.
 			if (oldSelectionStart > richTextBox.Text.Length) {

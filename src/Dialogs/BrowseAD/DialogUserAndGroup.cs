@@ -321,6 +321,7 @@ namespace CloudAdminCommon.Dialogs.BrowseAD
             this.simpleButtonCheckName.Location = new System.Drawing.Point(8, 341);
             this.simpleButtonCheckName.Name = "simpleButtonCheckName";
             this.simpleButtonCheckName.Size = new System.Drawing.Size(75, 23);
+            this.simpleButtonCheckName.Click += new System.EventHandler(this.buttonCheckName_Click);
             // 
             // simpleButtonAddSelected
             //
@@ -330,6 +331,7 @@ namespace CloudAdminCommon.Dialogs.BrowseAD
             this.simpleButtonAddSelected.Location = new System.Drawing.Point(8, 285);
             this.simpleButtonAddSelected.Name = "simpleButtonAddSelected";
             this.simpleButtonAddSelected.Size = new System.Drawing.Size(75, 23);
+            this.simpleButtonAddSelected.Click += new System.EventHandler(this.buttonAddSelected_Click);
             // 
             // DialogUserAndGroup
             //
@@ -390,10 +392,10 @@ namespace CloudAdminCommon.Dialogs.BrowseAD
                 //Make text verified.
                 richTextBox.Text = String.Empty;
                 // The box was just emptied, so its RTF ends in the closing paragraph mark and
-                // brace. That tail is cut off and re-appended after the underline control word and
+                // brace. That tail is cut off at the last "\par" and re-appended after the underline control word and
                 // the display text, so the pick shows underlined. The text goes into the RTF as it
                 // is.
-                richTextBox.Rtf = richTextBox.Rtf.Substring(0, richTextBox.Rtf.Length - "\\par\r\n}\r\n".Length) + "\\ul " + text + "\\par\r\n}\r\n";
+                richTextBox.Rtf = richTextBox.Rtf.Substring(0, richTextBox.Rtf.LastIndexOf("\\par")) + "\\ul " + text + "\\par\r\n}\r\n";
                 m_itemVerified = true;
                 simpleButtonCheckName.Enabled = false;
 
@@ -451,7 +453,7 @@ namespace CloudAdminCommon.Dialogs.BrowseAD
             richTextBox.Text = String.Empty;
             // Same tail splice as in SetTextBoxVerified but without the underline control word, so
             // the underline goes away.
-            richTextBox.Rtf = richTextBox.Rtf.Substring(0, richTextBox.Rtf.Length - "\\par\r\n}\r\n".Length) + tbText + "\\par\r\n}\r\n";
+            richTextBox.Rtf = richTextBox.Rtf.Substring(0, richTextBox.Rtf.LastIndexOf("\\par")) + tbText + "\\par\r\n}\r\n";
 
             //activated TextChanged-eventhandler
             richTextBox.TextChanged += m_TextChangedEventHandler;

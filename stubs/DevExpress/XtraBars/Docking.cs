@@ -199,7 +199,20 @@ namespace DevExpress.XtraBars.Docking
         public Form FloatForm => floatForm;
 
         /// <summary>The size the panel has while docked (width at the sides, height at top and bottom).</summary>
-        public Size DockedSize { get; set; }
+        public Size DockedSize
+        {
+            get => Parent != null && floatForm == null ? Size : dockedSize;
+            set
+            {
+                dockedSize = value;
+                if (Parent != null && floatForm == null && (dock == DockingStyle.Left || dock == DockingStyle.Right))
+                    Width = value.Width;
+                else if (Parent != null && floatForm == null && dock != DockingStyle.Fill)
+                    Height = value.Height;
+            }
+        }
+
+        private Size dockedSize;
 
         /// <summary>Where the floating window goes.</summary>
         public Rectangle FloatBounds { get; set; }

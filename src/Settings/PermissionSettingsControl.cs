@@ -1,0 +1,87 @@
+using System.Windows.Forms;
+using CloudAdminAPI.Interfaces;
+using CloudAdminCommon.DataObjects;
+
+namespace CloudAdminCommon.Settings
+{
+    /// <summary>
+    /// The environment's permission options (ConfigDataAccessor.PermissionsSettings, read by
+    /// StandardItemHelper and VariableParser).
+    /// </summary>
+    public partial class PermissionSettingsControl : UserControl, IPropertiesControl
+    {
+        private PermissionsSettings m_Properties;
+        private PermissionsSettings m_OrgProperties = new PermissionsSettings();
+        private bool m_ReadOnly;
+
+        public PermissionSettingsControl()
+        {
+            InitializeComponent();
+            LocalizeControls();
+        }
+
+        private void LocalizeControls()
+        {
+            this.labelPermissions.Text = CloudAdminCommon.Properties.Resources.NodeRoleProperties_PermissionSettings_Text;
+            this.checkEditActivatePermissions.Text = CloudAdminCommon.Properties.Resources.PermissionSettings_ActivatePermissions;
+            this.checkEditUseWindowsIdentity.Text = CloudAdminCommon.Properties.Resources.PermissionSettings_UseWindowsIdentity;
+            this.checkEditNestedGroups.Text = CloudAdminCommon.Properties.Resources.PermissionSettings_NestedGroups;
+            this.checkEditEnforcePromptForPassword.Text = CloudAdminCommon.Properties.Resources.PermissionSettings_EnforcePromptForPassword;
+            this.checkEditAllowParsingPublicPwd.Text = CloudAdminCommon.Properties.Resources.PermissionSettings_AllowParsingPublicPwd;
+        }
+
+        public object Properties
+        {
+            get
+            {
+                ReadValues();
+                return m_Properties;
+            }
+            set
+            {
+                // Cloned so the caller's object is never changed by edits on this page; null or
+                // any other type falls back to a new default object.
+                m_OrgProperties = value is PermissionsSettings ? (PermissionsSettings)((PermissionsSettings)value).Clone() : new PermissionsSettings();
+                SetValues(m_OrgProperties);
+            }
+        }
+
+        public bool ReadOnly
+        {
+            set
+            {
+                m_ReadOnly = value;
+                CustomizeControls();
+            }
+        }
+
+        private void SetValues(PermissionsSettings props)
+        {
+            this.checkEditActivatePermissions.Checked = props.ActivatePermissions;
+            this.checkEditUseWindowsIdentity.Checked = props.UseWindowsIdentity;
+            this.checkEditNestedGroups.Checked = props.NestedGroups;
+            this.checkEditEnforcePromptForPassword.Checked = props.EnforcePromptForPassword;
+            this.checkEditAllowParsingPublicPwd.Checked = props.AllowParsingPublicPwd;
+            CustomizeControls();
+        }
+
+        private void ReadValues()
+        {
+            m_Properties = (PermissionsSettings)m_OrgProperties.Clone();
+            m_Properties.ActivatePermissions = this.checkEditActivatePermissions.Checked;
+            m_Properties.UseWindowsIdentity = this.checkEditUseWindowsIdentity.Checked;
+            m_Properties.NestedGroups = this.checkEditNestedGroups.Checked;
+            m_Properties.EnforcePromptForPassword = this.checkEditEnforcePromptForPassword.Checked;
+            m_Properties.AllowParsingPublicPwd = this.checkEditAllowParsingPublicPwd.Checked;
+        }
+
+        private void CustomizeControls()
+        {
+            this.checkEditActivatePermissions.Enabled = !m_ReadOnly;
+            this.checkEditUseWindowsIdentity.Enabled = !m_ReadOnly;
+            this.checkEditNestedGroups.Enabled = !m_ReadOnly;
+            this.checkEditEnforcePromptForPassword.Enabled = !m_ReadOnly;
+            this.checkEditAllowParsingPublicPwd.Enabled = !m_ReadOnly;
+        }
+    }
+}

@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CloudAdminAPI.Access;
+using CloudAdminAPI.DataObjects;
+using CloudAdminAPI.Interfaces;
+using CloudAdminCommon.Access;
+using CloudAdminCommon.Config;
+using CloudAdminCommon.DataObjects;
+using CloudAdminCommon.Helper;
+using CloudAdminHost;
+using CommonHelper.Helper;
+using Xunit;
+using BaseIds = CloudAdminAPI.BaseIds;
+
+namespace CloudAdminCommon.Tests
+{
+    public class CommandLineJobsTests : TempEnvironment
+    {
+        private class MessageRecorder : IMessages
+        {
+            public readonly List<string> Texts = new List<string>();
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception, bool showPopup) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text, Exception exception) => Texts.Add(text);
+        }
+
+        private readonly MessageRecorder m_Messages = new MessageRecorder();
+
+        public CommandLineJobsTests()
+        {
+            MessagesAccessor.Messages = m_Messages;
+        }
+
+        public override void Dispose()
+        {
+            ConfigDataAccessor.TraceFile = string.Empty;
+            ConfigDataAccessor.ActiveLogging = false;
+            Startup.Portable = new PortableData(true);
+            base.Dispose();
+        }
+
+        private static CmdLineArguments Args(params string[] args)
+        {
+            var arguments = new CmdLineArguments();
+            arguments.ReadArguments(args);
+            return arguments;
+        }
+
+        private string WriteFile(string name, string text)
+        {
+            string file = Path.Combine(Folder, name);
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        private static void AddErrorLog(string message, DateTime? timestamp = null)
+        {
+            DataAccessor.LogItemAdd(new LogItem
+            {
+                LogType = LogTypes.ErrorLog, Timestamp = timestamp ?? DateTime.Now, SetTimestampByCode = timestamp != null,
+                Details = SerializerFunctions.GetXmlStringForObject(typeof(ErrorLogDetails), new ErrorLogDetails { ErrorLogType = ErrorLogTypes.Error, Message = message, StackTrace = string.Empty })
+            });
+        }
+
+        [Fact]
+        public void ExportWritesTheLogOfThePeriod()
+        {
+            AddErrorLog("recent failure");
+            AddErrorLog("old failure", DateTime.Now.AddDays(-20));
+            string file = Path.Combine(Folder, "errors.csv");
+
+            Assert.Equal(0, CommandLineJobs.RunJob(Args("/exportaction:ErrorLog", "/exportoutput:" + file)));
+            string[] lines = File.ReadAllLines(file);
+            Assert.StartsWith("LogId;Timestamp;Type;TypeLocalized;Username;Computer;Message", lines[0]);
+            Assert.Single(lines.Skip(1));
+            Assert.Contains(";recent failure", lines[1]);
+
+            Assert.Equal(1, CommandLineJobs.RunJob(Args("/exportaction:everything", "/exportoutput:" + file)));
+            Assert.Contains(m_Messages.Texts, t => t.StartsWith("Unknown export action"));
+        }
+
+        [Fact]
+        public void LogWindowShowsEachLog()
+        {
+            AddErrorLog("shown failure");
+            DataAccessor.AddChangeLogItem(DataAccessor.BaseItemGet(RootItemIds.Connections), "SyncSuccessful", null);
+            using (var window = new LogWindow())
+            {
+                window.RefreshLogs();
+                Assert.Equal(5, window.Grids.Count);
+                Assert.Equal("shown failure", ((DataTable)window.Grids[LogTypes.ErrorLog].DataSource).Rows[0]["Message"]);
+                Assert.Equal("Synchronized with the source", ((DataTable)window.Grids[LogTypes.ChangeLog].DataSource).Rows[0]["Action"]);
+            }
+        }
+
+        [Theory]
+        [InlineData("delete")]
+        [InlineData("showicon")]
+        [InlineData("ignore")]
+        public void SyncFromASourceFileCreatesUpdatesAndRemoves(string deleteOption)
+        {
+            var folder = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Connections, NodeTypeId = BaseIds.NodeTypeIds.FolderConnections, Text = "Synced" };
+            DataAccessor.BaseItemSet(folder);
+            string first = WriteFile("first.csv", "ConnectionName;ConnectionDestination;FolderName\nalpha;alpha.example;\nbeta;beta.example;\n");
+            string second = WriteFile("second.csv", "ConnectionName;ConnectionDestination;FolderName\nalpha;alpha2.example;\ngamma;gamma.example;Sub\n");
+            string output = Path.Combine(Folder, "sync.txt");
+
+            Assert.Equal(0, CommandLineJobs.RunJob(Args("/syncaction:connections", "/syncid:" + folder.ItemId, "/syncsource:" + first)));
+            Assert.Equal(0, CommandLineJobs.RunJob(Args("/syncaction:connections", "/syncid:" + folder.ItemId, "/syncsource:" + second,
+                "/syncdeleteoption:" + deleteOption, "/syncoutput:" + output, "/synclogging")));
+
+            List<IBaseItem> items = DataAccessor.BaseItemGetChilds(folder.ItemId);
+            IBaseItem alpha = items.Single(i => i.Text == "alpha");
+            Assert.Equal("alpha2.example", ((ConnectionProperties)SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionProperties),
+                DataAccessor.PropertiesGet(alpha, BaseIds.NodeTypeIds.Connection, BaseIds.NodeRolePropertyIds.ConnectionProperties))).Destination);
+            IBaseItem sub = items.Single(i => i.Text == "Sub");
+            Assert.Equal("gamma", DataAccessor.BaseItemGetChilds(sub.ItemId).Single().Text);
+            IBaseItem beta = items.SingleOrDefault(i => i.Text == "beta");
+            if (deleteOption == "delete")
+                Assert.Null(beta);
+            else
+                Assert.Equal(deleteOption == "showicon", beta.ImageId == BaseIds.ImageIds.DeletedServer);
+
+            Assert.Contains(File.ReadAllLines(output), l => l.Contains("gamma"));
+            Assert.Contains(DataAccessor.LogsGet(LogTypes.ErrorLog, folder.ItemId), l => l.Details.Contains("gamma"));
+            Assert.Equal(2, DataAccessor.LogsGet(LogTypes.ChangeLog, folder.ItemId).Count);
+        }
+
+        [Fact]
+        public void WrongSyncSwitchValuesStopTheSync()
+        {
+            CmdLineArguments arguments = Args("/syncaction:connections", "/syncid:not-a-guid", "/syncsource:none.csv");
+            Assert.Equal(Guid.Empty, arguments.SyncId);
+            Assert.Equal(1, CommandLineJobs.RunJob(arguments));
+            Assert.Equal(1, CommandLineJobs.RunJob(Args("/syncaction:connections", "/syncid:all", "/syncdeleteoption:sometimes")));
+            Assert.Equal(1, CommandLineJobs.RunJob(Args("/syncaction:printers", "/syncid:all")));
+            Assert.Equal(3, m_Messages.Texts.Count);
+            Assert.StartsWith("No folder to sync", m_Messages.Texts[0]);
+            Assert.StartsWith("Unknown sync delete option", m_Messages.Texts[1]);
+            Assert.StartsWith("Unknown sync action", m_Messages.Texts[2]);
+        }
+
+        [Fact]
+        public void UpgradeAgainstNoServerEndsInItsError()
+        {
+            Assert.Equal(1, CommandLineJobs.RunDatabaseJob(Args("/runupgrade:storedproc")));
+            Assert.Equal(1, CommandLineJobs.RunDatabaseJob(Args("/dcs:Data Source=127.0.0.1,1;Initial Catalog=cloudadmin;User ID=sa;Password=x;Connect Timeout=2", "/runupgrade:storedproc")));
+            Assert.Equal("The database upgrade failed.", m_Messages.Texts.Last());
+        }
+
+        [Fact]
+        public void TraceLineReachesTheTraceFile()
+        {
+            string file = Path.Combine(Folder, "trace.log");
+            Assert.True(Program.Prepare(new[] { "/tracefile:" + file }));
+            new LogHelper().GetHistoryLogDataTable(new List<LogItem>());
+            string trace = File.ReadAllText(file);
+            Assert.Contains("Start: ", trace);
+            Assert.Contains("Loading History data - Start", trace);
+        }
+
+        [Fact]
+        public void PortableValuesSurviveARestart()
+        {
+            string settings = ConfigDataAccessor.SettingsFilePath;
+            try
+            {
+                new PortableData(false) { PortableFileDestinationPath = Folder }.SetValue("Version", "1");
+                Startup.Portable = new PortableData(true) { PortableFileDestinationPath = Folder };
+                Program.Prepare(new[] { "/instance:Travel" });
+                Startup.OpenAndSignIn(Startup.GetEnvironment(Program.Arguments));
+                Startup.AfterSignIn(Program.Arguments);
+
+                Startup.Portable = new PortableData(true) { PortableFileDestinationPath = Folder };
+                Program.Prepare(new string[0]);
+                Assert.Equal("Travel", Program.Arguments.StartInstance);
+                Assert.Equal(Path.Combine(Folder, "Settings"), ConfigDataAccessor.SettingsFilePath);
+            }
+            finally
+            {
+                ConfigDataAccessor.SettingsFilePath = settings;
+            }
+        }
+
+        [Fact]
+        public void ReadOnlyAndResetLayout()
+        {
+            ConfigDataAccessor.LayoutControlSettings = new List<LayoutControlData> { new LayoutControlData { ControlId = LayoutSaveHelper.LayoutControlIds.ErrorLog, LayoutXml = "<layout />" } };
+            Program.Prepare(new string[0]);
+            Startup.AfterSignIn(Program.Arguments);
+            Assert.False(Program.ReadOnly);
+            Assert.Single(ConfigDataAccessor.LayoutControlSettings);
+
+            Program.Prepare(new[] { "/readonly", "/resetlayout" });
+            Startup.AfterSignIn(Program.Arguments);
+            ConfigDataAccessor.Load();
+            Assert.True(Program.ReadOnly);
+            Assert.Empty(ConfigDataAccessor.LayoutControlSettings);
+        }
+    }
+}

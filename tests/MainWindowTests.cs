@@ -1,0 +1,273 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CloudAdminAPI.Access;
+using CloudAdminAPI.DataObjects;
+using CloudAdminAPI.Interfaces;
+using CloudAdminCommon.Access;
+using CloudAdminCommon.Controls;
+using CloudAdminCommon.DataObjects;
+using CloudAdminCommon.Dialogs;
+using CloudAdminCommon.Helper;
+using CloudAdminCommon.Roles;
+using CloudAdminHost;
+using CommonHelper.Helper;
+using DevExpress.Utils.Menu;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+using BaseIds = CloudAdminAPI.BaseIds;
+
+namespace CloudAdminCommon.Tests
+{
+    public class MainWindowTests : TempEnvironment
+    {
+        /// <summary>Keeps the messages instead of showing them.</summary>
+        private class MessageRecorder : IMessages
+        {
+            public readonly List<string> Texts = new List<string>();
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception, bool showPopup) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text, Exception exception) => Texts.Add(text);
+        }
+
+        /// <summary>The main window with its modal dialogs recorded and cancelled.</summary>
+        private class TestWindow : MainWindow
+        {
+            public readonly List<Form> Dialogs = new List<Form>();
+            public Func<Form, DialogResult> Answer = d => DialogResult.Cancel;
+            public TestWindow() : base(new CmdLineArguments()) { }
+            protected override DialogResult ShowModal(Form dialog)
+            {
+                Dialogs.Add(dialog);
+                return Answer(dialog);
+            }
+        }
+
+        private readonly MessageRecorder m_Messages = new MessageRecorder();
+        private readonly TestWindow m_Window;
+        private readonly string m_TestFolder;
+
+        public MainWindowTests()
+        {
+            m_Window = new TestWindow();
+            MessagesAccessor.Messages = m_Messages;
+            m_TestFolder = Path.Combine(Folder, "files");
+            Directory.CreateDirectory(m_TestFolder);
+            File.WriteAllText(Path.Combine(m_TestFolder, "readme.txt"), "x");
+            File.WriteAllText(Path.Combine(m_TestFolder, "notes.txt"), "y");
+        }
+
+        public override void Dispose()
+        {
+            ConnectionManagerAccessor.ConnectionManager.DisconnectAll(false);
+            m_Window.Dispose();
+            base.Dispose();
+        }
+
+        private static BaseItem AddItem(Guid parentId, Guid nodeTypeId, string text, Guid imageId = default(Guid))
+        {
+            var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parentId, NodeTypeId = nodeTypeId, Text = text, ImageId = imageId };
+            DataAccessor.BaseItemSet(item);
+            return item;
+        }
+
+        private static void SetProperties(IBaseItem item, Guid propertiesId, object value)
+        {
+            DataAccessor.PropertiesSet(item, new PropertiesItemData { ItemId = item.ItemId, PropertiesId = propertiesId, XmlData = SerializerFunctions.GetXmlStringForObject(value.GetType(), value) });
+        }
+
+        private static BaseItem AddConnection(Guid parentId, string text, ConnectionProtocols protocol, string destination)
+        {
+            BaseItem item = AddItem(parentId, BaseIds.NodeTypeIds.Connection, text, BaseIds.ImageIds.Connection);
+            SetProperties(item, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Protocol = protocol, Destination = destination });
+            return item;
+        }
+
+        private TreeListNode Node(Guid itemId) => m_Window.TreeBuilder.FindNodeItem(m_Window.TreeList.Nodes, itemId);
+
+        [Fact]
+        public void TreeShowsTheEnvironmentWithStatusImagesFavouritesAndChildrenOnExpand()
+        {
+            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Servers", BaseIds.ImageIds.Folder);
+            BaseItem web = AddConnection(folder.ItemId, "web01", ConnectionProtocols.localDir, m_TestFolder);
+            BaseItem db = AddConnection(folder.ItemId, "db01", ConnectionProtocols.Rdp, "db01.example");
+            BaseItem fav = AddItem(RootItemIds.Favorites, BaseIds.NodeTypeIds.FavoritesLink, "link");
+            fav.ExternalId = db.ItemId.ToString();
+            DataAccessor.BaseItemSet(fav);
+            LockStatusSettings lss = ConfigDataAccessor.LockStatusSettings;
+            lss.ActivateTracking = true;
+            lss.OverrideNavigationImage = true;
+            DataAccessor.ItemStateSet(db.ItemId, new ItemStateProperties { StateType = BaseIds.ItemStateTypes.Locked, UserId = Guid.NewGuid(), UserName = "someone" });
+
+            m_Window.LoadTree();
+
+            Assert.Equal(new[] { "Applications", "Connections", "Credentials", "Favorites", "Layouts", "Views" },
+                m_Window.TreeList.Nodes.Select(n => n.GetDisplayText("Text")));
+            TreeListNode folderNode = Node(folder.ItemId);
+            Assert.Equal(new[] { "db01", "web01" }, folderNode.Nodes.Select(n => n.GetDisplayText("Text")));
+            Assert.Equal(m_Window.TreeBuilder.GetImageIndex(lss.ImageIdLockedByOthers), Node(db.ItemId).ImageIndex);
+            Assert.Equal(m_Window.TreeBuilder.GetImageIndex(BaseIds.ImageIds.Connection), Node(web.ItemId).ImageIndex);
+            TreeListNode favNode = m_Window.TreeList.Nodes.First(n => n.GetDisplayText("Text") == "Favorites").Nodes.Single();
+            Assert.Equal("db01", favNode.GetDisplayText("Text"));
+            Assert.Equal(m_Window.TreeBuilder.GetImageIndex(BaseIds.ImageIds.Connection), favNode.ImageIndex);
+
+            AddConnection(folder.ItemId, "app01", ConnectionProtocols.localDir, m_TestFolder);
+            folderNode.Expanded = true;
+            Assert.Equal(new[] { "app01", "db01", "web01" }, folderNode.Nodes.Select(n => n.GetDisplayText("Text")));
+
+            // The AdvTree builder builds the same tree.
+            var advTree = new DevComponents.AdvTree.AdvTree();
+            TreeBuilder.IgnoreItemsFromType = new List<Guid> { BaseIds.NodeTypeIds.Settings };
+            TreeBuilder.CreateRootNodes(DataAccessor.BaseItemGetChilds(Guid.Empty), advTree, null, 16);
+            Assert.Equal(m_Window.TreeList.Nodes.Select(n => n.GetDisplayText("Text")), advTree.Nodes.Cast<DevComponents.AdvTree.Node>().Select(n => n.Text));
+            DevComponents.AdvTree.Node advFolder = advTree.Nodes.Cast<DevComponents.AdvTree.Node>().Single(n => n.Text == "Connections").Nodes[0];
+            Assert.Equal(new[] { "app01", "db01", "web01" }, advFolder.Nodes.Cast<DevComponents.AdvTree.Node>().Select(n => n.Text));
+        }
+
+        [Fact]
+        public void ContextMenuOfAConnection()
+        {
+            BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin");
+            BaseItem app = AddItem(RootItemIds.Applications, BaseIds.NodeTypeIds.Application, "ping");
+            BaseItem conn = AddConnection(RootItemIds.Connections, "web01", ConnectionProtocols.localDir, m_TestFolder);
+            m_Window.LoadTree();
+
+            DXPopupMenu menu = m_Window.BuildNodeMenu(conn);
+
+            Assert.Equal(new[] { "Connect", "Connect as", "External applications", "Properties" }, menu.Items.Select(i => i.Caption));
+            var connectAs = (DXSubMenuItem)menu.Items[1];
+            Assert.Contains(connectAs.Items, i => i.Caption == "admin" && i.BeginGroup);
+            Assert.Contains(connectAs.Items, i => Equals(i.Tag, Guid.Empty));
+            Assert.Equal(new[] { "ping" }, ((DXSubMenuItem)menu.Items[2]).Items.Select(i => i.Caption));
+            Assert.Equal(new[] { "Properties" }, m_Window.BuildNodeMenu(cred).Items.Select(i => i.Caption));
+
+            menu.Items[0].PerformClick();
+            Assert.Single(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId));
+        }
+
+        [Fact]
+        public void PropertiesSavedShowInTheTree()
+        {
+            BaseItem conn = AddConnection(RootItemIds.Connections, "web01", ConnectionProtocols.localDir, m_TestFolder);
+            m_Window.LoadTree();
+            m_Window.Answer = d =>
+            {
+                conn.Text = "web02";
+                DataAccessor.BaseItemSet(conn);
+                return DialogResult.OK;
+            };
+
+            m_Window.BuildNodeMenu(conn).Items.Single(i => i.Caption == "Properties").PerformClick();
+
+            Assert.IsType<PropertiesWindow>(m_Window.Dialogs.Single());
+            Assert.Equal("web02", Node(conn.ItemId).GetDisplayText("Text"));
+        }
+
+        [Fact]
+        public void DoubleClickDoesWhatTheFolderSays()
+        {
+            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Ask");
+            SetProperties(folder, BaseIds.NodeRolePropertyIds.FolderConnection, new FolderConnectionProperties { DoubleClickAction = DoubleClickAction.ConnectMultipleOptions });
+            BaseItem asking = AddConnection(folder.ItemId, "asking", ConnectionProtocols.localDir, m_TestFolder);
+            BaseItem direct = AddConnection(RootItemIds.Connections, "direct", ConnectionProtocols.localDir, m_TestFolder);
+            BaseItem view = AddItem(RootItemIds.Views, BaseIds.NodeTypeIds.View, "my view");
+            SetProperties(view, BaseIds.NodeRolePropertyIds.View_General, new ViewProperties { ViewType = ViewType.FILTER, Data = "web" });
+            m_Window.LoadTree();
+
+            m_Window.DoubleClickItem(asking);
+            Assert.IsType<ConnectMultipleOptions>(m_Window.Dialogs.Single());
+            Assert.Empty(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(asking.ItemId));
+
+            m_Window.DoubleClickItem(direct);
+            Assert.Single(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(direct.ItemId));
+            Assert.Equal(m_Window.TreeBuilder.GetImageIndex(BaseIds.ImageIds.Connection_Connected), Node(direct.ItemId).ImageIndex);
+
+            m_Window.DoubleClickItem(view);
+            Assert.Equal("web", m_Window.GetCurrentNavigationView(ViewType.FILTER));
+        }
+
+        [Fact]
+        public void LayoutCapturedByItsPageIsRestoredByDoubleClick()
+        {
+            BaseItem conn = AddConnection(RootItemIds.Connections, "web01", ConnectionProtocols.localDir, m_TestFolder);
+            BaseItem layout = AddItem(RootItemIds.Layouts, BaseIds.NodeTypeIds.Layout, "work");
+            m_Window.Connect(conn);
+            m_Window.NavigationPanel.DockedSize = new System.Drawing.Size(222, 222);
+            var page = new LayoutControl();
+            page.Properties = new LayoutProperties();
+            AllControls(page).OfType<Button>().Single().PerformClick();
+            SetProperties(layout, BaseIds.NodeRolePropertyIds.Layout_General, page.Properties);
+
+            m_Window.NavigationPanel.DockedSize = new System.Drawing.Size(400, 400);
+            ConnectionManagerAccessor.ConnectionManager.DisconnectAll(true);
+            m_Window.DoubleClickItem(layout);
+
+            Assert.Equal(222, m_Window.NavigationPanel.DockedSize.Width);
+            Assert.Single(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId));
+            Assert.Equal(1, m_Window.DocumentView.Documents.Count);
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in AllControls(c))
+                    yield return child;
+            }
+        }
+
+        [Fact]
+        public void TreeLayoutIsSavedAndRestoredWhenTheSettingsSaySo()
+        {
+            m_Window.TreeList.Columns[1].Width = 333;
+            m_Window.SaveLayouts();
+            using (var next = new TestWindow())
+            {
+                next.RestoreLayouts();
+                Assert.NotEqual(333, next.TreeList.Columns[1].Width);
+            }
+
+            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.UserSettings_Application, new ApplicationSettings { SaveTreeView = true });
+            m_Window.SaveLayouts();
+            using (var next = new TestWindow())
+            {
+                next.RestoreLayouts();
+                Assert.Equal(333, next.TreeList.Columns[1].Width);
+            }
+            MessagesAccessor.Messages = m_Messages;
+        }
+
+        [Fact]
+        public void ConnectingALocalFolderListsItsFiles()
+        {
+            BaseItem conn = AddConnection(RootItemIds.Connections, "files", ConnectionProtocols.localDir, m_TestFolder);
+
+            ConnectionDocument document = m_Window.Connect(conn);
+
+            var explorer = Assert.IsType<FileExplorerControl>(document.ClientControl);
+            Assert.Equal(new[] { "..", "notes.txt", "readme.txt" }, explorer.ListedNames.OrderBy(n => n));
+            Assert.Same(document, m_Window.DocumentView.Documents.Single().Control);
+            Assert.Equal(new[] { "files" }, ConnectionManagerAccessor.ConnectionManager.GetOpenedConnectionsExtAppsNames());
+
+            ConnectionManagerAccessor.ConnectionManager.DisconnectAll(true);
+            Assert.Empty(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId));
+            Assert.Equal(0, m_Window.DocumentView.Documents.Count);
+        }
+
+        [Fact]
+        public void AProtocolWithoutAClientControlSaysSo()
+        {
+            BaseItem conn = AddConnection(RootItemIds.Connections, "db01", ConnectionProtocols.Rdp, "db01.example");
+
+            Assert.Null(m_Window.Connect(conn));
+
+            Assert.Contains(m_Messages.Texts, t => t.Contains("Rdp") && t.Contains("db01"));
+            Assert.Empty(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId));
+        }
+    }
+}

@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using CloudAdminAPI.Access;
+using CloudAdminAPI.DataObjects;
+using CloudAdminAPI.Interfaces;
+using CloudAdminCommon.Access;
+using CloudAdminCommon.DataObjects;
+using CloudAdminCommon.Helper;
+using CloudAdminCommon.Settings;
+using CloudAdminHost;
+using CommonHelper.Helper;
+using Microsoft.Identity.Client;
+using prileno.vSIT2;
+using Xunit;
+using BaseIds = CloudAdminAPI.BaseIds;
+
+namespace CloudAdminCommon.Tests
+{
+    public class ServicesTests : TempEnvironment
+    {
+        private class MessageRecorder : IMessages
+        {
+            public readonly List<string> Texts = new List<string>();
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text) => Texts.Add(caption);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception, bool showPopup) => Texts.Add(text);
+            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text, Exception exception) => Texts.Add(caption);
+        }
+
+        private readonly MessageRecorder m_Messages = new MessageRecorder();
+
+        public ServicesTests()
+        {
+            MessagesAccessor.Messages = m_Messages;
+        }
+
+        private static BaseItem AddItem(Guid parentId, Guid nodeTypeId, string text, bool isPrivate = false)
+        {
+            var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parentId, NodeTypeId = nodeTypeId, Text = text, Private = isPrivate, UserId = isPrivate ? DataAccessor.UserId : Guid.Empty };
+            DataAccessor.BaseItemSet(item);
+            return item;
+        }
+
+        private static void SetProperties(IBaseItem item, Guid propertiesId, object value, bool perUser = false)
+        {
+            DataAccessor.PropertiesSet(item, new PropertiesItemData { ItemId = item.ItemId, PropertiesId = propertiesId, UserId = perUser ? DataAccessor.UserId : Guid.Empty,
+                XmlData = SerializerFunctions.GetXmlStringForObject(value.GetType(), value) });
+            ConfigDataAccessor.Load();
+        }
+
+        private static void SetSysLog(bool active, SysLogSettings.SysLogFormats format, int port)
+        {
+            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.EnvironmentSettings_SysLogServers, new SysLogSettings
+            {
+                ActivateSysLog = active, Format = (int)format, Servers = new List<SysLogServer> { new SysLogServer { Server = "127.0.0.1", Port = port.ToString() } }
+            });
+        }
+
+        /// <summary>Writes a log entry as the program does and returns the datagram received on the port, or null.</summary>
+        private static string LogAndReceive(int port, LogTypes type, string itemName)
+        {
+            using (var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port)))
+            {
+                udp.Client.ReceiveTimeout = 1000;
+                DataAccessor.LogItemAdd(new LogItem { LogType = type, ItemName = itemName });
+                try
+                {
+                    IPEndPoint from = null;
+                    return Encoding.UTF8.GetString(udp.Receive(ref from));
+                }
+                catch (SocketException)
+                {
+                    return null;
+                }
+            }
+        }
+
+        [Fact]
+        public void LogEntriesReachTheSyslogServerInTheChosenFormat()
+        {
+            SetSysLog(true, SysLogSettings.SysLogFormats.SysLogServer, 51514);
+            string module = LogAndReceive(51514, LogTypes.ErrorLog, "web01");
+            Assert.StartsWith("<11>", module); // user facility, error
+            Assert.Contains("Error ErrorLog / ", module);
+            Assert.EndsWith(" / web01 / ", module);
+
+            SetSysLog(true, SysLogSettings.SysLogFormats.RFC3164, 51515);
+            string rfc3164 = LogAndReceive(51515, LogTypes.ChangeLog, "web02");
+            Assert.StartsWith("<46>", rfc3164); // syslog facility, informational
+            Assert.Contains(" " + System.Environment.MachineName + " RocketRemoteDesktop: ChangeLog / ", rfc3164);
+
+            // RFC 5424 always goes to port 514.
+            SetSysLog(true, SysLogSettings.SysLogFormats.RFC5424, 51516);
+            string rfc5424 = LogAndReceive(514, LogTypes.ChangeLog, "web03");
+            Assert.StartsWith("<46>1 ", rfc5424);
+            Assert.Contains(" RocketRemoteDesktop " + System.Diagnostics.Process.GetCurrentProcess().Id + " ID0 - ChangeLog / ", rfc5424);
+
+            SetSysLog(false, SysLogSettings.SysLogFormats.RFC3164, 51515);
+            Assert.Null(LogAndReceive(51515, LogTypes.ChangeLog, "web04"));
+            Assert.Contains(DataAccessor.LogsGet(LogTypes.ChangeLog, Guid.Empty), l => l.ItemName == "web04");
+        }
+
+        [Fact]
+        public void TokenCacheIsWrittenAndReadBackAndAnUnreadableCacheReachesItsMessage()
+        {
+            string cacheFile = (string)typeof(EntraIdTokenCacheHelper).GetField("CacheFilePath", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Directory.CreateDirectory(Path.GetDirectoryName(cacheFile));
+            string clientId = Guid.NewGuid().ToString(), tenantId = Guid.NewGuid().ToString();
+            string home = "uid." + tenantId, env = "login.microsoftonline.com";
+            string json = "{\"Account\":{\"" + home + "-" + env + "-" + tenantId + "\":{\"home_account_id\":\"" + home + "\",\"environment\":\"" + env + "\",\"realm\":\"" + tenantId +
+                "\",\"local_account_id\":\"uid\",\"username\":\"admin@contoso.example\",\"authority_type\":\"MSSTS\"}},\"RefreshToken\":{\"" + home + "-" + env + "-refreshtoken-" + clientId +
+                "--\":{\"home_account_id\":\"" + home + "\",\"environment\":\"" + env + "\",\"credential_type\":\"RefreshToken\",\"client_id\":\"" + clientId + "\",\"secret\":\"rt\"}}}";
+            File.WriteAllBytes(cacheFile, ProtectedData.Protect(Encoding.UTF8.GetBytes(json), null, DataProtectionScope.CurrentUser));
+
+            var app = PublicClientApplicationBuilder.Create(clientId).WithTenantId(tenantId).WithDefaultRedirectUri().Build();
+            EntraIdTokenCacheHelper.ConfigureTokenCache(app.UserTokenCache);
+            IAccount account = app.GetAccountsAsync().Result.Single();
+            Assert.Equal("admin@contoso.example", account.Username);
+
+            // Signing the account out changes the cache: the file is written again, encrypted.
+            app.RemoveAsync(account).Wait();
+            string written = Encoding.UTF8.GetString(ProtectedData.Unprotect(File.ReadAllBytes(cacheFile), null, DataProtectionScope.CurrentUser));
+            Assert.DoesNotContain("admin@contoso.example", written);
+            Assert.Empty(m_Messages.Texts);
+
+            // A cache another user wrote can't be decrypted: the sign-in finds no account and says why.
+            File.WriteAllBytes(cacheFile, Encoding.UTF8.GetBytes(json));
+            Assert.Null(EntraIdHelper.GetCachedAccount(clientId, tenantId, EntraIdScopes.Login).Result);
+            Assert.Equal(new[] { "Error on reading cached EntraID-Token" }, m_Messages.Texts);
+        }
+
+        [Fact]
+        public void VariablesAreReplacedInAConnectionsArguments()
+        {
+            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Servers");
+            BaseItem conn = AddItem(folder.ItemId, BaseIds.NodeTypeIds.Connection, "web01");
+            BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin", true);
+            IBaseItem settings = DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId);
+            SetProperties(conn, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "web01.example", IpAddress = "127.0.0.1", Custom1 = "blue", Protocol = ConnectionProtocols.Rdp });
+            SetProperties(cred, BaseIds.NodeRolePropertyIds.CredentialProperties, new CredentialsProperties { Username = "admin", Domain = "CORP", Password = vSecureIT2.SetClearTextPassword("s3cret") });
+            SetProperties(conn, BaseIds.NodeRolePropertyIds.CredAssignment, new AssignedCredentialsProperties { CredentialsId = cred.ItemId });
+            SetProperties(settings, BaseIds.NodeRolePropertyIds.EnvironmentSettings_AddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { new AddCustomFieldInfo { FieldName = "Rack" } } });
+            SetProperties(conn, BaseIds.NodeRolePropertyIds.ItemAddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { new AddCustomFieldInfo { FieldName = "Rack", FieldValue = "R7" } } });
+            SetProperties(settings, BaseIds.NodeRolePropertyIds.UserSettings_Variables, new VariableSettings { Variables = new List<VariableInfo> { new VariableInfo { VarName = "Site", VarValue = "Berlin" } } }, true);
+
+            string args = VariableParser.ParseArgs("/v:%Destination% /ip:%IPADDRESS% /u:%Domain%\\%Username% /p:%Password% /c:%Custom1% /f:%ConnectionFolderName% " +
+                "/r:%customfield_Rack% /s:%CUSTOM_Site% /m:%LocalComputerName% /port:%RdpPort% /n:%Nope%", conn.ItemId);
+
+            Assert.Equal("/v:web01.example /ip:127.0.0.1 /u:CORP\\admin /p:s3cret /c:blue /f:Servers /r:R7 /s:Berlin /m:" + System.Environment.MachineName + " /port: /n:%Nope%", args);
+            // An unknown connection leaves the text as it is.
+            Assert.Equal("%Destination% %CUSTOM_Site%", VariableParser.ParseArgs("%Destination% %CUSTOM_Site%", Guid.NewGuid()));
+        }
+
+        [Fact]
+        public void TfaResetTurnsTwoFactorOnAndClearsTheSecret()
+        {
+            var user = DataAccessor.User;
+            user.Extension = new UserExtension { Use2FA = false, SecretKey = "JBSWY3DPEHPK3PXP" };
+            DataAccessor.User2FAUpdate(user);
+
+            using (var page = new TfaSettingsControl())
+            using (var closer = new Timer { Interval = 200 })
+            {
+                // The page confirms the reset in a message box: close it as a user would.
+                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                closer.Start();
+                typeof(TfaSettingsControl).GetMethod("simpleButtonReset2FA_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
+            }
+
+            Startup.OpenAndSignIn(Environment);
+            Assert.True(DataAccessor.User.Extension.Use2FA);
+            Assert.Null(DataAccessor.User.Extension.SecretKey);
+        }
+
+        [Fact]
+        public void ImpersonationFailsThroughItsOwnErrorPath()
+        {
+            var impersonation = new ImpersonateUser("admin@contoso.example", "s3cret");
+            Assert.ThrowsAny<Exception>(() => impersonation.Impersonate());
+            Assert.False(impersonation.IsImpersonated);
+            Assert.Equal("Impersonate", m_Messages.Texts.Last());
+        }
+    }
+}
