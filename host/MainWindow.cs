@@ -253,6 +253,7 @@ namespace CloudAdminHost
             ConnectionParameter connection = StandardItemHelper.GetConnection(this, item.ItemId);
             if (connection == null)
                 return null;
+            new CredArgumentsParser().ParseConnectionCredentials(connection);
             // Without stored display settings (none on the item, its folders or the default connection) the defaults apply.
             connection.DisplayProperties = connection.DisplayProperties ?? new DisplayProperties();
             ConnectionProtocols protocol = connection.ConnectionProperties.Protocol;
@@ -321,7 +322,7 @@ namespace CloudAdminHost
 
         private void OpenOptions()
         {
-            using (var window = new OptionsWindow())
+            using (var window = new OptionsWindow { ReadOnly = Program.ReadOnly })
                 ShowModal(window);
         }
 
@@ -365,7 +366,7 @@ namespace CloudAdminHost
         /// <summary>Opens the item's Properties window; after a save the tree shows the change.</summary>
         public virtual Guid OpenPropertiesDialog(IWin32Window owner, IBaseItem item, bool modal)
         {
-            var window = new PropertiesWindow(item);
+            var window = new PropertiesWindow(item) { ReadOnly = Program.ReadOnly };
             if (modal)
             {
                 using (window)

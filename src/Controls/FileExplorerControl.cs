@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using CloudAdminCommon.DataObjects;
+using CloudAdminCommon.Helper;
 using CloudAdminCommon.Interfaces;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
@@ -12,7 +13,7 @@ namespace CloudAdminCommon.Controls
 {
     /// <summary>
     /// The client control of a localDir connection: lists the folder that the connection's
-    /// destination names; a double-click opens a file, or lists a sub folder.
+    /// destination names (its %variables% replaced); a double-click opens a file, or lists a sub folder.
     /// </summary>
     public class FileExplorerControl : UserControl, IClientControl
     {
@@ -47,7 +48,7 @@ namespace CloudAdminCommon.Controls
 
         public bool Connect(ConnectionParameter connParams, CredentialsParameter credParams)
         {
-            string folder = Environment.ExpandEnvironmentVariables(connParams.ConnectionProperties.Destination);
+            string folder = VariableParser.ParseArgs(connParams.ConnectionProperties.Destination, connParams);
             if (!Directory.Exists(folder))
             {
                 return false;
