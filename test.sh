@@ -16,8 +16,17 @@ dotnet build CloudAdmin.sln -nologo -v:q
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 result=tests/bin/Debug/net48/TestResults.xml
 export MONO_IOMAP=all
-status=0
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/CloudAdminCommon.Tests.dll -noshadow -parallel none -xml "$result" || status=$?
+run_tests() {
+  rm -f "$result"
+  status=0
+  xvfb-run -a mono "$runner" tests/bin/Debug/net48/CloudAdminCommon.Tests.dll -noshadow -parallel none -xml "$result" || status=$?
+}
+run_tests
+# Mono's WinForms layer now and then dies in native code (no result file): run once more then.
+if [ ! -f "$result" ]; then
+  echo "The test runner crashed (exit $status); running the tests once more."
+  run_tests
+fi
 python3 - "$result" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find('assembly')

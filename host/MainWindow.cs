@@ -174,7 +174,7 @@ namespace CloudAdminHost
                 menu.Items.Add(new DXMenuItem("Connect", (s, e) => Connect(item)));
                 var connectAs = new DXSubMenuItem("Connect as");
                 ContextMenuBuilder.BuildConnectAsMenu(connectAs, item, DataAccessor.BaseItemGet(ConnectionManager.ID_CREDENTIALS_ROOT),
-                    true, false, false, true, true, true, (s, e) => Connect(item), null);
+                    true, true, false, true, true, true, (s, e) => ConnectAs(item, ((DXMenuItem)s).Tag), null);
                 connectAs.Caption = "Connect as";
                 menu.Items.Add(connectAs);
                 var extApps = new DXSubMenuItem("External applications");
@@ -250,9 +250,59 @@ namespace CloudAdminHost
         /// </summary>
         public ConnectionDocument Connect(IBaseItem item)
         {
+            return Connect(item, null, false);
+        }
+
+        /// <summary>
+        /// "Connect as": the menu entry's Tag is Guid.Empty (no credentials), the id of a credential
+        /// item, a credential's properties, or the custom entry, which asks for the credentials and
+        /// may keep them as a credential item.
+        /// </summary>
+        public ConnectionDocument ConnectAs(IBaseItem item, object tag)
+        {
+            if (tag is CredentialsProperties properties)
+                return Connect(item, TypedCredentials(properties), true);
+            var id = (Guid)tag;
+            if (id == Guid.Empty)
+                return Connect(item, null, true);
+            if (id != CustomCredentialsId)
+                return Connect(item, StandardItemHelper.GetCredentials(this, id), true);
+            using (var prompt = new CredentialsPrompt(item.Text))
+            {
+                if (ShowModal(prompt) != DialogResult.OK)
+                    return null;
+                if (prompt.SaveBox.Checked)
+                {
+                    using (var save = new AddCredentialsForm(prompt.UsernameBox.Text, prompt.PasswordBox.Text))
+                        ShowModal(save);
+                }
+                var typed = new CredentialsProperties
+                {
+                    Username = CommonHelper.Helper.DomainUserHelper.GetUsernameFromDomainUsername(prompt.UsernameBox.Text),
+                    Domain = CommonHelper.Helper.DomainUserHelper.GetDomainFromDomainUsername(prompt.UsernameBox.Text),
+                    Password = prileno.vSIT2.vSecureIT2.SetClearTextPassword(prompt.PasswordBox.Text)
+                };
+                return Connect(item, TypedCredentials(typed), true);
+            }
+        }
+
+        /// <summary>Credentials that no stored item holds: private to the user, named by the user name.</summary>
+        private static CredentialsParameter TypedCredentials(CredentialsProperties properties)
+        {
+            var item = new BaseItem { NodeTypeId = BaseIds.NodeTypeIds.Credential, Text = properties.Username, Private = true, UserId = DataAccessor.UserId };
+            return new CredentialsParameter { BaseItem = item, CredentialsProperties = properties };
+        }
+
+        /// <summary>The Tag of ContextMenuBuilder's "Custom" credentials entry.</summary>
+        private static readonly Guid CustomCredentialsId = new Guid("99999999-9999-9999-9999-999999999999");
+
+        private ConnectionDocument Connect(IBaseItem item, CredentialsParameter credentials, bool chosenCredentials)
+        {
             ConnectionParameter connection = StandardItemHelper.GetConnection(this, item.ItemId);
             if (connection == null)
                 return null;
+            if (chosenCredentials)
+                connection.CredentialsParameter = credentials;
             new CredArgumentsParser().ParseConnectionCredentials(connection);
             // Without stored display settings (none on the item, its folders or the default connection) the defaults apply.
             connection.DisplayProperties = connection.DisplayProperties ?? new DisplayProperties();

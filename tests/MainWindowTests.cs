@@ -150,6 +150,34 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
+        public void ConnectAsCustomAsksForTheCredentialsAndKeepsThem()
+        {
+            BaseItem conn = AddConnection(RootItemIds.Connections, "web01", ConnectionProtocols.localDir, m_TestFolder);
+            m_Window.LoadTree();
+            m_Window.Answer = d =>
+            {
+                if (d is CredentialsPrompt prompt)
+                {
+                    prompt.UsernameBox.Text = @"CORP\bob";
+                    prompt.PasswordBox.Text = "pw";
+                    prompt.SaveBox.Checked = true;
+                    return DialogResult.OK;
+                }
+                d.Show();
+                ((IButtonControl)d.Controls.Find("simpleButtonOK", true).Single()).PerformClick();
+                return DialogResult.OK;
+            };
+
+            var connectAs = (DXSubMenuItem)m_Window.BuildNodeMenu(conn).Items.Single(i => i.Caption == "Connect as");
+            connectAs.Items.Single(i => Equals(i.Tag, new Guid("99999999-9999-9999-9999-999999999999"))).PerformClick();
+
+            ConnectionDocument document = (ConnectionDocument)ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId).Single();
+            Assert.Equal("bob", document.ConnectionParams.CredentialsParameter.CredentialsProperties.Username);
+            Assert.Equal("CORP", document.ConnectionParams.CredentialsParameter.CredentialsProperties.Domain);
+            Assert.Contains(DataAccessor.BaseItemGetChilds(ConnectionManager.ID_CREDENTIALS_ROOT), i => i.Text == @"CORP\bob");
+        }
+
+        [Fact]
         public void PropertiesSavedShowInTheTree()
         {
             BaseItem conn = AddConnection(RootItemIds.Connections, "web01", ConnectionProtocols.localDir, m_TestFolder);
