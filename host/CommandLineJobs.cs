@@ -50,7 +50,7 @@ namespace CloudAdminHost
             {
                 return RunDatabaseJob(arguments);
             }
-            Startup.OpenAndSignIn(Startup.GetEnvironment(arguments));
+            Startup.OpenAndSignIn(Startup.GetEnvironment(arguments), arguments);
             return RunJob(arguments);
         }
 

@@ -53,7 +53,7 @@ namespace CloudAdminHost
             PlugInLoader.Load((IPlugIn)new PlugInBase());
             try
             {
-                Startup.OpenAndSignIn(Startup.GetEnvironment(Arguments));
+                Startup.OpenAndSignIn(Startup.GetEnvironment(Arguments), Arguments);
                 Startup.AfterSignIn(Arguments);
             }
             catch (Exception ex)

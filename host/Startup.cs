@@ -120,13 +120,34 @@ namespace CloudAdminHost
             return new EnvironmentData { EnvironmentName = name, EnvironmentType = EnvironmentTypes.LocalDesktop };
         }
 
+        /// <summary>The Windows user the database environment is opened as, while the program runs.</summary>
+        public static ImpersonateUser Impersonation { get; private set; }
+
         /// <summary>
         /// Signs the user in to the environment: the user of this session as the principal, the
         /// environment opened (a new one makes that user its administrator), then the user's
-        /// security roles loaded.
+        /// security roles loaded. A smartcard environment first needs the card's certificate; a
+        /// database environment with a login on the command line is opened as that Windows user.
         /// </summary>
-        public static vCCPrincipal OpenAndSignIn(EnvironmentData environment)
+        public static vCCPrincipal OpenAndSignIn(EnvironmentData environment, CmdLineArguments arguments = null)
         {
+            // A smartcard-protected environment opens only for a certificate of the user's card.
+            if (environment.EnvironmentProtection == EnvironmentProtectionTypes.Smartcard)
+            {
+                using (var owner = new System.Windows.Forms.Form())
+                {
+                    if (new SmartcardHelper().StartAuthentication(owner, true) == null)
+                        throw new UnauthorizedAccessException("No smartcard certificate could be used; the environment stays closed.");
+                }
+            }
+            // A database environment with a login given on the command line is opened as that
+            // Windows user, unless the profile says not to impersonate.
+            if (environment.EnvironmentType == EnvironmentTypes.Database && arguments != null && arguments.LoginUsername != string.Empty
+                && !ProfileAccessor.Profile.DoNotImpersonate)
+            {
+                Impersonation = new ImpersonateUser(arguments.LoginUsername, arguments.LoginPassword, arguments.LoginDomain);
+                Impersonation.Impersonate();
+            }
             var identity = new vCCIdentity(true);
             string sid;
             try

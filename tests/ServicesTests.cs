@@ -12,6 +12,7 @@ using CloudAdminAPI.Access;
 using CloudAdminAPI.DataObjects;
 using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.Access;
+using CloudAdminCommon.Config;
 using CloudAdminCommon.DataObjects;
 using CloudAdminCommon.Helper;
 using CloudAdminCommon.Settings;
@@ -182,12 +183,25 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
-        public void ImpersonationFailsThroughItsOwnErrorPath()
+        public void SignInImpersonatesForADatabaseAndNeedsASmartcardWhereProtected()
         {
-            var impersonation = new ImpersonateUser("admin@contoso.example", "s3cret");
-            Assert.ThrowsAny<Exception>(() => impersonation.Impersonate());
-            Assert.False(impersonation.IsImpersonated);
+            var arguments = new CmdLineArguments();
+            arguments.ReadArguments(new[] { "/dcs:Data Source=127.0.0.1,1;Initial Catalog=none", "/loginusername:admin@contoso.example", "/loginpassword:s3cret" });
+
+            Assert.ThrowsAny<Exception>(() => Startup.OpenAndSignIn(Startup.GetEnvironment(arguments), arguments));
+            Assert.False(Startup.Impersonation.IsImpersonated);
             Assert.Equal("Impersonate", m_Messages.Texts.Last());
+
+            var card = new EnvironmentData { EnvironmentName = "Card", EnvironmentType = EnvironmentTypes.LocalDesktop, EnvironmentProtection = EnvironmentProtectionTypes.Smartcard,
+                ConnectionString = Path.Combine(Folder, "card") };
+            using (var closer = new Timer { Interval = 200 })
+            {
+                // Without a certificate store the check reports its failure in a message box: close it.
+                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                closer.Start();
+                Assert.Throws<UnauthorizedAccessException>(() => Startup.OpenAndSignIn(card));
+            }
+            Assert.False(Directory.Exists(card.ConnectionString));
         }
     }
 }

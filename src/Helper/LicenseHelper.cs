@@ -4,8 +4,8 @@ using CloudAdminCommon.DataObjects;
 namespace CloudAdminCommon.Helper
 {
     /// <summary>
-    /// The licence check. No licence server can be reached from here: a request for a new
-    /// licence is always refused, so no licence is ever taken over.
+    /// Stand-in for the licence check (no licence server can be had here): a request for a new
+    /// licence is always refused, so no licence is ever taken over and no key is made.
     /// </summary>
     public static class LicenseHelper
     {
