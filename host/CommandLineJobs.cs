@@ -399,7 +399,9 @@ namespace CloudAdminHost
         /// <summary>
         /// The start action of the command line, once the main window shows: "-connect:&lt;name or
         /// id&gt;" connects, "-open:&lt;name or id&gt;" opens the properties, "-loadlayout:&lt;name or
-        /// id&gt;" restores a saved layout, "-refresh" reloads the tree.
+        /// id&gt;" restores a saved layout, "-refresh" reloads the tree, "-quickconnect" with the
+        /// "-qc..." values connects to a destination, "-find:&lt;text&gt;" finds in the tree, and an .rdp
+        /// file connects to its address.
         /// </summary>
         public static void RunStartAction(MainWindow mainWindow, CmdLineArguments arguments)
         {
@@ -438,10 +440,40 @@ namespace CloudAdminHost
             {
                 mainWindow.LoadTree();
             }
-            else if (command != string.Empty || arguments.OpenRdpFile != string.Empty)
+            else if (command.Contains("-quickconnect"))
             {
-                MessagesAccessor.Messages.AddMessage(mainWindow, MessageTypes.Warning, $"The main window cannot run the start action \"{(command != string.Empty ? command : arguments.OpenRdpFile)}\" yet.", null, false);
+                // Without "-qcprotocol:" the default connection's protocol is taken.
+                if (!Enum.TryParse(arguments.QCProtocol, true, out ConnectionProtocols protocol))
+                {
+                    protocol = ((ConnectionProperties)DataAccessor.GetDefaultConnectionPropertiesFromType(typeof(ConnectionProperties))).Protocol;
+                }
+                mainWindow.QuickConnect(arguments.QCDestination, protocol, arguments.QCUsername, arguments.QCPassword);
             }
+            else if (command.Contains("-find"))
+            {
+                mainWindow.Find(command.Contains("-find:") ? value : string.Empty);
+            }
+            if (arguments.OpenRdpFile != string.Empty)
+            {
+                OpenRdpFile(mainWindow, arguments.OpenRdpFile);
+            }
+        }
+
+        /// <summary>
+        /// An .rdp file on the command line: a quick RDP connection to its "full address" as its
+        /// "username".
+        /// </summary>
+        private static void OpenRdpFile(MainWindow mainWindow, string file)
+        {
+            string address = string.Empty, user = string.Empty;
+            foreach (string line in File.ReadAllLines(file))
+            {
+                if (line.StartsWith("full address:s:", StringComparison.OrdinalIgnoreCase))
+                    address = line.Substring("full address:s:".Length).Trim();
+                if (line.StartsWith("username:s:", StringComparison.OrdinalIgnoreCase))
+                    user = line.Substring("username:s:".Length).Trim();
+            }
+            mainWindow.QuickConnect(address, ConnectionProtocols.Rdp, user, string.Empty);
         }
 
         /// <summary>The item of that id, or the first one below the root with that name (any case).</summary>

@@ -303,6 +303,42 @@ namespace CloudAdminHost
                 return null;
             if (chosenCredentials)
                 connection.CredentialsParameter = credentials;
+            return OpenConnection(connection);
+        }
+
+        /// <summary>
+        /// Quick connect: a connection to a destination that no item holds (the quick-connect id),
+        /// by protocol, with the typed credentials when a user is given.
+        /// </summary>
+        public ConnectionDocument QuickConnect(string destination, ConnectionProtocols protocol, string user, string password)
+        {
+            var connection = new ConnectionParameter
+            {
+                BaseItem = new BaseItem { ItemId = CloudAdminDataAccess.GlobalIds.ID_FOR_QUICKCONNECT, NodeTypeId = BaseIds.NodeTypeIds.Connection, Text = destination },
+                ConnectionProperties = new ConnectionProperties { Destination = destination, Protocol = protocol }
+            };
+            if (user != string.Empty)
+            {
+                connection.CredentialsParameter = TypedCredentials(new CredentialsProperties
+                {
+                    Username = CommonHelper.Helper.DomainUserHelper.GetUsernameFromDomainUsername(user),
+                    Domain = CommonHelper.Helper.DomainUserHelper.GetDomainFromDomainUsername(user),
+                    Password = prileno.vSIT2.vSecureIT2.SetClearTextPassword(password)
+                });
+            }
+            return OpenConnection(connection);
+        }
+
+        /// <summary>Shows the navigation tree's find panel with the text, so the tree shows what matches.</summary>
+        public void Find(string text)
+        {
+            TreeList.ShowFindPanel();
+            TreeList.ApplyFindFilter(text);
+        }
+
+        private ConnectionDocument OpenConnection(ConnectionParameter connection)
+        {
+            IBaseItem item = connection.BaseItem;
             new CredArgumentsParser().ParseConnectionCredentials(connection);
             // Without stored display settings (none on the item, its folders or the default connection) the defaults apply.
             connection.DisplayProperties = connection.DisplayProperties ?? new DisplayProperties();

@@ -203,5 +203,33 @@ namespace CloudAdminCommon.Tests
             Assert.True(Program.ReadOnly);
             Assert.Empty(ConfigDataAccessor.LayoutControlSettings);
         }
+
+        [Fact]
+        public void QuickConnectFindAndRdpFileStartActions()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Folder, "quick")).FullName;
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+            var findme = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Connections, NodeTypeId = BaseIds.NodeTypeIds.Connection, Text = "Findme" };
+            DataAccessor.BaseItemSet(findme);
+            DataAccessor.PropertiesSet(findme, new PropertiesItemData { PropertiesId = BaseIds.NodeRolePropertyIds.ConnectionProperties,
+                XmlData = SerializerFunctions.GetXmlStringForObject(typeof(ConnectionProperties), new ConnectionProperties { Destination = "findme.example" }) });
+            string rdp = WriteFile("host.rdp", "screen mode id:i:2\r\nfull address:s:rdp01.example\r\nusername:s:CORP\\bob\r\n");
+            using (var window = new MainWindow(new CmdLineArguments()))
+            {
+                MessagesAccessor.Messages = m_Messages;
+                window.LoadTree();
+                CommandLineJobs.RunStartAction(window, Args("-quickconnect", "-qcdestination:" + folder, "-qcprotocol:localdir", "-qcusername:CORP\\ann"));
+                var document = (ConnectionDocument)ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(CloudAdminDataAccess.GlobalIds.ID_FOR_QUICKCONNECT).Single();
+                Assert.Contains("a.txt", ((CloudAdminCommon.Controls.FileExplorerControl)document.ClientControl).ListedNames);
+                Assert.Equal("ann", document.ConnectionParams.CredentialsParameter.CredentialsProperties.Username);
+
+                CommandLineJobs.RunStartAction(window, Args("-find:findme"));
+                Assert.Equal(new[] { "Connections" }, window.TreeList.Nodes.Where(n => n.Visible).Select(n => n.GetDisplayText("Text")));
+
+                CommandLineJobs.RunStartAction(window, Args(rdp));
+                Assert.Contains(m_Messages.Texts, t => t.Contains("Rdp") && t.Contains("rdp01.example"));
+                ConnectionManagerAccessor.ConnectionManager.DisconnectAll(false);
+            }
+        }
     }
 }

@@ -857,8 +857,10 @@ namespace DevExpress.XtraTreeList
         }
 
         /// <summary>Shows the nodes whose text contains the find text, with their parents.</summary>
-        internal void ApplyFindFilter(string text)
+        public void ApplyFindFilter(string text)
         {
+            if (findPanel != null && findPanel.FindText != text)
+                findPanel.FindText = text;
             BeginUpdate();
             foreach (TreeListNode n in Nodes)
                 Filter(n, text ?? string.Empty);
