@@ -215,6 +215,8 @@ namespace CloudAdminHost
                     {
                         if (ShowModal(dialog) != DialogResult.OK)
                             return;
+                        ConnectWithOptions(item, dialog.MultipleConnectionOptions.ConnectionOptions);
+                        return;
                     }
                 }
                 Connect(item);
@@ -291,6 +293,26 @@ namespace CloudAdminHost
         {
             var item = new BaseItem { NodeTypeId = BaseIds.NodeTypeIds.Credential, Text = properties.Username, Private = true, UserId = DataAccessor.UserId };
             return new CredentialsParameter { BaseItem = item, CredentialsProperties = properties };
+        }
+
+        /// <summary>
+        /// Connects with the options chosen in ConnectMultipleOptions: other credentials, another
+        /// protocol, the IP address instead of the destination, the place of the window.
+        /// </summary>
+        public ConnectionDocument ConnectWithOptions(IBaseItem item, ConnectionOptions options)
+        {
+            ConnectionParameter connection = StandardItemHelper.GetConnection(this, item.ItemId);
+            if (connection == null)
+                return null;
+            if (options.SetCreds)
+                connection.CredentialsParameter = options.CredentialsId == Guid.Empty ? null : StandardItemHelper.GetCredentials(this, options.CredentialsId);
+            if (options.SetProtocol)
+                connection.ConnectionProperties.Protocol = options.Protocol;
+            if (options.SetConnectIP)
+                connection.ConnectField = ConnectFields.IP;
+            if (options.SetPlace)
+                connection.ConnPlace = options.Place;
+            return OpenConnection(connection);
         }
 
         /// <summary>The Tag of ContextMenuBuilder's "Custom" credentials entry.</summary>

@@ -210,6 +210,18 @@ namespace CloudAdminCommon.Tests
             Assert.IsType<ConnectMultipleOptions>(m_Window.Dialogs.Single());
             Assert.Empty(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(asking.ItemId));
 
+            // The options chosen reach the connect: here another protocol, which no plug-in serves.
+            m_Window.Answer = d =>
+            {
+                ((DevExpress.XtraEditors.CheckEdit)d.Controls.Find("checkBoxConnectWithProtocol", true).Single()).Checked = true;
+                ((DevExpress.XtraEditors.ImageComboBoxEdit)d.Controls.Find("imageComboBoxEditProtocol", true).Single()).SelectedIndex = 0;
+                return DialogResult.OK;
+            };
+            m_Window.DoubleClickItem(asking);
+            Assert.Empty(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(asking.ItemId));
+            Assert.Contains(m_Messages.Texts, t => t.Contains("Rdp") && t.Contains("asking"));
+            m_Window.Answer = d => DialogResult.Cancel;
+
             m_Window.DoubleClickItem(direct);
             Assert.Single(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(direct.ItemId));
             Assert.Equal(m_Window.TreeBuilder.GetImageIndex(BaseIds.ImageIds.Connection_Connected), Node(direct.ItemId).ImageIndex);
