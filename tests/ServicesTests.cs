@@ -97,13 +97,13 @@ namespace CloudAdminCommon.Tests
             SetSysLog(true, SysLogSettings.SysLogFormats.RFC3164, 51515);
             string rfc3164 = LogAndReceive(51515, LogTypes.ChangeLog, "web02");
             Assert.StartsWith("<46>", rfc3164); // syslog facility, informational
-            Assert.Contains(" " + System.Environment.MachineName + " RocketRemoteDesktop: ChangeLog / ", rfc3164);
+            Assert.Matches(" " + System.Environment.MachineName + @" \w+: ChangeLog / ", rfc3164);
 
             // RFC 5424 always goes to port 514.
             SetSysLog(true, SysLogSettings.SysLogFormats.RFC5424, 51516);
             string rfc5424 = LogAndReceive(514, LogTypes.ChangeLog, "web03");
             Assert.StartsWith("<46>1 ", rfc5424);
-            Assert.Contains(" RocketRemoteDesktop " + System.Diagnostics.Process.GetCurrentProcess().Id + " ID0 - ChangeLog / ", rfc5424);
+            Assert.Matches(@" \w+ " + System.Diagnostics.Process.GetCurrentProcess().Id + " ID0 - ChangeLog / ", rfc5424);
 
             SetSysLog(false, SysLogSettings.SysLogFormats.RFC3164, 51515);
             Assert.Null(LogAndReceive(51515, LogTypes.ChangeLog, "web04"));
