@@ -22,11 +22,12 @@ run_tests() {
   xvfb-run -a mono "$runner" tests/bin/Debug/net48/CloudAdminCommon.Tests.dll -noshadow -parallel none -xml "$result" || status=$?
 }
 run_tests
-# Mono's WinForms layer now and then dies in native code (no result file): run once more then.
-if [ ! -f "$result" ]; then
-  echo "The test runner crashed (exit $status); running the tests once more."
+# Mono's WinForms layer now and then dies in native code (no result file): run again then, twice at most.
+for retry in 1 2; do
+  [ -f "$result" ] && break
+  echo "The test runner crashed (exit $status); running the tests again."
   run_tests
-fi
+done
 python3 - "$result" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find('assembly')

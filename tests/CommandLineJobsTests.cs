@@ -20,16 +20,6 @@ namespace CloudAdminCommon.Tests
 {
     public class CommandLineJobsTests : TempEnvironment
     {
-        private class MessageRecorder : IMessages
-        {
-            public readonly List<string> Texts = new List<string>();
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception, bool showPopup) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text, Exception exception) => Texts.Add(text);
-        }
-
         private readonly MessageRecorder m_Messages = new MessageRecorder();
 
         public CommandLineJobsTests()

@@ -23,17 +23,6 @@ namespace CloudAdminCommon.Tests
 {
     public class MainWindowTests : TempEnvironment
     {
-        /// <summary>Keeps the messages instead of showing them.</summary>
-        private class MessageRecorder : IMessages
-        {
-            public readonly List<string> Texts = new List<string>();
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception, bool showPopup) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text, Exception exception) => Texts.Add(text);
-        }
-
         /// <summary>The main window with its modal dialogs recorded and cancelled.</summary>
         private class TestWindow : MainWindow
         {

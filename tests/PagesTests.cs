@@ -22,16 +22,6 @@ namespace CloudAdminCommon.Tests
     /// <summary>A signed-in environment with the main window as desktop and the messages recorded.</summary>
     public abstract class PagesTestBase : TempEnvironment
     {
-        protected class MessageRecorder : IMessages
-        {
-            public readonly List<string> Texts = new List<string>();
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception, bool showPopup) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text, Exception exception) => Texts.Add(text);
-        }
-
         protected readonly MessageRecorder Messages = new MessageRecorder();
         protected readonly MainWindow Desktop = new MainWindow(new CmdLineArguments());
 

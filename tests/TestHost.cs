@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
+using CloudAdminAPI.Access;
 using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.Access;
 using CloudAdminCommon.Config;
@@ -48,5 +51,16 @@ namespace CloudAdminCommon.Tests
         {
             Directory.Delete(Folder, true);
         }
+    }
+
+    /// <summary>Keeps the texts of the program's messages instead of showing them.</summary>
+    public class MessageRecorder : IMessages
+    {
+        public readonly List<string> Texts = new List<string>();
+        public void AddMessage(IWin32Window owner, MessageTypes messageType, string text) => Texts.Add(text);
+        public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text) => Texts.Add(text);
+        public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception) => Texts.Add(text);
+        public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception, bool showPopup) => Texts.Add(text);
+        public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text, Exception exception) => Texts.Add(text);
     }
 }

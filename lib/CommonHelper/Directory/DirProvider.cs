@@ -24,8 +24,9 @@ namespace CommonHelper.Directory
             }
             // Mono's provider reads "rootDSE" as a DN and takes the empty DN for the root DSE instead.
             string rootDsePath = Type.GetType("Mono.Runtime") == null ? prefix + "rootDSE" : prefix.TrimEnd('/');
-            using (var rootDse = new DirectoryEntry(rootDsePath, username, password, AuthenticationTypes.Secure))
-            using (var searcher = new DirectorySearcher(rootDse, "(objectClass=*)", new[] { "defaultNamingContext", "namingContexts", "dnsHostName" }, SearchScope.Base))
+            var rootDse = new DirectoryEntry(rootDsePath, username, password, AuthenticationTypes.Secure);
+            var searcher = new DirectorySearcher(rootDse, "(objectClass=*)", new[] { "defaultNamingContext", "namingContexts", "dnsHostName" }, SearchScope.Base);
+            try
             {
                 // AD names its domain in defaultNamingContext; other LDAP servers list theirs in
                 // namingContexts (the first is taken).
@@ -33,6 +34,26 @@ namespace CommonHelper.Directory
                 string namingContext = First(result, "defaultNamingContext") ?? First(result, "namingContexts");
                 CurrentServer = First(result, "dnsHostName") ?? server;
                 DirRoot = new DirectoryEntry(prefix + namingContext, username, password, AuthenticationTypes.Secure);
+            }
+            finally
+            {
+                Close(searcher);
+                Close(rootDse);
+            }
+        }
+
+        /// <summary>
+        /// Mono's LDAP library now and then throws a NullReferenceException while it closes a
+        /// connection; the connection is closed all the same.
+        /// </summary>
+        private static void Close(IDisposable entry)
+        {
+            try
+            {
+                entry?.Dispose();
+            }
+            catch (NullReferenceException)
+            {
             }
         }
 
@@ -54,7 +75,7 @@ namespace CommonHelper.Directory
 
         public void Dispose()
         {
-            DirRoot?.Dispose();
+            Close(DirRoot);
             DirRoot = null;
         }
     }
