@@ -329,7 +329,7 @@ namespace CloudAdminCommon.Helper
                     newItem.Text = layoutData.Name;
                     newItem.UserId = item.UserId;
                     newItem.Private = true;
-                    newItem.ParentItemId = RootItemIds.Layouts;
+                    newItem.ParentItemId = ConnectionManager.ID_LAYOUTS_ROOT;
                     // Each converted layout gets a new id, so running this twice would create
                     // duplicates rather than overwrite.
                     newItem.ItemId = Guid.NewGuid();
