@@ -22,8 +22,9 @@ run_tests() {
   xvfb-run -a mono "$runner" tests/bin/Debug/net48/CloudAdminCommon.Tests.dll -noshadow -parallel none -xml "$result" || status=$?
 }
 run_tests
-# Mono's WinForms layer now and then dies in native code (no result file): run again then, twice at most.
-for retry in 1 2; do
+# Mono's LDAP library now and then kills the process while it closes a connection (its reader thread
+# ends at the same time; no result file): run again then, four times at most.
+for retry in 1 2 3 4; do
   [ -f "$result" ] && break
   echo "The test runner crashed (exit $status); running the tests again."
   run_tests

@@ -43,10 +43,11 @@ namespace CommonHelper.Directory
         }
 
         /// <summary>
-        /// Mono's LDAP library now and then throws a NullReferenceException while it closes a
-        /// connection; the connection is closed all the same.
+        /// Closes a directory entry or searcher. Mono's LDAP library now and then throws a
+        /// NullReferenceException while it closes a connection (its reader thread ends at the same
+        /// time); the connection is closed all the same.
         /// </summary>
-        private static void Close(IDisposable entry)
+        public static void Close(IDisposable entry)
         {
             try
             {

@@ -75,9 +75,14 @@ namespace CommonHelper.Directory
                 {
                     return m_Children.Count == 0;
                 }
-                using (var searcher = new DirectorySearcher(Entry, m_Filter, LoadedProperties, SearchScope.OneLevel))
+                var searcher = new DirectorySearcher(Entry, m_Filter, LoadedProperties, SearchScope.OneLevel);
+                try
                 {
                     return searcher.FindOne() == null;
+                }
+                finally
+                {
+                    DirProvider.Close(searcher);
                 }
             }
         }
@@ -94,13 +99,20 @@ namespace CommonHelper.Directory
                     var children = new List<DirectoryView>();
                     if (Entry != null)
                     {
-                        using (var searcher = new DirectorySearcher(Entry, m_Filter, LoadedProperties, SearchScope.OneLevel))
-                        using (SearchResultCollection results = searcher.FindAll())
+                        var searcher = new DirectorySearcher(Entry, m_Filter, LoadedProperties, SearchScope.OneLevel);
+                        try
                         {
-                            foreach (SearchResult result in results)
+                            using (SearchResultCollection results = searcher.FindAll())
                             {
-                                children.Add(new DirectoryView(result.GetDirectoryEntry(), TypeOf(result), this, null, null));
+                                foreach (SearchResult result in results)
+                                {
+                                    children.Add(new DirectoryView(result.GetDirectoryEntry(), TypeOf(result), this, null, null));
+                                }
                             }
+                        }
+                        finally
+                        {
+                            DirProvider.Close(searcher);
                         }
                         children.Sort((a, b) => string.Compare(a.Name, b.Name, StringComparison.CurrentCultureIgnoreCase));
                     }

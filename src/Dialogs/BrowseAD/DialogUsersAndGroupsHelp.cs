@@ -175,15 +175,22 @@ namespace CloudAdminCommon.Dialogs.BrowseAD
             var items = new List<SecurityListViewItem>();
             try
             {
-                using (var searcher = new DirectorySearcher(view.Entry, filter, new[] { "distinguishedName", "name", "displayName",
-                    "sAMAccountName", "userPrincipalName", "description", "objectClass" }, scope))
-                using (SearchResultCollection results = searcher.FindAll())
+                var searcher = new DirectorySearcher(view.Entry, filter, new[] { "distinguishedName", "name", "displayName",
+                    "sAMAccountName", "userPrincipalName", "description", "objectClass" }, scope);
+                try
                 {
-                    foreach (SearchResult result in results)
+                    using (SearchResultCollection results = searcher.FindAll())
                     {
-                        var classes = result.Properties["objectClass"];
-                        items.Add(new SecurityListViewItem(result, classes.Contains("computer") ? 2 : classes.Contains("group") ? 0 : 1));
+                        foreach (SearchResult result in results)
+                        {
+                            var classes = result.Properties["objectClass"];
+                            items.Add(new SecurityListViewItem(result, classes.Contains("computer") ? 2 : classes.Contains("group") ? 0 : 1));
+                        }
                     }
+                }
+                finally
+                {
+                    DirProvider.Close(searcher);
                 }
             }
             catch (Exception ex)
