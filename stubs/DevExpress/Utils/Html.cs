@@ -6,8 +6,6 @@ namespace DevExpress.Utils.Html
     public class HtmlTemplate
     {
         public string Name { get; set; }
-        public string Template { get; set; }
-        public string Styles { get; set; }
     }
 
     public class HtmlTemplateCollection : List<HtmlTemplate>

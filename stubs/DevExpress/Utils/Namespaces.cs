@@ -17,7 +17,6 @@ namespace DevExpress.Utils.Drawing.Helpers
     /// <summary>Rectangle helpers for painters.</summary>
     public static class RectangleHelper
     {
-        public static Rectangle Deflate(Rectangle r, Padding p) => new Rectangle(r.X + p.Left, r.Y + p.Top, r.Width - p.Horizontal, r.Height - p.Vertical);
     }
 }
 
@@ -28,7 +27,6 @@ namespace DevExpress.LookAndFeel
         public static class ForeColors
         {
             public static Color ControlText => SystemColors.ControlText;
-            public static Color DisabledText => SystemColors.GrayText;
         }
     }
 }
@@ -99,7 +97,6 @@ namespace DevExpress.XtraLayout.Helpers
     /// <summary>Visits the items of a layout group.</summary>
     public abstract class BaseVisitor
     {
-        public abstract void Visit(DevExpress.XtraLayout.LayoutControlGroup group);
     }
 }
 
@@ -124,8 +121,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     /// <summary>What lies at a point of a grid view.</summary>
     public class GridHitInfo
     {
-        public int RowHandle { get; set; } = DevExpress.XtraGrid.Views.Base.ColumnView.InvalidRowHandle;
-        public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
     }
 }
 
@@ -134,7 +129,6 @@ namespace DevExpress.XtraTreeList.Nodes.Operations
     /// <summary>An action run on each node of a tree.</summary>
     public abstract class TreeListOperation
     {
-        public abstract void Execute(DevExpress.XtraTreeList.Nodes.TreeListNode node);
     }
 }
 
@@ -143,7 +137,5 @@ namespace DevExpress.XtraTreeList.StyleFormatConditions
     /// <summary>A condition under which nodes get an appearance.</summary>
     public class StyleFormatCondition
     {
-        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
-        public object Value1 { get; set; }
     }
 }

@@ -91,12 +91,6 @@ namespace DevExpress.XtraBars.Docking
             return panel;
         }
 
-        public void RemovePanel(DockPanel panel)
-        {
-            Panels.Remove(panel);
-            panel.Undock();
-        }
-
         internal void OnClosed(DockPanel panel) => ClosedPanel?.Invoke(this, new DockPanelEventArgs(panel));
 
         public void BeginInit() { }
@@ -148,17 +142,6 @@ namespace DevExpress.XtraBars.Docking
             }
         }
 
-        public void SaveLayoutToXml(string path)
-        {
-            using (FileStream fs = File.Create(path))
-                SaveLayoutToStream(fs);
-        }
-
-        public void RestoreLayoutFromXml(string path)
-        {
-            using (FileStream fs = File.OpenRead(path))
-                RestoreLayoutFromStream(fs);
-        }
     }
 
     /// <summary>A captioned panel docked at a side of the manager's form (with a splitter) or floating in its own window.</summary>
@@ -252,13 +235,6 @@ namespace DevExpress.XtraBars.Docking
             Hide();
             DockManager?.OnClosed(this);
         }
-
-        public void MakeFloat()
-        {
-            Dock = DockingStyle.Float;
-        }
-
-        public void DockTo(DockingStyle style) => Dock = style;
 
         /// <summary>Puts the panel where its dock style says: a side of the manager's form, its own window, or nowhere while hidden.</summary>
         internal void Redock()
@@ -576,7 +552,5 @@ namespace DevExpress.XtraBars.Docking.ViewInfo
     /// <summary>What lies at a point of a dock panel.</summary>
     public class DockPanelHitInfo
     {
-        public DockPanel Panel { get; set; }
-        public bool InCaption { get; set; }
     }
 }

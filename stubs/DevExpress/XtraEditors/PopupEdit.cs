@@ -192,8 +192,6 @@ namespace DevExpress.XtraEditors
         /// <summary>Closes the drop-down and takes the value it gives (QueryResultValue).</summary>
         public void ClosePopup() => window?.CloseUp(true);
 
-        public void CancelPopup() => window?.CloseUp(false);
-
         private void OnPopupClosed(bool accept)
         {
             closedAt = DateTime.Now;

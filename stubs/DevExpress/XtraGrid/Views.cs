@@ -305,8 +305,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int[] GetSelectedRows() => selected.Select(HandleOf).Where(h => h >= 0).OrderBy(h => h).ToArray();
 
-        public bool IsRowSelected(int rowHandle) => RecordOf(rowHandle) is object r && selected.Contains(r);
-
         public void SelectRow(int rowHandle)
         {
             object r = RecordOf(rowHandle);
@@ -317,15 +315,6 @@ namespace DevExpress.XtraGrid.Views.Base
             selected.Add(r);
             RefreshDisplay();
             SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle));
-        }
-
-        public void UnselectRow(int rowHandle)
-        {
-            if (RecordOf(rowHandle) is object r && selected.Remove(r))
-            {
-                RefreshDisplay();
-                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle));
-            }
         }
 
         public void ClearSelection()

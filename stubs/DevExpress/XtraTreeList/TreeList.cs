@@ -167,14 +167,6 @@ namespace DevExpress.XtraTreeList
             EndUpdate();
         }
 
-        public void CollapseAll()
-        {
-            BeginUpdate();
-            foreach (TreeListNode n in AllNodes(Nodes))
-                n.Expanded = false;
-            EndUpdate();
-        }
-
         internal static IEnumerable<TreeListNode> AllNodes(TreeListNodes nodes)
         {
             foreach (TreeListNode n in nodes)

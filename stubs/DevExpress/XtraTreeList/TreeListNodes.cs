@@ -159,8 +159,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; }
         public int Count => nodes.Count;
         public TreeListNode this[int index] => nodes[index];
-        public TreeListNode FirstNode => nodes.Count > 0 ? nodes[0] : null;
-        public TreeListNode LastNode => nodes.Count > 0 ? nodes[nodes.Count - 1] : null;
 
         /// <summary>Adds a node whose values fill the columns in order.</summary>
         public TreeListNode Add(params object[] nodeData)
@@ -224,7 +222,6 @@ namespace DevExpress.XtraTreeList.Columns
         public string FieldName { get; set; } = string.Empty;
         public RepositoryItem ColumnEdit { get; set; }
         public string Caption { get => caption ?? FieldName; set { caption = value; TreeList?.Invalidate(); } }
-        public int AbsoluteIndex => TreeList?.Columns.IndexOf(this) ?? -1;
 
         public int Width { get => width; set { width = Math.Max(10, value); TreeList?.ColumnsChanged(); } }
 

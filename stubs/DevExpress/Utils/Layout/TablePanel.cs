@@ -129,7 +129,6 @@ namespace DevExpress.Utils.Layout
         public void SetColumnSpan(Control control, int span) { CellOf(control).ColumnSpan = Math.Max(1, span); PerformLayout(); }
         public void SetRowSpan(Control control, int span) { CellOf(control).RowSpan = Math.Max(1, span); PerformLayout(); }
         public int GetRow(Control control) => CellOf(control).Row;
-        public int GetColumn(Control control) => CellOf(control).Column;
 
         public void BeginInit() { initCount++; SuspendLayout(); }
 
