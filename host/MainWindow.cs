@@ -209,9 +209,17 @@ namespace CloudAdminHost
             }
             else if (item.NodeTypeId == BaseIds.NodeTypeIds.Connection)
             {
-                if (GetDoubleClickAction(item) == DoubleClickAction.ConnectMultipleOptions)
+                DoubleClickAction action = GetDoubleClickAction(item);
+                if (action == DoubleClickAction.ConnectNone)
+                    return;
+                if (action == DoubleClickAction.ConnectCustomCreds)
                 {
-                    using (var dialog = new ConnectMultipleOptions())
+                    ConnectAs(item, CustomCredentialsId);
+                    return;
+                }
+                if (action == DoubleClickAction.ConnectMultipleOptions)
+                {
+                    using (var dialog = new ConnectMultipleOptions { ConnectionNames = item.Text })
                     {
                         if (ShowModal(dialog) != DialogResult.OK)
                             return;
@@ -219,6 +227,7 @@ namespace CloudAdminHost
                         return;
                     }
                 }
+                // Connect, and ConnectDynamicPort, which nothing else in the program reads: the connection as it is.
                 Connect(item);
             }
         }
@@ -268,7 +277,12 @@ namespace CloudAdminHost
             if (id == Guid.Empty)
                 return Connect(item, null, true);
             if (id != CustomCredentialsId)
-                return Connect(item, StandardItemHelper.GetCredentials(this, id), true);
+            {
+                CredentialsParameter stored = StandardItemHelper.GetCredentials(this, id);
+                if (stored != null)
+                    KeepLastUsedCredentials(stored.BaseItem);
+                return Connect(item, stored, true);
+            }
             using (var prompt = new CredentialsPrompt(item.Text))
             {
                 if (ShowModal(prompt) != DialogResult.OK)
@@ -286,6 +300,15 @@ namespace CloudAdminHost
                 };
                 return Connect(item, TypedCredentials(typed), true);
             }
+        }
+
+        /// <summary>A stored credential used to connect heads the user's "last used" list of "Connect as", once.</summary>
+        private static void KeepLastUsedCredentials(IBaseItem credential)
+        {
+            InternalSettings settings = ConfigDataAccessor.InternalSettings;
+            settings.LastUsedCredsItems.RemoveAll(p => p.Id == credential.ItemId);
+            settings.LastUsedCredsItems.Insert(0, new LastUsedCredsParameter { Id = credential.ItemId, DisplayName = credential.Text });
+            ConfigDataAccessor.InternalSettings = settings;
         }
 
         /// <summary>Credentials that no stored item holds: private to the user, named by the user name.</summary>
@@ -351,11 +374,38 @@ namespace CloudAdminHost
             return OpenConnection(connection);
         }
 
-        /// <summary>Shows the navigation tree's find panel with the text, so the tree shows what matches.</summary>
+        /// <summary>
+        /// Shows the navigation tree's find panel with the text, so the tree shows what matches as the
+        /// user's filter settings say (expanded, with entire branches, highlighted); the first match is focused.
+        /// </summary>
         public void Find(string text)
         {
+            FilterSettings settings = ConfigDataAccessor.FilterSettings;
+            TreeList.OptionsFilter.ExpandNodesOnFiltering = settings.ExpandOnFiltering;
+            TreeList.OptionsFilter.FilterMode = settings.ShowEntireBranch ? DevExpress.XtraTreeList.FilterMode.EntireBranch : DevExpress.XtraTreeList.FilterMode.Default;
+            TreeList.OptionsFind.HighlightFindResults = settings.HighlightFindResults;
             TreeList.ShowFindPanel();
             TreeList.ApplyFindFilter(text);
+            TreeListNode match = text == string.Empty ? null : FirstMatch(TreeList.Nodes, text);
+            if (match != null)
+            {
+                TreeList.Selection.Clear();
+                TreeList.Selection.Add(match);
+                TreeList.FocusedNode = match;
+            }
+        }
+
+        private static TreeListNode FirstMatch(TreeListNodes nodes, string text)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                if (node.GetDisplayText("Text").IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                    return node;
+                TreeListNode match = FirstMatch(node.Nodes, text);
+                if (match != null)
+                    return match;
+            }
+            return null;
         }
 
         private ConnectionDocument OpenConnection(ConnectionParameter connection)

@@ -195,8 +195,11 @@ namespace CloudAdminCommon.Tests
             SetProperties(view, BaseIds.NodeRolePropertyIds.View_General, new ViewProperties { ViewType = ViewType.FILTER, Data = "web" });
             m_Window.LoadTree();
 
+            string shownName = null;
+            m_Window.Answer = d => { shownName = d.Controls.Find("textEditConnectionName", true).Single().Text; return DialogResult.Cancel; };
             m_Window.DoubleClickItem(asking);
             Assert.IsType<ConnectMultipleOptions>(m_Window.Dialogs.Single());
+            Assert.Equal("asking", shownName);
             Assert.Empty(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(asking.ItemId));
 
             // The options chosen reach the connect: here another protocol, which no plug-in serves.
@@ -217,6 +220,93 @@ namespace CloudAdminCommon.Tests
 
             m_Window.DoubleClickItem(view);
             Assert.Equal("web", m_Window.GetCurrentNavigationView(ViewType.FILTER));
+        }
+
+        [Fact]
+        public void DoubleClickConnectsNotOrWithCustomCredentialsAsTheFolderSays()
+        {
+            BaseItem none = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "None");
+            SetProperties(none, BaseIds.NodeRolePropertyIds.FolderConnection, new FolderConnectionProperties { DoubleClickAction = DoubleClickAction.ConnectNone });
+            BaseItem custom = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Custom");
+            SetProperties(custom, BaseIds.NodeRolePropertyIds.FolderConnection, new FolderConnectionProperties { DoubleClickAction = DoubleClickAction.ConnectCustomCreds });
+            BaseItem idle = AddConnection(none.ItemId, "idle", ConnectionProtocols.localDir, m_TestFolder);
+            BaseItem asked = AddConnection(custom.ItemId, "asked", ConnectionProtocols.localDir, m_TestFolder);
+            m_Window.Answer = d =>
+            {
+                ((CredentialsPrompt)d).UsernameBox.Text = @"CORP\bob";
+                return DialogResult.OK;
+            };
+
+            m_Window.DoubleClickItem(idle);
+            Assert.Empty(m_Window.Dialogs);
+            Assert.Empty(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(idle.ItemId));
+
+            m_Window.DoubleClickItem(asked);
+            var document = (ConnectionDocument)ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(asked.ItemId).Single();
+            Assert.Equal("bob", document.ConnectionParams.CredentialsParameter.CredentialsProperties.Username);
+        }
+
+        [Fact]
+        public void AnOptionsPresetSavedIsLoadedBackWhole()
+        {
+            BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin");
+            var first = new ConnectMultipleOptions();
+            T Find<T>(Form f, string name) => (T)(object)f.Controls.Find(name, true).Single();
+            var protocol = Find<DevExpress.XtraEditors.ImageComboBoxEdit>(first, "imageComboBoxEditProtocol");
+            protocol.SelectedItem = protocol.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Single(i => ((IConnectionProtocol)i.Value).Protocol == ConnectionProtocols.localDir);
+            Find<DevExpress.XtraEditors.CheckEdit>(first, "checkBoxConnectWithProtocol").Checked = false;
+            Find<DevExpress.XtraEditors.PopupContainerEdit>(first, "popupContainerEditConnectAs").EditValue = cred.ItemId;
+            Find<DevExpress.XtraEditors.CheckEdit>(first, "checkBoxConnectAs").Checked = true;
+            Find<DevExpress.XtraEditors.ComboBoxEdit>(first, "comboBoxEditConnectIn").SelectedIndex = 2;
+            Find<DevExpress.XtraEditors.CheckEdit>(first, "checkBoxConnectIn").Checked = false;
+            Find<Control>(first, "textEditSaveAs").Text = "mine";
+            first.Show();
+            Find<IButtonControl>(first, "simpleButtonConnect").PerformClick();
+            ConnectionOptions saved = ConfigDataAccessor.InternalSettings.MultipleConnectionOptions.Single().ConnectionOptions;
+
+            using (var second = new ConnectMultipleOptions())
+            {
+                Find<DevExpress.XtraEditors.ComboBoxEdit>(second, "comboBoxEditLoadValues").SelectedIndex = 0;
+                Assert.Equal(SerializerFunctions.GetXmlStringForObject(typeof(ConnectionOptions), saved),
+                    SerializerFunctions.GetXmlStringForObject(typeof(ConnectionOptions), second.MultipleConnectionOptions.ConnectionOptions));
+            }
+            Assert.False(saved.SetProtocol);
+            Assert.Equal(cred.ItemId, saved.CredentialsId);
+        }
+
+        [Fact]
+        public void ConnectingAsAStoredCredentialListsItUnderLastUsed()
+        {
+            BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin");
+            BaseItem conn = AddConnection(RootItemIds.Connections, "web01", ConnectionProtocols.localDir, m_TestFolder);
+            DXSubMenuItem ConnectAs() => (DXSubMenuItem)m_Window.BuildNodeMenu(conn).Items.Single(i => i.Caption == "Connect as");
+            Assert.Empty(ConnectAs().Items.OfType<DXSubMenuItem>().Single().Items);
+
+            ConnectAs().Items.Single(i => Equals(i.Tag, cred.ItemId)).PerformClick();
+            ConfigDataAccessor.Load();
+
+            DXMenuItem lastUsed = ConnectAs().Items.OfType<DXSubMenuItem>().Single().Items.Single();
+            Assert.Equal("admin", lastUsed.Caption);
+            Assert.Equal(cred.ItemId, lastUsed.Tag);
+        }
+
+        [Fact]
+        public void FindFocusesTheFirstNestedMatchAsTheFilterSettingsSay()
+        {
+            BaseItem site = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Site");
+            BaseItem rack = AddItem(site.ItemId, BaseIds.NodeTypeIds.FolderConnections, "Rack");
+            BaseItem web = AddConnection(rack.ItemId, "web01", ConnectionProtocols.localDir, m_TestFolder);
+            m_Window.LoadTree();
+
+            m_Window.Find("WEB");
+            Assert.Same(Node(web.ItemId), m_Window.TreeList.FocusedNode);
+            Assert.True(Node(site.ItemId).Expanded);
+
+            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.UserSettings_FilterFind, new FilterSettings { ShowEntireBranch = true });
+            ConfigDataAccessor.Load();
+            m_Window.Find("rack");
+            Assert.Same(Node(rack.ItemId), m_Window.TreeList.FocusedNode);
+            Assert.True(Node(web.ItemId).Visible);
         }
 
         [Fact]

@@ -164,12 +164,12 @@ namespace CloudAdminCommon.Dialogs
                 checkBoxConnectToConsole.Checked = value.ConnectionOptions.Console;
                 checkBoxConnectViaIp.Checked = value.ConnectionOptions.SetConnectIP;
                 checkBoxConnectAs.Checked = value.ConnectionOptions.SetCreds;
-                checkBoxConnectWithProtocol.Checked = value.ConnectionOptions.SetProtocol;
-                // Uses the protocol enum value as a list index, so the items from ProtocolsHelper
-                // must follow enum value order.
-                imageComboBoxEditProtocol.SelectedIndex = (int)value.ConnectionOptions.Protocol;
-                checkBoxConnectIn.Checked = value.ConnectionOptions.SetPlace;
+                // Selecting the protocol (by its value) and the place ticks their boxes through the
+                // SelectedIndexChanged handlers, so the stored ticks are set after them.
+                ProtocolsHelper.SetProtocolIndexInComboBox(imageComboBoxEditProtocol, value.ConnectionOptions.Protocol);
                 comboBoxEditConnectIn.SelectedIndex = (int)value.ConnectionOptions.Place;
+                checkBoxConnectWithProtocol.Checked = value.ConnectionOptions.SetProtocol;
+                checkBoxConnectIn.Checked = value.ConnectionOptions.SetPlace;
             }
         }
 

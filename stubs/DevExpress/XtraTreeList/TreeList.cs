@@ -26,7 +26,7 @@ namespace DevExpress.XtraTreeList
         private TextEdit activeEditor;
         private FindControl findPanel;
         private int updateCount;
-        private string searchText = string.Empty;
+        private string searchText = string.Empty, findText = string.Empty;
         private DateTime searchTime;
 
         public TreeList()
@@ -487,6 +487,7 @@ namespace DevExpress.XtraTreeList
                     else if (edit == null || edit is RepositoryItemTextEdit)
                     {
                         TextFormatFlags flags = column.AppearanceCell.TextOptions.GetFlags() | TextFormatFlags.NoPrefix;
+                        HighlightFindText(g, node.GetDisplayText(column.FieldName), column.AppearanceCell.GetFont(Font), Rectangle.Inflate(cell, -2, 0), flags);
                         TextRenderer.DrawText(g, node.GetDisplayText(column.FieldName), column.AppearanceCell.GetFont(Font), Rectangle.Inflate(cell, -2, 0),
                             highlight ? fore : column.AppearanceCell.GetForeColor(ForeColor), flags);
                     }
@@ -853,25 +854,40 @@ namespace DevExpress.XtraTreeList
         {
             if (findPanel != null && findPanel.FindText != text)
                 findPanel.FindText = text;
+            findText = text ?? string.Empty;
             BeginUpdate();
             foreach (TreeListNode n in Nodes)
-                Filter(n, text ?? string.Empty);
+                Filter(n, findText, false);
             EndUpdate();
             if (focusedNode != null && !Rows.Contains(focusedNode))
                 FocusedNode = Rows.FirstOrDefault();
         }
 
-        private bool Filter(TreeListNode node, string text)
+        /// <summary>Filters the node and its children; true when it or a child matches. inMatch: a parent matches.</summary>
+        private bool Filter(TreeListNode node, string text, bool inMatch)
         {
-            bool childMatch = false;
-            foreach (TreeListNode c in node.Nodes)
-                childMatch |= Filter(c, text);
             bool match = text.Length == 0 || Columns.Count == 0 && node.GetDisplayText(0).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0
                 || Columns.Visible().Any(c => node.GetDisplayText(c.FieldName).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0);
-            node.FilterVisible = match || childMatch;
+            bool childMatch = false;
+            foreach (TreeListNode c in node.Nodes)
+                childMatch |= Filter(c, text, inMatch || match && OptionsFilter.FilterMode == FilterMode.EntireBranch);
+            node.FilterVisible = match || childMatch || inMatch;
             if (childMatch && text.Length > 0 && OptionsFilter.ExpandNodesOnFiltering)
                 node.Expanded = true;
-            return node.FilterVisible;
+            return match || childMatch;
+        }
+
+        /// <summary>Marks the find text in a cell's text drawn into the bounds, when find results are highlighted.</summary>
+        private void HighlightFindText(Graphics g, string text, Font font, Rectangle bounds, TextFormatFlags flags)
+        {
+            int start = findText.Length == 0 || !OptionsFind.HighlightFindResults ? -1 : text.IndexOf(findText, StringComparison.CurrentCultureIgnoreCase);
+            if (start < 0)
+                return;
+            flags |= TextFormatFlags.NoPadding;
+            int padding = (TextRenderer.MeasureText(g, text, font, bounds.Size, flags & ~TextFormatFlags.NoPadding).Width - TextRenderer.MeasureText(g, text, font, bounds.Size, flags).Width) / 2;
+            int left = start == 0 ? 0 : TextRenderer.MeasureText(g, text.Substring(0, start), font, bounds.Size, flags).Width;
+            int width = TextRenderer.MeasureText(g, text.Substring(start, findText.Length), font, bounds.Size, flags).Width;
+            g.FillRectangle(Brushes.Gold, new Rectangle(bounds.X + padding + left, bounds.Y + 2, width, bounds.Height - 4));
         }
 
         protected override void OnCreateControl()

@@ -17,6 +17,7 @@ namespace DevExpress.XtraTreeList
     public enum TreeListViewStyle { Default, TreeList, TreeView }
     public enum DefaultNodeCheckBoxStyle { Default, Check, Radio }
     public enum NodeCheckBoxStyle { Default, None, Check, Radio }
+    public enum FilterMode { Default, EntireBranch }
 
     public class TreeListOptionsBehavior
     {
@@ -29,12 +30,15 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsFilter
     {
         public bool ExpandNodesOnFiltering { get; set; }
+        /// <summary>Default: the matches with their parents; EntireBranch: with their children too.</summary>
+        public FilterMode FilterMode { get; set; }
     }
 
     public class TreeListOptionsFind
     {
         public bool AllowIncrementalSearch { get; set; }
         public bool AlwaysVisible { get; set; }
+        public bool HighlightFindResults { get; set; } = true;
     }
 
     public class TreeListOptionsSelection
