@@ -400,8 +400,8 @@ namespace CloudAdminCommon
 			};
 			rp.Add(x);
 			
-			// No editor control or caption is given. The entry registers QuickSearchSettings under
-			// the user settings role and still sets ShowAlways and a help topic.
+			// The quick search settings, with their page (QuickSearchSettingsControl) and caption,
+			// under the user settings role.
 			x = new NodeRoleProperties()
 			{
 				NodeTypeId = BaseIds.NodeTypeIds.Settings,

@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using CloudAdminAPI.DataObjects;
 using CloudAdminAPI.Security;
 using CloudAdminCommon.Access;
 using CloudAdminCommon.Config;
 using CloudAdminCommon.DataObjects;
 using CloudAdminCommon.User;
+using CloudAdminDataAccess;
 using CloudAdminHost;
 using CommonHelper.Helper;
 using prileno.vSIT2;
@@ -78,6 +80,41 @@ namespace CloudAdminCommon.Tests
             ProfileAccessor.SaveProfile();
             ProfileAccessor.ProfileFile = ProfileAccessor.ProfileFile;
             Assert.Equal(24, ProfileAccessor.Profile.ImageSize);
+        }
+
+        [Fact]
+        public void ASaveKeepsWhatAnotherRunStoredMeanwhile()
+        {
+            IDataAccessor window = DataAccessor.ActiveData;
+            Startup.OpenAndSignIn(Environment); // another run of the program on the same folder, e.g. a /syncaction: job
+            BaseItem synced = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "synced");
+            SetProperties(synced, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "synced.example" });
+
+            DataAccessor.ActiveData = window;
+            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.EnvironmentSettings_Tags, new TagSettings());
+            Assert.Contains(DataAccessor.BaseItemGetChilds(RootItemIds.Connections), i => i.ItemId == synced.ItemId);
+
+            Startup.OpenAndSignIn(Environment);
+            Assert.Contains("synced.example", DataAccessor.PropertiesGet(synced.ItemId, BaseIds.NodeTypeIds.Connection, BaseIds.NodeRolePropertyIds.ConnectionProperties));
+        }
+
+        [Fact]
+        public void LogSettingsSwitchALogOffAndRemoveOldEntries()
+        {
+            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.EnvironmentSettings_Logs,
+                new LogSettings { ActivateChangeLog = false, MaximumErrorLogEntries = 2 });
+            Guid itemId = Guid.NewGuid();
+            DataAccessor.AddChangeLogItem(itemId, "switched off", "SyncSuccessful");
+            Assert.Empty(DataAccessor.LogsGet(LogTypes.ChangeLog, itemId));
+
+            Action<int> addError = days => DataAccessor.LogItemAdd(new LogItem { LogType = LogTypes.ErrorLog, ItemId = itemId, ItemName = days + " days", Timestamp = DateTime.Now.AddDays(-days), SetTimestampByCode = true });
+            addError(40);
+            Assert.Empty(DataAccessor.LogsGet(LogTypes.ErrorLog, itemId)); // older than 30 days
+            foreach (int days in new[] { 3, 2, 1 })
+            {
+                addError(days);
+            }
+            Assert.Equal(new[] { "2 days", "1 days" }, DataAccessor.LogsGet(LogTypes.ErrorLog, itemId).Select(l => l.ItemName));
         }
 
         [Fact]

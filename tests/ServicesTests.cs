@@ -66,13 +66,14 @@ namespace CloudAdminCommon.Tests
             });
         }
 
-        /// <summary>Writes a log entry as the program does and returns the datagram received on the port, or null.</summary>
-        private static string LogAndReceive(int port, LogTypes type, string itemName)
+        /// <summary>Points syslog at a listener on a free port, writes a log entry as the program does and returns the datagram received, or null.</summary>
+        private static string LogAndReceive(bool active, SysLogSettings.SysLogFormats format, LogTypes type, string itemName, string details = "")
         {
-            using (var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port)))
+            using (var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
+                SetSysLog(active, format, ((IPEndPoint)udp.Client.LocalEndPoint).Port);
                 udp.Client.ReceiveTimeout = 1000;
-                DataAccessor.LogItemAdd(new LogItem { LogType = type, ItemName = itemName });
+                DataAccessor.LogItemAdd(new LogItem { LogType = type, ItemName = itemName, Details = details });
                 try
                 {
                     IPEndPoint from = null;
@@ -88,25 +89,22 @@ namespace CloudAdminCommon.Tests
         [Fact]
         public void LogEntriesReachTheSyslogServerInTheChosenFormat()
         {
-            SetSysLog(true, SysLogSettings.SysLogFormats.SysLogServer, 51514);
-            string module = LogAndReceive(51514, LogTypes.ErrorLog, "web01");
+            string module = LogAndReceive(true, SysLogSettings.SysLogFormats.SysLogServer, LogTypes.ErrorLog, "web01");
             Assert.StartsWith("<11>", module); // user facility, error
             Assert.Contains("Error ErrorLog / ", module);
             Assert.EndsWith(" / web01 / ", module);
 
-            SetSysLog(true, SysLogSettings.SysLogFormats.RFC3164, 51515);
-            string rfc3164 = LogAndReceive(51515, LogTypes.ChangeLog, "web02");
+            string rfc3164 = LogAndReceive(true, SysLogSettings.SysLogFormats.RFC3164, LogTypes.ChangeLog, "web02");
             Assert.StartsWith("<46>", rfc3164); // syslog facility, informational
             Assert.Matches(" " + System.Environment.MachineName + @" \w+: ChangeLog / ", rfc3164);
 
-            // RFC 5424 always goes to port 514.
-            SetSysLog(true, SysLogSettings.SysLogFormats.RFC5424, 51516);
-            string rfc5424 = LogAndReceive(514, LogTypes.ChangeLog, "web03");
-            Assert.StartsWith("<46>1 ", rfc5424);
-            Assert.Matches(@" \w+ " + System.Diagnostics.Process.GetCurrentProcess().Id + " ID0 - ChangeLog / ", rfc5424);
+            // RFC 5424 goes to the server's port, an error with its severity and its message as the log window shows it.
+            string rfc5424 = LogAndReceive(true, SysLogSettings.SysLogFormats.RFC5424, LogTypes.ErrorLog, "web03",
+                SerializerFunctions.GetXmlStringForObject(typeof(ErrorLogDetails), new ErrorLogDetails { ErrorLogType = ErrorLogTypes.Error, Message = "disk full" }));
+            Assert.StartsWith("<43>1 ", rfc5424); // syslog facility, error
+            Assert.Matches(@" \w+ " + System.Diagnostics.Process.GetCurrentProcess().Id + " ID0 - ErrorLog / .* / web03 / disk full$", rfc5424);
 
-            SetSysLog(false, SysLogSettings.SysLogFormats.RFC3164, 51515);
-            Assert.Null(LogAndReceive(51515, LogTypes.ChangeLog, "web04"));
+            Assert.Null(LogAndReceive(false, SysLogSettings.SysLogFormats.RFC3164, LogTypes.ChangeLog, "web04"));
             Assert.Contains(DataAccessor.LogsGet(LogTypes.ChangeLog, Guid.Empty), l => l.ItemName == "web04");
         }
 

@@ -11,7 +11,8 @@ namespace CloudAdminDataAccess
 {
     /// <summary>
     /// An environment kept in a folder on this machine: one XML file per kind of record, read when
-    /// the store opens and written again on every change.
+    /// the store opens and written again on every change. A change reads the files first, so what
+    /// another run of the program stored in the meantime is kept.
     /// </summary>
     public class FileDataAccessor : IDataAccessor
     {
@@ -33,6 +34,7 @@ namespace CloudAdminDataAccess
         private readonly List<SecurityGroup> m_Groups;
         private readonly List<SecurityGroupUsers> m_GroupUsers;
         private readonly List<SecurityGroupAssignments> m_Assignments;
+        private readonly Dictionary<string, DateTime> m_WriteTimes = new Dictionary<string, DateTime>();
 
         /// <summary>Opens the environment in the folder, creating the folder when missing.</summary>
         public FileDataAccessor(string folder)
@@ -85,6 +87,7 @@ namespace CloudAdminDataAccess
         {
             lock (m_Lock)
             {
+                ReadCurrent();
                 if (m_Items.TryGetValue(item.ItemId, out BaseItem stored))
                 {
                     if (!ReferenceEquals(stored, item))
@@ -104,6 +107,7 @@ namespace CloudAdminDataAccess
         {
             lock (m_Lock)
             {
+                ReadCurrent();
                 m_Items.Remove(itemId);
                 Write(ItemsFile, m_Items.Values.ToList());
                 if (m_Properties.RemoveAll(p => p.ItemId == itemId) > 0)
@@ -134,6 +138,7 @@ namespace CloudAdminDataAccess
         {
             lock (m_Lock)
             {
+                ReadCurrent();
                 m_Properties.RemoveAll(p => p.ItemId == data.ItemId && p.PropertiesId == data.PropertiesId && p.UserId == data.UserId);
                 m_Properties.Add(CopyData(data));
                 Write(PropertiesFile, m_Properties);
@@ -144,6 +149,7 @@ namespace CloudAdminDataAccess
         {
             lock (m_Lock)
             {
+                ReadCurrent();
                 m_Properties.RemoveAll(p => p.ItemId == itemId && p.PropertiesId == propertiesId && p.UserId == userId);
                 Write(PropertiesFile, m_Properties);
             }
@@ -161,6 +167,7 @@ namespace CloudAdminDataAccess
         {
             lock (m_Lock)
             {
+                ReadCurrent();
                 m_States.RemoveAll(s => s.ItemId == itemId);
                 if (state != null)
                 {
@@ -183,6 +190,7 @@ namespace CloudAdminDataAccess
         {
             lock (m_Lock)
             {
+                ReadCurrent();
                 m_Logs.RemoveAll(l => l.LogId == entry.LogId);
                 m_Logs.Add(new LogEntry
                 {
@@ -190,6 +198,20 @@ namespace CloudAdminDataAccess
                     Username = entry.Username, Computername = entry.Computername, Timestamp = entry.Timestamp, Details = entry.Details
                 });
                 Write(LogsFile, m_Logs);
+            }
+        }
+
+        public void LogsRemove(int logType, DateTime olderThan, int maxEntries)
+        {
+            lock (m_Lock)
+            {
+                ReadCurrent();
+                List<LogEntry> entries = m_Logs.Where(l => l.LogType == logType).OrderByDescending(l => l.Timestamp).ToList();
+                var removed = new HashSet<LogEntry>(entries.Where(l => l.Timestamp < olderThan).Concat(entries.Skip(maxEntries)));
+                if (m_Logs.RemoveAll(removed.Contains) > 0)
+                {
+                    Write(LogsFile, m_Logs);
+                }
             }
         }
 
@@ -206,6 +228,7 @@ namespace CloudAdminDataAccess
         {
             lock (m_Lock)
             {
+                ReadCurrent();
                 int index = m_Users.FindIndex(u => u.UserId == user.UserId);
                 if (index < 0)
                 {
@@ -247,6 +270,7 @@ namespace CloudAdminDataAccess
         {
             lock (m_Lock)
             {
+                ReadCurrent();
                 bool exists = m_GroupUsers.Any(u => u.GroupId == user.GroupId && u.UserType == user.UserType
                     && (string.IsNullOrEmpty(user.SID)
                         ? string.Equals(u.Username, user.Username, StringComparison.OrdinalIgnoreCase) && string.Equals(u.Domain, user.Domain, StringComparison.OrdinalIgnoreCase)
@@ -271,6 +295,7 @@ namespace CloudAdminDataAccess
         {
             lock (m_Lock)
             {
+                ReadCurrent();
                 m_Assignments.RemoveAll(a => a.ItemId == itemId);
                 foreach (SecurityGroupAssignments assignment in assignments ?? new List<SecurityGroupAssignments>())
                 {
@@ -315,9 +340,51 @@ namespace CloudAdminDataAccess
             return new PropertiesItemData { ItemId = data.ItemId, PropertiesId = data.PropertiesId, UserId = data.UserId, XmlData = data.XmlData };
         }
 
+        /// <summary>
+        /// Takes the records of the files another run changed since this store read or wrote them:
+        /// the lists are read again; items keep their instances, items another run added are added
+        /// and those it removed are dropped.
+        /// </summary>
+        private void ReadCurrent()
+        {
+            if (ChangedElsewhere(ItemsFile))
+            {
+                List<BaseItem> items = Read<BaseItem>(ItemsFile);
+                foreach (Guid removed in m_Items.Keys.Except(items.Select(i => i.ItemId)).ToList())
+                {
+                    m_Items.Remove(removed);
+                }
+                foreach (BaseItem added in items.Where(i => !m_Items.ContainsKey(i.ItemId)))
+                {
+                    m_Items[added.ItemId] = added;
+                }
+            }
+            ReadInto(PropertiesFile, m_Properties);
+            ReadInto(StatesFile, m_States);
+            ReadInto(LogsFile, m_Logs);
+            ReadInto(UsersFile, m_Users);
+            ReadInto(GroupUsersFile, m_GroupUsers);
+            ReadInto(AssignmentsFile, m_Assignments);
+        }
+
+        private void ReadInto<T>(string fileName, List<T> records)
+        {
+            if (ChangedElsewhere(fileName))
+            {
+                records.Clear();
+                records.AddRange(Read<T>(fileName));
+            }
+        }
+
+        private bool ChangedElsewhere(string fileName)
+        {
+            return !m_WriteTimes.TryGetValue(fileName, out DateTime time) || time != File.GetLastWriteTimeUtc(Path.Combine(Folder, fileName));
+        }
+
         private List<T> Read<T>(string fileName)
         {
             string path = Path.Combine(Folder, fileName);
+            m_WriteTimes[fileName] = File.GetLastWriteTimeUtc(path);
             if (!File.Exists(path))
             {
                 return new List<T>();
@@ -328,7 +395,10 @@ namespace CloudAdminDataAccess
             }
         }
 
-        /// <summary>Writes beside the file first, so a failed write leaves the last good file.</summary>
+        /// <summary>
+        /// Writes beside the file first, so a failed write leaves the last good file; the file is
+        /// replaced in one step, so another run reading it never finds it missing.
+        /// </summary>
         private void Write<T>(string fileName, List<T> records)
         {
             string path = Path.Combine(Folder, fileName);
@@ -337,11 +407,15 @@ namespace CloudAdminDataAccess
             {
                 new XmlSerializer(typeof(List<T>)).Serialize(stream, records);
             }
+            m_WriteTimes[fileName] = File.GetLastWriteTimeUtc(temp);
             if (File.Exists(path))
             {
-                File.Delete(path);
+                File.Replace(temp, path, null);
             }
-            File.Move(temp, path);
+            else
+            {
+                File.Move(temp, path);
+            }
         }
     }
 }

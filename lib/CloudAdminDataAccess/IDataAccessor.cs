@@ -46,6 +46,9 @@ namespace CloudAdminDataAccess
         /// <summary>Adds the entry or replaces the one with its LogId.</summary>
         void LogSet(LogEntry entry);
 
+        /// <summary>Removes the entries of a type older than the time, and the oldest beyond the maximum number.</summary>
+        void LogsRemove(int logType, DateTime olderThan, int maxEntries);
+
         UserRecord UserGet(string username, string domain);
 
         void UserSet(UserRecord user);

@@ -129,6 +129,13 @@ namespace CloudAdminDataAccess
                 entry.Computername ?? string.Empty, entry.Timestamp, entry.Details ?? string.Empty);
         }
 
+        public void LogsRemove(int logType, DateTime olderThan, int maxEntries)
+        {
+            Execute("DELETE FROM Logs WHERE LogType = @p0 AND (Timestamp < @p1 " +
+                "OR LogId NOT IN (SELECT TOP (@p2) LogId FROM Logs WHERE LogType = @p0 ORDER BY Timestamp DESC))",
+                logType, olderThan < SqlMin ? SqlMin : olderThan, maxEntries);
+        }
+
         public UserRecord UserGet(string username, string domain)
         {
             return Query("SELECT UserId, Username, Domain, SID, Use2FA, SecretKey FROM Users WHERE Username = @p0 AND Domain = @p1",

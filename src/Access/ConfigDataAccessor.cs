@@ -73,6 +73,7 @@ namespace CloudAdminCommon.Access
         public static DomainSettings DomainSettings => Get<DomainSettings>(NodeRolePropertyIds.EnvironmentSettings_Domain);
         public static CommonEnvSettings CommonEnvSettings => Get<CommonEnvSettings>(NodeRolePropertyIds.EnvironmentSettings_Common);
         public static SysLogSettings SysLogSettings => Get<SysLogSettings>(NodeRolePropertyIds.EnvironmentSettings_SysLogServers);
+        public static LogSettings LogSettings => Get<LogSettings>(NodeRolePropertyIds.EnvironmentSettings_Logs);
         public static TagSettings TagSettings => Get<TagSettings>(NodeRolePropertyIds.EnvironmentSettings_Tags);
         public static LockStatusSettings LockStatusSettings => Get<LockStatusSettings>(NodeRolePropertyIds.EnvironmentSettings_LockStatus);
         public static TfaSettings TfaSettings => Get<TfaSettings>(NodeRolePropertyIds.EnvironmentSettings_Tfa);

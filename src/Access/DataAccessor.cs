@@ -8,6 +8,7 @@ using CloudAdminAPI.Interfaces;
 using CloudAdminAPI.Security;
 using CloudAdminAPI.User;
 using CloudAdminCommon.DataObjects;
+using CloudAdminCommon.Helper;
 using CloudAdminDataAccess;
 using CommonHelper.Helper;
 
@@ -299,9 +300,16 @@ namespace CloudAdminCommon.Access
         /// <summary>
         /// Adds the entry, or rewrites the stored one with its LogId. It is stamped with the
         /// current time unless SetTimestampByCode; user and computer default to the current ones.
+        /// The log settings apply: a log switched off gets no entry, and the older-than and
+        /// maximum-entries rules remove the log's old entries.
         /// </summary>
         public static void LogItemAdd(LogItem item)
         {
+            var rules = LogRules(item.LogType);
+            if (!rules.Active)
+            {
+                return;
+            }
             if (item.LogId == Guid.Empty)
             {
                 item.LogId = Guid.NewGuid();
@@ -324,9 +332,42 @@ namespace CloudAdminCommon.Access
                 LogId = item.LogId, LogType = (int)item.LogType, ItemId = item.ItemId, ItemName = item.ItemName ?? string.Empty, UserId = item.UserId,
                 Username = item.Username, Computername = item.Computername, Timestamp = item.Timestamp, Details = item.Details ?? string.Empty
             });
-            // The entry also goes to the syslog servers when the settings turn syslog on.
+            if (rules.OlderThan > DateTime.MinValue || rules.Maximum < int.MaxValue)
+            {
+                ActiveData.LogsRemove((int)item.LogType, rules.OlderThan, rules.Maximum);
+            }
+            // The entry also goes to the syslog servers when the settings turn syslog on, with its
+            // details as the log window shows them.
+            string delimiter = ConfigDataAccessor.SysLogSettings.Delimiter;
             SysLogHandler.AddLog(item.LogType == LogTypes.ErrorLog ? SysLogHandler.SysLogTypes.Error : SysLogHandler.SysLogTypes.Info,
-                string.Join(ConfigDataAccessor.SysLogSettings.Delimiter, item.LogType, item.Username, item.Computername, item.ItemName, item.Details));
+                string.Join(delimiter, item.LogType, item.Username, item.Computername, item.ItemName, new LogHelper().GetDetailsText(item, delimiter)));
+        }
+
+        /// <summary>
+        /// The log settings for the log type: whether it is written, the time before which its
+        /// entries are removed (DateTime.MinValue: none) and its maximum number of entries
+        /// (int.MaxValue: no maximum). The computer log has no settings.
+        /// </summary>
+        private static (bool Active, DateTime OlderThan, int Maximum) LogRules(LogTypes logType)
+        {
+            LogSettings s = ConfigDataAccessor.LogSettings;
+            switch (logType)
+            {
+                case LogTypes.ErrorLog:
+                    return (s.ActivateErrorLog, s.DeleteErrorLogOlderThan ? DateTime.Now.AddDays(-s.DeleteErrorLogOlderThanDays) : DateTime.MinValue,
+                        s.DeleteErrorLogMaxEntries ? s.MaximumErrorLogEntries : int.MaxValue);
+                case LogTypes.ChangeLog:
+                    return (s.ActivateChangeLog, s.DeleteChangeLogOlderThan ? DateTime.Now.AddDays(-s.DeleteChangeLogOlderThanDays) : DateTime.MinValue,
+                        s.DeleteChangeLogMaxEntries ? s.MaximumChangeLogEntries : int.MaxValue);
+                case LogTypes.Security:
+                    return (s.ActivateSecurityLog, s.DeleteSecurityLogOlderThan ? DateTime.Now.AddDays(-s.DeleteSecurityLogOlderThanDays) : DateTime.MinValue,
+                        s.DeleteSecurityLogMaxEntries ? s.MaximumSecurityLogEntries : int.MaxValue);
+                case LogTypes.History:
+                    return (s.ActivateConnectionHistory, s.DeleteHistoryLogOlderThan ? DateTime.Now.AddDays(-s.DeleteHistoryLogOlderThanDays) : DateTime.MinValue,
+                        s.DeleteHistoryMaxEntries ? s.MaximumHistoryEntries : int.MaxValue);
+                default:
+                    return (true, DateTime.MinValue, int.MaxValue);
+            }
         }
 
         private static void AddChangeLog(Guid itemId, string itemName, string resourceId, List<string> parameters)

@@ -87,8 +87,10 @@ namespace CloudAdminCommon.Access
                 }
                 else
                 {
-                    // In the RFC formats a new logger is created for each server on every call,
-                    // and the message is always sent as Informational regardless of type.
+                    // In the RFC formats a new logger is created for each server on every call; it
+                    // sends to the server's port with the severity of the type.
+                    SyslogSeverity severity = type == SysLogTypes.Error ? SyslogSeverity.Error
+                        : type == SysLogTypes.Warning ? SyslogSeverity.Warning : SyslogSeverity.Informational;
                     foreach (CloudAdminCommon.DataObjects.SysLogServer server in settings.Servers)
                     {
                         if (settings.Format == (int)SysLogSettings.SysLogFormats.RFC3164)
@@ -97,18 +99,16 @@ namespace CloudAdminCommon.Access
                             CloudAdminCommon.Helper.SyslogFacility.Syslog,
                             "RocketRemoteDesktop",
                             CloudAdminCommon.Helper.SyslogFormat.RFC3164, Convert.ToInt32(server.Port));
-                            logger.Log(SyslogSeverity.Informational, text, "ID0");
+                            logger.Log(severity, text, "ID0");
                         }
 
                         if (settings.Format == (int)SysLogSettings.SysLogFormats.RFC5424)
                         {
-                            // RFC5424 always sends to port 514 and ignores the configured server
-                            // port.
                             SyslogLogger logger = new SyslogLogger(server.Server,
                             CloudAdminCommon.Helper.SyslogFacility.Syslog,
                             "RocketRemoteDesktop",
-                            CloudAdminCommon.Helper.SyslogFormat.RFC5424, 514);
-                            logger.Log(SyslogSeverity.Informational, text, "ID0");
+                            CloudAdminCommon.Helper.SyslogFormat.RFC5424, Convert.ToInt32(server.Port));
+                            logger.Log(severity, text, "ID0");
                         }
                     }
                 }

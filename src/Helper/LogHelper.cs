@@ -665,6 +665,27 @@ namespace CloudAdminCommon.Helper
             return dt;
         }
         
+        /// <summary>
+        /// The entry's details as the log window shows them (the error's message, the change
+        /// text, the logon or logout with its status, the connection action with its destination,
+        /// the computer log text), joined by the delimiter; empty when the entry has none.
+        /// </summary>
+        public string GetDetailsText(LogItem item, string delimiter)
+        {
+            var logs = new List<LogItem> { item };
+            DataTable table = string.IsNullOrEmpty(item.Details) ? null
+                : item.LogType == LogTypes.ChangeLog ? GetChangeLogDataTable(logs)
+                : item.LogType == LogTypes.Security ? GetSecurityLogDataTable(logs, false)
+                : item.LogType == LogTypes.History ? GetHistoryLogDataTable(logs)
+                : item.LogType == LogTypes.ComputerLog ? GetComputerLogDataTable(logs)
+                : GetErrorLogDataTable(logs);
+            string[] columns = item.LogType == LogTypes.ErrorLog ? new[] { "Message" }
+                : item.LogType == LogTypes.ComputerLog ? new[] { "Details" }
+                : item.LogType == LogTypes.Security ? new[] { "Action", "Status" }
+                : item.LogType == LogTypes.History ? new[] { "Action", "Destination" } : new[] { "Action" };
+            return table == null || table.Rows.Count == 0 ? string.Empty : string.Join(delimiter, columns.Select(c => table.Rows[0][c]));
+        }
+
         /******************************************
          * 
          * Hilfsfunktionen
