@@ -190,8 +190,33 @@ namespace CloudAdminHost
             {
                 menu.Items.Add(new DXMenuItem("Activate view", (s, e) => LayoutViewManager.ActivateView(item)));
             }
+            else if (s_NewItemTypes.TryGetValue(item.NodeTypeId, out Guid[] nodeTypeIds))
+            {
+                var newItems = new DXSubMenuItem("New");
+                foreach (Guid nodeTypeId in nodeTypeIds)
+                    newItems.Items.Add(new DXMenuItem(NodeTypesAccessor.GetNodeType(nodeTypeId).Text, (s, e) => NewItem(item, nodeTypeId)));
+                menu.Items.Add(newItems);
+            }
             menu.Items.Add(new DXMenuItem("Properties", (s, e) => OpenPropertiesDialog(this, item, true)) { BeginGroup = menu.Items.Count > 0 });
             return menu;
+        }
+
+        /// <summary>The node types of the new items a root or folder holds, by its node type (layouts and views: their roots).</summary>
+        private static readonly Dictionary<Guid, Guid[]> s_NewItemTypes = new Dictionary<Guid, Guid[]>
+        {
+            { BaseIds.NodeTypeIds.FolderConnections, new[] { BaseIds.NodeTypeIds.FolderConnections, BaseIds.NodeTypeIds.Connection } },
+            { BaseIds.NodeTypeIds.FolderCredentials, new[] { BaseIds.NodeTypeIds.FolderCredentials, BaseIds.NodeTypeIds.Credential } },
+            { BaseIds.NodeTypeIds.FolderApplications, new[] { BaseIds.NodeTypeIds.Application } },
+            { BaseIds.NodeTypeIds.Layout, new[] { BaseIds.NodeTypeIds.Layout } },
+            { BaseIds.NodeTypeIds.View, new[] { BaseIds.NodeTypeIds.View } }
+        };
+
+        /// <summary>Opens the Properties window of a new item of the node type under the parent; OK stores it there, Cancel nothing.</summary>
+        public void NewItem(IBaseItem parent, Guid nodeTypeId)
+        {
+            INodeType nodeType = NodeTypesAccessor.GetNodeType(nodeTypeId);
+            var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parent.ItemId, NodeTypeId = nodeTypeId, Text = nodeType.Text, ImageId = nodeType.ImageId };
+            OpenPropertiesDialog(this, item, true);
         }
 
         /// <summary>What a double-click on the item does: a layout is restored, a view applied, a connection connected as its folders say.</summary>

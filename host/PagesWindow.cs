@@ -213,7 +213,8 @@ namespace CloudAdminHost
                 }
                 if (control is IPropertiesItemCreate create)
                 {
-                    create.CreateItem = false;
+                    // A new item, not stored yet, opens its pages in create mode.
+                    create.CreateItem = DataAccessor.BaseItemGet(Item.ItemId) == null;
                 }
                 if (control is IPropertiesControl properties)
                 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,7 +12,6 @@ using CloudAdminCommon.Controls;
 using CloudAdminCommon.DataObjects;
 using CloudAdminCommon.Dialogs;
 using CloudAdminCommon.Helper;
-using CloudAdminCommon.Roles;
 using CloudAdminHost;
 using CommonHelper.Helper;
 using DevExpress.Utils.Menu;
@@ -220,16 +220,27 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
-        public void LayoutCapturedByItsPageIsRestoredByDoubleClick()
+        public void NewLayoutCapturedInItsPropertiesIsRestoredByDoubleClick()
         {
             BaseItem conn = AddConnection(RootItemIds.Connections, "web01", ConnectionProtocols.localDir, m_TestFolder);
-            BaseItem layout = AddItem(RootItemIds.Layouts, BaseIds.NodeTypeIds.Layout, "work");
+            m_Window.LoadTree();
             m_Window.Connect(conn);
             m_Window.NavigationPanel.DockedSize = new System.Drawing.Size(222, 222);
-            var page = new LayoutControl();
-            page.Properties = new LayoutProperties();
-            AllControls(page).OfType<Button>().Single().PerformClick();
-            SetProperties(layout, BaseIds.NodeRolePropertyIds.Layout_General, page.Properties);
+            var newLayout = ((DXSubMenuItem)m_Window.BuildNodeMenu(DataAccessor.BaseItemGet(RootItemIds.Layouts)).Items.Single(i => i.Caption == "New")).Items.Single();
+            newLayout.PerformClick();
+            Assert.Empty(DataAccessor.BaseItemGetChilds(RootItemIds.Layouts));
+
+            m_Window.Answer = d =>
+            {
+                var window = (PropertiesWindow)d;
+                window.Show();
+                AllControls(window.ShowPage(BaseIds.NodeRolePropertyIds.Layout_General)).OfType<Button>().Single().PerformClick();
+                window.Save(true, false);
+                return window.DialogResult;
+            };
+            newLayout.PerformClick();
+            IBaseItem layout = DataAccessor.BaseItemGetChilds(RootItemIds.Layouts).Single();
+            Assert.Equal("Layout", Node(layout.ItemId).GetDisplayText("Text"));
 
             m_Window.NavigationPanel.DockedSize = new System.Drawing.Size(400, 400);
             ConnectionManagerAccessor.ConnectionManager.DisconnectAll(true);
@@ -238,6 +249,22 @@ namespace CloudAdminCommon.Tests
             Assert.Equal(222, m_Window.NavigationPanel.DockedSize.Width);
             Assert.Single(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId));
             Assert.Equal(1, m_Window.DocumentView.Documents.Count);
+        }
+
+        [Fact]
+        public void ConnectionHistoryIsWrittenOnOpenAndCloseAndShownInTheLogWindow()
+        {
+            BaseItem conn = AddConnection(RootItemIds.Connections, "files", ConnectionProtocols.localDir, m_TestFolder);
+            m_Window.Connect(conn);
+            ConnectionManagerAccessor.ConnectionManager.DisconnectAll(true);
+
+            using (var logs = new LogWindow())
+            {
+                logs.RefreshLogs();
+                var rows = ((DataTable)logs.Grids[LogTypes.History].DataSource).Rows.Cast<DataRow>();
+                Assert.Equal(new[] { "Disconnect files localDir " + m_TestFolder, "Start files localDir " + m_TestFolder },
+                    rows.Select(r => string.Join(" ", r["Action"], r["ItemName"], r["Protocol"], r["Destination"])).OrderBy(t => t));
+            }
         }
 
         private static IEnumerable<Control> AllControls(Control parent)

@@ -38,6 +38,7 @@ namespace CloudAdminCommon.Access
     /// Keeps the connection documents open in the main window: the root ids src places items
     /// under, the connections of an item, and what a layout captures of them. With lock status
     /// tracking on, an open connection is recorded in the store as the item's connected state.
+    /// Each open and close is written to the connection history.
     /// </summary>
     public class ConnectionManager
     {
@@ -61,6 +62,7 @@ namespace CloudAdminCommon.Access
             m_Documents.Add(connDoc);
             if (ConfigDataAccessor.LockStatusSettings.ActivateTracking)
                 DaDCR.ConnectionRegistry.Register(DataAccessor.ActiveData, connDoc.ConnectionParams.BaseItem.ItemId, connDoc.ConnectionParams.ConnectionProperties.Protocol.ToString(), StoreUser);
+            AddHistoryLog(connDoc, false);
             ConnectionOpened?.Invoke(connDoc);
         }
 
@@ -70,8 +72,28 @@ namespace CloudAdminCommon.Access
                 return;
             if (ConfigDataAccessor.LockStatusSettings.ActivateTracking && GetOpenedConnections(connDoc.ConnectionParams.BaseItem.ItemId).Count == 0)
                 DaDCR.ConnectionRegistry.Unregister(DataAccessor.ActiveData, connDoc.ConnectionParams.BaseItem.ItemId, StoreUser);
+            AddHistoryLog(connDoc, true);
             if (!m_SilentClose)
                 ConnectionClosed?.Invoke(connDoc);
+        }
+
+        /// <summary>The connection history entry of a start or a disconnect: protocol, destination and user of the connection.</summary>
+        private static void AddHistoryLog(IConnectionDocument connDoc, bool disconnect)
+        {
+            DCDO.ConnectionParameter p = connDoc.ConnectionParams;
+            CredentialsProperties creds = p.CredentialsParameter?.CredentialsProperties;
+            DataAccessor.LogItemAdd(new LogItem
+            {
+                LogType = LogTypes.Connection, ItemId = p.BaseItem.ItemId, ItemName = p.BaseItem.Text,
+                Details = CommonHelper.Helper.SerializerFunctions.GetXmlStringForObject(typeof(ConnectionLogDetails), new ConnectionLogDetails
+                {
+                    Disconnect = disconnect,
+                    ActionType = disconnect ? ConnectionActionTypes.Disconnect : ConnectionActionTypes.Start,
+                    ConnectWithUser = creds == null ? string.Empty : creds.Domain + (creds.Domain != "" ? "\\" : "") + creds.Username,
+                    ConnectToComputer = p.ConnectionProperties.Destination,
+                    ConnectionProtocol = p.ConnectionProperties.Protocol.ToString()
+                })
+            });
         }
 
         /// <summary>The open connection documents of the item.</summary>
