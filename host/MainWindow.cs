@@ -615,18 +615,22 @@ namespace CloudAdminHost
             LoadTree();
         }
 
-        /// <summary>A layout view lays the navigation tree out as its data says; filter and find views are kept.</summary>
+        /// <summary>A layout view lays the navigation tree out as its data says, a find view finds its text; filter views are kept.</summary>
         public void SetCurrentNavigationView(ViewType viewType, string data)
         {
             m_NavigationViews[viewType] = data;
             if (viewType == ViewType.LAYOUT)
                 LayoutSaveHelper.RestoreTreeListLayout(TreeList, data);
+            else if (viewType == ViewType.FIND)
+                Find(data ?? string.Empty);
         }
 
         public string GetCurrentNavigationView(ViewType viewType)
         {
             if (viewType == ViewType.LAYOUT)
                 return LayoutSaveHelper.GetTreeListLayout(TreeList);
+            if (viewType == ViewType.FIND)
+                return TreeList.FindFilterText;
             return m_NavigationViews.TryGetValue(viewType, out string data) ? data : string.Empty;
         }
 

@@ -192,7 +192,7 @@ namespace CloudAdminCommon.Tests
             BaseItem asking = AddConnection(folder.ItemId, "asking", ConnectionProtocols.localDir, m_TestFolder);
             BaseItem direct = AddConnection(RootItemIds.Connections, "direct", ConnectionProtocols.localDir, m_TestFolder);
             BaseItem view = AddItem(RootItemIds.Views, BaseIds.NodeTypeIds.View, "my view");
-            SetProperties(view, BaseIds.NodeRolePropertyIds.View_General, new ViewProperties { ViewType = ViewType.FILTER, Data = "web" });
+            SetProperties(view, BaseIds.NodeRolePropertyIds.View_General, new ViewProperties { ViewType = ViewType.FIND, Data = "direct" });
             m_Window.LoadTree();
 
             string shownName = null;
@@ -219,7 +219,8 @@ namespace CloudAdminCommon.Tests
             Assert.Equal(m_Window.TreeBuilder.GetImageIndex(BaseIds.ImageIds.Connection_Connected), Node(direct.ItemId).ImageIndex);
 
             m_Window.DoubleClickItem(view);
-            Assert.Equal("web", m_Window.GetCurrentNavigationView(ViewType.FILTER));
+            Assert.False(Node(asking.ItemId).Visible);
+            Assert.Same(Node(direct.ItemId), m_Window.TreeList.FocusedNode);
         }
 
         [Fact]

@@ -850,6 +850,9 @@ namespace DevExpress.XtraTreeList
         }
 
         /// <summary>Shows the nodes whose text contains the find text, with their parents.</summary>
+        /// <summary>The text the find filter applies.</summary>
+        public string FindFilterText => findText;
+
         public void ApplyFindFilter(string text)
         {
             if (findPanel != null && findPanel.FindText != text)
