@@ -87,6 +87,24 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
+        public void MacAddressGetsItsSeparatorsWhileTheHexDigitsAreTyped()
+        {
+            BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "srv");
+            var saved = EditAndSave<ConnectionProperties>(item, BaseIds.NodeRolePropertyIds.ConnectionProperties, null, page =>
+            {
+                TextEdit mac = Find<TextEdit>(page, "textEditMac");
+                page.FindForm().Show();
+                mac.Focus();
+                foreach (char c in "z001A2B3C4D5E")
+                {
+                    mac.SelectedText = c.ToString();
+                }
+                Assert.Equal("00:1A:2B:3C:4D:5E", mac.Text);
+            });
+            Assert.Equal("00:1A:2B:3C:4D:5E", saved.MacAddress);
+        }
+
+        [Fact]
         public void BaseDisplayTakesDigitsOnlyAndSavesTheSize()
         {
             BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "srv");

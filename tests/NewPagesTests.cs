@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CloudAdminAPI.Access;
 using CloudAdminAPI.DataObjects;
@@ -199,6 +201,30 @@ namespace CloudAdminCommon.Tests
 
             Assert.Equal("Site=B;Owner=Ops", string.Join(";", result.CustomFields.Select(f => f.FieldName + "=" + f.FieldValue)));
             Assert.Equal("IT", ConfigDataAccessor.AddCustomFieldsSettings.CustomFields[1].FieldValue);
+        }
+
+        [Fact]
+        public void ACustomFieldValueIsEditedInTheClickedCell()
+        {
+            Store(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), P.EnvironmentSettings_AddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { Field("1", "Site", "") } });
+            BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "server01");
+
+            var result = (AddCustomFieldProperties)RoundTrip(new PropertiesWindow(item), P.ItemAddCustomFields, p =>
+            {
+                DataGridView grid = Find<GridControl>(p, "gridControlFields").Controls.OfType<DataGridView>().Single();
+                Rectangle value = grid.GetCellDisplayRectangle(1, 0, false);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, value.X + value.Width / 2, value.Y + value.Height / 2, 0);
+                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                {
+                    typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+                }
+                Application.DoEvents();
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "B";
+                grid.EndEdit();
+            });
+
+            Assert.Equal("Site=B", string.Join(";", result.CustomFields.Select(f => f.FieldName + "=" + f.FieldValue)));
         }
 
         [Fact]

@@ -9,6 +9,7 @@ using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.Access;
 using CloudAdminCommon.Config;
 using CloudAdminCommon.DataObjects;
+using CloudAdminCommon.Dialogs;
 using CloudAdminCommon.Helper;
 using CloudAdminHost;
 using CommonHelper.Helper;
@@ -151,6 +152,40 @@ namespace CloudAdminCommon.Tests
             Assert.Equal(DataAccessor.UserId, filter.Single().UserId);
             Assert.Equal(Guid.Empty, logs.Single().UserId);
             Assert.True(ConfigDataAccessor.FilterSettings.AlwaysShowFindPanel);
+        }
+
+        [Fact]
+        public void QuickSearchPagePicksTheSearchFoldersThroughItsButton()
+        {
+            DataAccessor.BaseItemSet(new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Connections, NodeTypeId = BaseIds.NodeTypeIds.FolderConnections, Text = "Servers" });
+            using (var window = new OptionsWindow())
+            {
+                Control page = window.ShowPage(BaseIds.NodeRolePropertyIds.UserSettings_QuickSearch);
+                Find<CheckEdit>(page, "checkEditSelectFolders").Checked = true;
+                Button ellipsis = Find<ButtonEdit>(page, "buttonEditSearchFolders").Controls.OfType<Button>().Single();
+                Assert.True(ellipsis.Enabled);
+                using (var user = new Timer { Interval = 200 })
+                {
+                    // The folder dialog is modal: tick the folder and press OK as a user would.
+                    user.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.OfType<SelectMultipleFoldersForm>().FirstOrDefault();
+                        if (dialog != null)
+                        {
+                            user.Stop();
+                            dialog.Controls.OfType<TreeView>().Single().Nodes[0].Checked = true;
+                            Click(dialog.AcceptButton as Control);
+                        }
+                    };
+                    user.Start();
+                    Click(ellipsis);
+                }
+                window.Save(false, true);
+            }
+            using (var window = new OptionsWindow())
+            {
+                Assert.Equal("Servers", Find<ButtonEdit>(window.ShowPage(BaseIds.NodeRolePropertyIds.UserSettings_QuickSearch), "buttonEditSearchFolders").Text);
+            }
         }
 
         [Fact]

@@ -12,7 +12,7 @@ namespace CloudAdminCommon.Dialogs
     public class MultipleIpAddressDialog : Form
     {
         private readonly TextBox textBoxPrimary = new TextBox { Dock = DockStyle.Top };
-        private readonly TextBox textBoxAdditional = new TextBox { Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Vertical };
+        private readonly TextBox textBoxAdditional = new TextBox { Dock = DockStyle.Fill, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical };
 
         public MultipleIpAddressDialog()
         {

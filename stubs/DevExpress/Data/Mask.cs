@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 
 namespace DevExpress.Data.Mask
 {
@@ -79,17 +80,33 @@ namespace DevExpress.Data.Mask
     {
         private readonly Node root;
         private readonly bool allowBlank;
+        private readonly char[] candidates;
 
         public RegExpMaskManager(string expression, bool allowBlank)
         {
             this.allowBlank = allowBlank;
             int pos = 0;
             root = ParseAlternation(expression ?? string.Empty, ref pos);
+            // Tried after a text: ASCII and the expression's own characters, of which a class that takes several takes two.
+            candidates = Enumerable.Range(0, 128).Select(i => (char)i).Concat(expression ?? string.Empty).Distinct().ToArray();
         }
 
         public override bool IsAcceptable(string text) => text.Length == 0 || root.Match(text, 0, true, i => i == text.Length);
 
         public override bool IsComplete(string text) => text.Length == 0 ? allowBlank : root.Match(text, 0, false, i => i == text.Length);
+
+        /// <summary>The text followed by the literal characters that are the only possible next ones.</summary>
+        internal string AddLiterals(string text)
+        {
+            while (!root.Match(text, 0, false, i => i == text.Length))
+            {
+                List<char> next = candidates.Where(c => IsAcceptable(text + c)).Take(2).ToList();
+                if (next.Count != 1)
+                    break;
+                text += next[0];
+            }
+            return text;
+        }
 
         private abstract class Node
         {

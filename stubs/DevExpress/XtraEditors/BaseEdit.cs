@@ -198,7 +198,7 @@ namespace DevExpress.XtraEditors
             {
                 if (!ShowsButton(b))
                     continue;
-                var bc = new EditorButtonControl(b) { Visible = b.Visible, Enabled = b.Enabled && !ReadOnly };
+                var bc = new EditorButtonControl(b) { Visible = b.Visible, Enabled = b.Enabled };
                 bc.Click += (s, e) => OnEditorButtonClick(((EditorButtonControl)s).Button);
                 buttonControls.Add(bc);
                 Controls.Add(bc);

@@ -147,6 +147,8 @@ namespace DevExpress.XtraEditors
         public SimpleButton()
         {
             UseVisualStyleBackColor = true;
+            // Mono draws a button's text only where a whole line fits inside its frame: the pages' 20-pixel buttons get the room.
+            Padding = new Padding(0, -2, 0, -2);
             Appearance = new AppearanceObject();
             Appearance.Changed += (s, e) =>
             {

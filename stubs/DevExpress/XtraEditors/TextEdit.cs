@@ -46,6 +46,13 @@ namespace DevExpress.XtraEditors
                     RestoreText();
                     return;
                 }
+                // A key typed at the end is followed by the mask's literals that must come next; the text comes back here.
+                string full = mask is RegExpMaskManager regExp && TextBox.Focused && text.Length > lastText.Length && TextBox.SelectionStart == text.Length ? regExp.AddLiterals(text) : text;
+                if (full != text)
+                {
+                    TextBox.AppendText(full.Substring(text.Length));
+                    return;
+                }
                 if (!SetEditValueFromUser(mask != null ? mask.GetValue(text) : text))
                     return;
                 lastText = text;

@@ -514,7 +514,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (int h in GetSelectedRows())
                     grid.Rows[h].Selected = true;
                 if (FocusedRowHandle >= 0 && FocusedRowHandle < grid.RowCount && visible.Count > 0)
-                    grid.CurrentCell = grid.Rows[FocusedRowHandle].Cells[0];
+                    grid.CurrentCell = grid.Rows[FocusedRowHandle].Cells[grid.CurrentCell?.ColumnIndex ?? 0];
                 grid.Invalidate();
             }
             finally
