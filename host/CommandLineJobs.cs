@@ -154,11 +154,7 @@ namespace CloudAdminHost
                 done.Add(text);
                 if (arguments.SyncLogging)
                 {
-                    DataAccessor.LogItemAdd(new LogItem
-                    {
-                        LogType = LogTypes.ErrorLog, ItemId = folder.ItemId, ItemName = folder.Text,
-                        Details = SerializerFunctions.GetXmlStringForObject(typeof(ErrorLogDetails), new ErrorLogDetails { ErrorLogType = ErrorLogTypes.Information, Message = text, StackTrace = string.Empty })
-                    });
+                    AddErrorLog(ErrorLogTypes.Information, text, string.Empty, folder);
                 }
             };
 
@@ -494,6 +490,29 @@ namespace CloudAdminHost
         {
             MessagesAccessor.Messages.AddMessage(null, MessageTypes.Error, text, ex);
         }
+
+        /// <summary>An entry of the error log: its type, message and stack trace, for the item if one is given.</summary>
+        private static void AddErrorLog(ErrorLogTypes type, string message, string stackTrace, IBaseItem item = null)
+        {
+            DataAccessor.LogItemAdd(new LogItem
+            {
+                LogType = LogTypes.ErrorLog, ItemId = item?.ItemId ?? Guid.Empty, ItemName = item?.Text,
+                Details = SerializerFunctions.GetXmlStringForObject(typeof(ErrorLogDetails), new ErrorLogDetails { ErrorLogType = type, Message = message, StackTrace = stackTrace })
+            });
+        }
+
+        /// <summary>
+        /// What the program's message handlers (the main window, a job's console) do with a message:
+        /// an error that carries its exception goes to the error log of the environment the user is
+        /// signed in to (a database that could not be opened has its store set but takes no entry).
+        /// </summary>
+        public static void LogMessage(MessageTypes messageType, string text, Exception exception)
+        {
+            if (messageType == MessageTypes.Error && exception != null && DataAccessor.User != null)
+            {
+                AddErrorLog(ErrorLogTypes.Error, text, exception.ToString());
+            }
+        }
     }
 
     /// <summary>The messages of a job without a window: written to the error output.</summary>
@@ -508,6 +527,7 @@ namespace CloudAdminHost
         private static void Write(MessageTypes messageType, string text, Exception exception)
         {
             Console.Error.WriteLine(messageType + ": " + text + (exception == null ? string.Empty : " (" + exception.Message + ")"));
+            CommandLineJobs.LogMessage(messageType, text, exception);
         }
     }
 }

@@ -450,9 +450,15 @@ namespace CloudAdminHost
             Close();
         }
 
+        /// <summary>
+        /// Starts the program again and ends this one. Mono's Restart closes the windows but ends
+        /// only the innermost message loop (the dialog that asked for the restart), so the process
+        /// ends here.
+        /// </summary>
         public void RestartApp()
         {
             Application.Restart();
+            Environment.Exit(0);
         }
 
         public void OnChangeHookManager(bool active)
@@ -596,6 +602,7 @@ namespace CloudAdminHost
                     : prileno.vRDCommonLib.MessageTypes.Information
             };
             MessageLog.Add(message);
+            CommandLineJobs.LogMessage(messageType, text, exception);
             if (showPopup)
             {
                 MessageBox.Show(owner ?? this, message.ContentAndDetailsOrException, caption, MessageBoxButtons.OK, message.MessageBoxIcon);

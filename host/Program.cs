@@ -30,9 +30,12 @@ namespace CloudAdminHost
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
+            // The messages, and the main window as the desktop, are set before portable.xml is
+            // read: PortableData reports a file it can't read through them and ends the program.
             if (CommandLineJobs.IsJob(Arguments))
             {
                 MessagesAccessor.Messages = new ConsoleMessages();
+                Startup.ApplyPortableEnvironment(Arguments);
                 PlugInLoader.Load((IPlugIn)new PlugInBase());
                 try
                 {
@@ -44,12 +47,16 @@ namespace CloudAdminHost
                     return 1;
                 }
             }
+            var mainWindow = new MainWindow(Arguments);
+            Startup.ApplyPortableEnvironment(Arguments);
+            if (mainWindow.IsDisposed)
+            {
+                return 1;
+            }
             if (!Startup.ClaimSingleInstance(Arguments))
             {
                 return 0;
             }
-
-            var mainWindow = new MainWindow(Arguments);
             PlugInLoader.Load((IPlugIn)new PlugInBase());
             try
             {

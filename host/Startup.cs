@@ -22,7 +22,7 @@ namespace CloudAdminHost
         /// <summary>The local environment opened when the command line names none.</summary>
         public const string DefaultEnvironmentName = "Local";
 
-        private static Mutex s_InstanceMutex;
+        private static FileStream s_InstanceLock;
 
         /// <summary>
         /// The portable copy's values (portable.xml beside the program). When the file exists the
@@ -43,10 +43,6 @@ namespace CloudAdminHost
             if (PortableMode)
             {
                 ConfigDataAccessor.SettingsFilePath = Path.Combine(Path.GetDirectoryName(Portable.PortableFileName), "Settings");
-                if (arguments.StartInstance == string.Empty && arguments.ConfigFile == string.Empty && arguments.DCS == string.Empty)
-                {
-                    arguments.StartInstance = Portable.GetValueAsString("Environment");
-                }
             }
             if (arguments.SettingsFile != string.Empty)
             {
@@ -71,8 +67,22 @@ namespace CloudAdminHost
         }
 
         /// <summary>
+        /// A portable copy opens the local environment it last opened when the command line names
+        /// none. PortableData reports a portable.xml it can't read through the messages and ends
+        /// the program through the desktop, so both are set first.
+        /// </summary>
+        public static void ApplyPortableEnvironment(CmdLineArguments arguments)
+        {
+            if (PortableMode && arguments.StartInstance == string.Empty && arguments.ConfigFile == string.Empty && arguments.DCS == string.Empty)
+            {
+                arguments.StartInstance = Portable.GetValueAsString("Environment");
+            }
+        }
+
+        /// <summary>
         /// With "/onlyoneinstance" or the profile's "allow only once": false when another start of
-        /// this user already runs.
+        /// this user already runs. A start holds a lock on instance.lock in the settings folder
+        /// while it runs (a named Mutex is not shared between processes under Mono).
         /// </summary>
         public static bool ClaimSingleInstance(CmdLineArguments arguments)
         {
@@ -80,8 +90,16 @@ namespace CloudAdminHost
             {
                 return true;
             }
-            s_InstanceMutex = new Mutex(true, "CloudAdmin-" + Environment.UserName, out bool created);
-            return created;
+            s_InstanceLock = new FileStream(Path.Combine(ConfigDataAccessor.SettingsFilePath, "instance.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+            {
+                s_InstanceLock.Lock(0, 1);
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -123,6 +124,22 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
+        public void ErrorsWithTheirExceptionReachTheErrorLog()
+        {
+            MessagesAccessor.Messages = new ConsoleMessages();
+            Assert.Equal(1, CommandLineJobs.RunJob(Args("/syncaction:connections", "/syncid:all", "/syncsource:" + Path.Combine(Folder, "missing.csv"))));
+            using (var window = new MainWindow(new CmdLineArguments()))
+                window.AddMessage(window, MessageTypes.Error, "The connection failed.", new InvalidOperationException("refused"), false);
+            MessagesAccessor.Messages = m_Messages;
+
+            string file = Path.Combine(Folder, "errors.csv");
+            Assert.Equal(0, CommandLineJobs.RunJob(Args("/exportaction:ErrorLog", "/exportoutput:" + file)));
+            string[] lines = File.ReadAllLines(file);
+            Assert.Contains(lines, l => l.Contains(";The sync source") && l.Contains(";System.IO.FileNotFoundException"));
+            Assert.Contains(lines, l => l.Contains(";The connection failed.;System.InvalidOperationException: refused"));
+        }
+
+        [Fact]
         public void WrongSyncSwitchValuesStopTheSync()
         {
             CmdLineArguments arguments = Args("/syncaction:connections", "/syncid:not-a-guid", "/syncsource:none.csv");
@@ -169,6 +186,7 @@ namespace CloudAdminCommon.Tests
 
                 Startup.Portable = new PortableData(true) { PortableFileDestinationPath = Folder };
                 Program.Prepare(new string[0]);
+                Startup.ApplyPortableEnvironment(Program.Arguments);
                 Assert.Equal("Travel", Program.Arguments.StartInstance);
                 Assert.Equal(Path.Combine(Folder, "Settings"), ConfigDataAccessor.SettingsFilePath);
             }
@@ -176,6 +194,48 @@ namespace CloudAdminCommon.Tests
             {
                 ConfigDataAccessor.SettingsFilePath = settings;
             }
+        }
+
+        [Fact]
+        public void AnUnreadablePortableFileEndsTheStartWithItsMessage()
+        {
+            string settings = ConfigDataAccessor.SettingsFilePath;
+            WriteFile("portable.xml", string.Empty);
+            Startup.Portable = new PortableData(true) { PortableFileDestinationPath = Folder };
+            try
+            {
+                using (var closer = new Timer { Interval = 200 })
+                {
+                    // The start reports the file in a message box: close it as a user would.
+                    closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                    closer.Start();
+                    Assert.Equal(1, Program.Main(new string[0]));
+                }
+                Assert.Equal("Error reading the portable settings.", ((MainWindow)DesktopAccessor.DesktopInterface).MessageLog.Single().Content);
+                Assert.False(Directory.Exists(Path.Combine(Folder, "Settings", "Environments")));
+            }
+            finally
+            {
+                ConfigDataAccessor.SettingsFilePath = settings;
+                MessagesAccessor.Messages = m_Messages;
+            }
+        }
+
+        [Fact]
+        public void OnlyOneInstanceEndsASecondStart()
+        {
+            Assert.True(Startup.ClaimSingleInstance(Args("/onlyoneinstance")));
+            // A second start of the program with the same settings folder, in a process of its own.
+            var start = new ProcessStartInfo("mono", $"\"{typeof(Program).Assembly.Location}\" /onlyoneinstance \"/settingsfile:{ConfigDataAccessor.SettingsFilePath}\"") { UseShellExecute = false };
+            using (Process second = Process.Start(start))
+            {
+                bool ended = second.WaitForExit(30000);
+                if (!ended)
+                    second.Kill();
+                Assert.True(ended);
+                Assert.Equal(0, second.ExitCode);
+            }
+            Assert.False(Directory.Exists(Path.Combine(ConfigDataAccessor.SettingsFilePath, "Environments")));
         }
 
         [Fact]
