@@ -20,6 +20,8 @@ namespace CloudAdminCommon.Roles
         private BaseItem m_OrgProperties = new BaseItem();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public BaseProperties()
         {
             InitializeComponent();
@@ -43,6 +45,14 @@ namespace CloudAdminCommon.Roles
             this.labelImage.Text = CloudAdminCommon.Properties.Resources.BaseProperties_Image;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the controls.
+        /// </summary>
         public object Properties
         {
             get
@@ -52,13 +62,24 @@ namespace CloudAdminCommon.Roles
             }
             set
             {
-                // Cloned so the caller's item is never changed by edits on this page; null or
-                // any other type falls back to a new item.
-                m_OrgProperties = value is BaseItem ? (BaseItem)((BaseItem)value).Clone() : new BaseItem();
+                if ((value != null) && (value is BaseItem))
+                {
+                    // Cloned so the caller's item is never changed by edits on this page.
+                    m_OrgProperties = (BaseItem)((BaseItem)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new item.
+                    m_OrgProperties = new BaseItem();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -68,6 +89,10 @@ namespace CloudAdminCommon.Roles
             }
         }
 
+        #endregion
+
+        #region values
+
         private void SetValues(BaseItem props)
         {
             this.textEditName.Text = props.Text;
@@ -76,14 +101,20 @@ namespace CloudAdminCommon.Roles
             CustomizeControls();
         }
 
+        /// <summary>
+        /// The other fields (ids, owner, usage) pass through from the item as it was given.
+        /// </summary>
         private void ReadValues()
         {
-            // The other fields (ids, owner, usage) pass through from the item as it was given.
             m_Properties = (BaseItem)m_OrgProperties.Clone();
             m_Properties.Text = this.textEditName.Text.Trim();
             m_Properties.Description = this.memoEditDescription.Text;
-            m_Properties.ImageId = this.imageComboBoxEditImage.EditValue is Guid id ? id : Guid.Empty;
+            m_Properties.ImageId = (this.imageComboBoxEditImage.EditValue is Guid) ? (Guid)this.imageComboBoxEditImage.EditValue : Guid.Empty;
         }
+
+        #endregion
+
+        #region private methods
 
         private void CustomizeControls()
         {
@@ -91,5 +122,7 @@ namespace CloudAdminCommon.Roles
             this.memoEditDescription.ReadOnly = m_ReadOnly;
             this.imageComboBoxEditImage.Enabled = !m_ReadOnly;
         }
+
+        #endregion
     }
 }

@@ -17,6 +17,8 @@ namespace CloudAdminCommon.Roles
         private List<Guid> m_Properties;
         private List<Guid> m_OrgProperties = new List<Guid>();
 
+        #region constructors
+
         public BaseRoles()
         {
             InitializeComponent();
@@ -33,6 +35,14 @@ namespace CloudAdminCommon.Roles
             }
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter selects the offered roles its list holds. Every get builds m_Properties
+        /// anew from a copy of that list and the selection.
+        /// </summary>
         public object Properties
         {
             get
@@ -52,8 +62,16 @@ namespace CloudAdminCommon.Roles
             }
             set
             {
-                // Copied so the caller's list is never changed by edits on this page.
-                m_OrgProperties = new List<Guid>(value as List<Guid> ?? new List<Guid>());
+                if ((value != null) && (value is List<Guid>))
+                {
+                    // Copied so the caller's list is never changed by edits on this page.
+                    m_OrgProperties = new List<Guid>((List<Guid>)value);
+                }
+                else
+                {
+                    m_OrgProperties = new List<Guid>();
+                }
+
                 for (int i = 0; i < this.listBoxControlRoles.Items.Count; i++)
                 {
                     this.listBoxControlRoles.SetSelected(i, m_OrgProperties.Contains(((INodeRole)this.listBoxControlRoles.Items[i]).NodeRoleId));
@@ -61,9 +79,17 @@ namespace CloudAdminCommon.Roles
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
-            set { this.listBoxControlRoles.Enabled = !value; }
+            set
+            {
+                this.listBoxControlRoles.Enabled = !value;
+            }
         }
+
+        #endregion
     }
 }

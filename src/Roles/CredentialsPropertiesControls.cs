@@ -19,12 +19,18 @@ namespace CloudAdminCommon.Roles
         private string m_OrgPassword = string.Empty;
         private bool m_ReadOnly;
 
+        #region constructors
+
         public CredentialsPropertiesControls()
         {
             InitializeComponent();
             LocalizeControls();
         }
 
+        /// <summary>
+        /// The custom fields carry the captions the environment gives them; a field without a
+        /// caption is unused and its row is hidden (rows 6 to 8).
+        /// </summary>
         private void LocalizeControls()
         {
             this.labelCredentials.Text = CloudAdminCommon.Properties.Resources.NodeRole_CredentialOptions_Text;
@@ -35,8 +41,6 @@ namespace CloudAdminCommon.Roles
             this.labelPwLastModified.Text = CloudAdminCommon.Properties.Resources.Credentials_PwLastModified;
             this.labelResolveCredExternal.Text = CloudAdminCommon.Properties.Resources.Credentials_ResolveCredExternal;
 
-            // The custom fields carry the captions the environment gives them; a field without a
-            // caption is unused and its row is hidden (rows 6 to 8).
             ConnectionCustomFieldsSettings captions = ConfigDataAccessor.CustomFieldsSettings;
             string[] texts = { captions.CustomCred1Text, captions.CustomCred2Text, captions.CustomCred3Text };
             Label[] labels = { this.labelCustom1, this.labelCustom2, this.labelCustom3 };
@@ -47,6 +51,14 @@ namespace CloudAdminCommon.Roles
             }
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the controls.
+        /// </summary>
         public object Properties
         {
             get
@@ -56,13 +68,24 @@ namespace CloudAdminCommon.Roles
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is CredentialsProperties ? (CredentialsProperties)((CredentialsProperties)value).Clone() : new CredentialsProperties();
+                if ((value != null) && (value is CredentialsProperties))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (CredentialsProperties)((CredentialsProperties)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new CredentialsProperties();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -71,6 +94,10 @@ namespace CloudAdminCommon.Roles
                 CustomizeControls();
             }
         }
+
+        #endregion
+
+        #region values
 
         private void SetValues(CredentialsProperties props)
         {
@@ -106,6 +133,10 @@ namespace CloudAdminCommon.Roles
             m_Properties.ResolveCredExternal = this.textEditResolveCredExternal.Text.Trim();
         }
 
+        #endregion
+
+        #region private methods
+
         private void CustomizeControls()
         {
             this.textEditUsername.ReadOnly = m_ReadOnly;
@@ -117,5 +148,7 @@ namespace CloudAdminCommon.Roles
             this.textEditCustom3.ReadOnly = m_ReadOnly;
             this.textEditResolveCredExternal.ReadOnly = m_ReadOnly;
         }
+
+        #endregion
     }
 }

@@ -12,26 +12,50 @@ namespace CloudAdminCommon.Roles
     {
         private ExtAppProperties m_Properties = new ExtAppProperties();
 
+        #region constructors
+
         public ExtAppGeneral()
         {
             InitializeComponent();
             this.labelExtApp.Text = CloudAdminCommon.Properties.Resources.NodeRole_ExtAppOptions_Text;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The getter returns the clone the setter made of its value.
+        /// </summary>
         public object Properties
         {
-            get { return m_Properties; }
+            get
+            {
+                return m_Properties;
+            }
             set
             {
-                // Cloned so the caller's object is never changed by this page; null or any other
-                // type falls back to a new default object.
-                m_Properties = value is ExtAppProperties ? (ExtAppProperties)((ExtAppProperties)value).Clone() : new ExtAppProperties();
+                if ((value != null) && (value is ExtAppProperties))
+                {
+                    // Cloned so the caller's object is never changed by this page.
+                    m_Properties = (ExtAppProperties)((ExtAppProperties)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_Properties = new ExtAppProperties();
+                }
             }
         }
 
+        /// <summary>
+        /// Write-only. The page has nothing to edit.
+        /// </summary>
         public bool ReadOnly
         {
             set { }
         }
+
+        #endregion
     }
 }

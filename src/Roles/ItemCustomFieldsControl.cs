@@ -20,6 +20,8 @@ namespace CloudAdminCommon.Roles
         private readonly DataTable m_Fields = new DataTable();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public ItemCustomFieldsControl()
         {
             InitializeComponent();
@@ -38,6 +40,14 @@ namespace CloudAdminCommon.Roles
             this.gridColumnValue.Caption = CloudAdminCommon.Properties.Resources.AddCustomFields_Value;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value, with the environment's fields. Every get builds
+        /// m_Properties anew from that clone and the grid.
+        /// </summary>
         public object Properties
         {
             get
@@ -47,16 +57,27 @@ namespace CloudAdminCommon.Roles
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object. The list is copied as well,
-                // because CheckValidFields changes it.
-                m_OrgProperties = value is AddCustomFieldProperties ? (AddCustomFieldProperties)((AddCustomFieldProperties)value).Clone() : new AddCustomFieldProperties();
+                if ((value != null) && (value is AddCustomFieldProperties))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (AddCustomFieldProperties)((AddCustomFieldProperties)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new AddCustomFieldProperties();
+                }
+
+                // The list is copied as well, because CheckValidFields changes it.
                 m_OrgProperties.CustomFields = new List<AddCustomFieldInfo>(m_OrgProperties.CustomFields ?? new List<AddCustomFieldInfo>());
                 AddCustomFieldsParser.CheckValidFields(m_OrgProperties);
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -66,10 +87,16 @@ namespace CloudAdminCommon.Roles
             }
         }
 
+        #endregion
+
+        #region values
+
+        /// <summary>
+        /// The rows hold copies of the texts: the fields CheckValidFields adds are the
+        /// environment's own instances, which must not be edited.
+        /// </summary>
         private void SetValues(AddCustomFieldProperties props)
         {
-            // The rows hold copies of the texts: the fields CheckValidFields adds are the
-            // environment's own instances, which must not be edited.
             m_Fields.Rows.Clear();
             foreach (AddCustomFieldInfo info in props.CustomFields)
             {
@@ -92,5 +119,7 @@ namespace CloudAdminCommon.Roles
                 });
             }
         }
+
+        #endregion
     }
 }

@@ -19,6 +19,8 @@ namespace CloudAdminCommon.Settings
         private readonly DataTable m_Fields = new DataTable();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public AddCustomFieldsSettingsControl()
         {
             InitializeComponent();
@@ -40,6 +42,14 @@ namespace CloudAdminCommon.Settings
             this.simpleButtonRemove.Text = CloudAdminResources.Resources.ButtonRemove;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the grid.
+        /// </summary>
         public object Properties
         {
             get
@@ -49,13 +59,24 @@ namespace CloudAdminCommon.Settings
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is AddCustomFieldProperties ? (AddCustomFieldProperties)((AddCustomFieldProperties)value).Clone() : new AddCustomFieldProperties();
+                if ((value != null) && (value is AddCustomFieldProperties))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (AddCustomFieldProperties)((AddCustomFieldProperties)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new AddCustomFieldProperties();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -64,6 +85,10 @@ namespace CloudAdminCommon.Settings
                 CustomizeControls();
             }
         }
+
+        #endregion
+
+        #region values
 
         private void SetValues(AddCustomFieldProperties props)
         {
@@ -78,10 +103,12 @@ namespace CloudAdminCommon.Settings
             CustomizeControls();
         }
 
+        /// <summary>
+        /// The clone shares its list with the caller's object, so a new list is built. Rows
+        /// without a name are dropped; AddCustomFieldInfo.Equals needs every text set.
+        /// </summary>
         private void ReadValues()
         {
-            // The clone shares its list with the caller's object, so a new list is built. Rows
-            // without a name are dropped; AddCustomFieldInfo.Equals needs every text set.
             m_Properties = (AddCustomFieldProperties)m_OrgProperties.Clone();
             m_Properties.CustomFields = new List<AddCustomFieldInfo>();
             foreach (DataRow row in m_Fields.Rows)
@@ -99,12 +126,9 @@ namespace CloudAdminCommon.Settings
             }
         }
 
-        private void CustomizeControls()
-        {
-            this.gridControlFields.Enabled = !m_ReadOnly;
-            this.simpleButtonAdd.Enabled = !m_ReadOnly;
-            this.simpleButtonRemove.Enabled = !m_ReadOnly;
-        }
+        #endregion
+
+        #region events
 
         private void simpleButtonAdd_Click(object sender, EventArgs e)
         {
@@ -120,5 +144,18 @@ namespace CloudAdminCommon.Settings
                 m_Fields.Rows.Remove(row);
             }
         }
+
+        #endregion
+
+        #region private methods
+
+        private void CustomizeControls()
+        {
+            this.gridControlFields.Enabled = !m_ReadOnly;
+            this.simpleButtonAdd.Enabled = !m_ReadOnly;
+            this.simpleButtonRemove.Enabled = !m_ReadOnly;
+        }
+
+        #endregion
     }
 }

@@ -15,6 +15,8 @@ namespace CloudAdminCommon.Settings
         private ConnectionSettings m_OrgProperties = new ConnectionSettings();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public ConnectionsSettingsControl()
         {
             InitializeComponent();
@@ -41,6 +43,14 @@ namespace CloudAdminCommon.Settings
                 CloudAdminCommon.Properties.Resources.ConnectionsSettings_Tooltip_ProtocolDescription });
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the controls.
+        /// </summary>
         public object Properties
         {
             get
@@ -50,13 +60,24 @@ namespace CloudAdminCommon.Settings
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is ConnectionSettings ? (ConnectionSettings)((ConnectionSettings)value).Clone() : new ConnectionSettings();
+                if ((value != null) && (value is ConnectionSettings))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (ConnectionSettings)((ConnectionSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new ConnectionSettings();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -65,6 +86,26 @@ namespace CloudAdminCommon.Settings
                 CustomizeControls();
             }
         }
+
+        #endregion
+
+        #region IPropertiesControlSave
+
+        /// <summary>
+        /// The tree reads these options only when it is built, so it is redrawn when they
+        /// changed.
+        /// </summary>
+        public void AfterSave()
+        {
+            if (!m_OrgProperties.Equals(m_Properties))
+            {
+                DesktopAccessor.DesktopInterface?.LayoutSettingsChanged();
+            }
+        }
+
+        #endregion
+
+        #region values
 
         private void SetValues(ConnectionSettings props)
         {
@@ -80,20 +121,16 @@ namespace CloudAdminCommon.Settings
             m_Properties.ConnectionTooltip = (ConnectionSettings.HoverConnectionTooltip)System.Math.Max(0, this.comboBoxEditTooltip.SelectedIndex);
         }
 
+        #endregion
+
+        #region private methods
+
         private void CustomizeControls()
         {
             this.checkEditDoNotShowConnectedIcon.Enabled = !m_ReadOnly;
             this.comboBoxEditTooltip.Enabled = !m_ReadOnly;
         }
 
-        public void AfterSave()
-        {
-            // The tree reads these options only when it is built, so it is redrawn when they
-            // changed.
-            if (!m_OrgProperties.Equals(m_Properties))
-            {
-                DesktopAccessor.DesktopInterface?.LayoutSettingsChanged();
-            }
-        }
+        #endregion
     }
 }

@@ -12,26 +12,50 @@ namespace CloudAdminCommon.Settings
     {
         private ContextMenuSettings m_Properties = new ContextMenuSettings();
 
+        #region constructors
+
         public ContextMenuSettingsControl()
         {
             InitializeComponent();
             this.labelContextMenu.Text = CloudAdminCommon.Properties.Resources.NodeRoleProperties_ContextMenuSettings_Text;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The getter returns the clone the setter made of its value.
+        /// </summary>
         public object Properties
         {
-            get { return m_Properties; }
+            get
+            {
+                return m_Properties;
+            }
             set
             {
-                // Cloned so the caller's object is never changed by this page; null or any other
-                // type falls back to a new default object.
-                m_Properties = value is ContextMenuSettings ? (ContextMenuSettings)((ContextMenuSettings)value).Clone() : new ContextMenuSettings();
+                if ((value != null) && (value is ContextMenuSettings))
+                {
+                    // Cloned so the caller's object is never changed by this page.
+                    m_Properties = (ContextMenuSettings)((ContextMenuSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_Properties = new ContextMenuSettings();
+                }
             }
         }
 
+        /// <summary>
+        /// Write-only. The page has nothing to edit.
+        /// </summary>
         public bool ReadOnly
         {
             set { }
         }
+
+        #endregion
     }
 }

@@ -18,16 +18,20 @@ namespace CloudAdminCommon.Settings
     {
         private DomainSettings m_Properties;
         private DomainSettings m_OrgProperties = new DomainSettings();
+        /// <summary>
+        /// Password holds the clear text being edited; Stored and StoredClear the text as it was
+        /// loaded, so an unchanged password keeps its stored form.
+        /// </summary>
         private readonly DataTable m_Domains = new DataTable();
         private bool m_ReadOnly;
+
+        #region constructors
 
         public DomainSettingsControl()
         {
             InitializeComponent();
             LocalizeControls();
 
-            // Password holds the clear text being edited; Stored and StoredClear the text as it
-            // was loaded, so an unchanged password keeps its stored form.
             m_Domains.Columns.Add("Domain", typeof(string));
             m_Domains.Columns.Add("Username", typeof(string));
             m_Domains.Columns.Add("Password", typeof(string));
@@ -47,6 +51,14 @@ namespace CloudAdminCommon.Settings
             this.simpleButtonRemove.Text = CloudAdminResources.Resources.ButtonRemove;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the grid.
+        /// </summary>
         public object Properties
         {
             get
@@ -56,13 +68,24 @@ namespace CloudAdminCommon.Settings
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is DomainSettings ? (DomainSettings)((DomainSettings)value).Clone() : new DomainSettings();
+                if ((value != null) && (value is DomainSettings))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (DomainSettings)((DomainSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new DomainSettings();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -71,6 +94,10 @@ namespace CloudAdminCommon.Settings
                 CustomizeControls();
             }
         }
+
+        #endregion
+
+        #region values
 
         private void SetValues(DomainSettings props)
         {
@@ -96,10 +123,12 @@ namespace CloudAdminCommon.Settings
             GridViewDomains_FocusedRowChanged(null, null);
         }
 
+        /// <summary>
+        /// The clone shares its list with the caller's object, so a new list is built. Rows
+        /// without a domain are dropped.
+        /// </summary>
         private void ReadValues()
         {
-            // The clone shares its list with the caller's object, so a new list is built. Rows
-            // without a domain are dropped.
             m_Properties = (DomainSettings)m_OrgProperties.Clone();
             m_Properties.Domains = new List<DomainInfo>();
             foreach (DataRow row in m_Domains.Rows)
@@ -118,14 +147,9 @@ namespace CloudAdminCommon.Settings
             }
         }
 
-        private void CustomizeControls()
-        {
-            this.gridControlDomains.Enabled = !m_ReadOnly;
-            this.simpleButtonAdd.Enabled = !m_ReadOnly;
-            this.simpleButtonRemove.Enabled = !m_ReadOnly;
-            // The password belongs to the selected domain, so it needs one.
-            this.textEditPassword.ReadOnly = m_ReadOnly || this.gridViewDomains.GetFocusedDataRow() == null;
-        }
+        #endregion
+
+        #region events
 
         private void GridViewDomains_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
@@ -157,5 +181,20 @@ namespace CloudAdminCommon.Settings
                 m_Domains.Rows.Remove(row);
             }
         }
+
+        #endregion
+
+        #region private methods
+
+        private void CustomizeControls()
+        {
+            this.gridControlDomains.Enabled = !m_ReadOnly;
+            this.simpleButtonAdd.Enabled = !m_ReadOnly;
+            this.simpleButtonRemove.Enabled = !m_ReadOnly;
+            // The password belongs to the selected domain, so it needs one.
+            this.textEditPassword.ReadOnly = m_ReadOnly || this.gridViewDomains.GetFocusedDataRow() == null;
+        }
+
+        #endregion
     }
 }

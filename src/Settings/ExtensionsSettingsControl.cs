@@ -12,26 +12,50 @@ namespace CloudAdminCommon.Settings
     {
         private ExtensionPlugInsSettings m_Properties = new ExtensionPlugInsSettings();
 
+        #region constructors
+
         public ExtensionsSettingsControl()
         {
             InitializeComponent();
             this.labelExtensions.Text = CloudAdminCommon.Properties.Resources.NodeRoleProperties_ExtensionsSettings_Text;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The getter returns the clone the setter made of its value.
+        /// </summary>
         public object Properties
         {
-            get { return m_Properties; }
+            get
+            {
+                return m_Properties;
+            }
             set
             {
-                // Cloned so the caller's object is never changed by this page; null or any other
-                // type falls back to a new default object.
-                m_Properties = value is ExtensionPlugInsSettings ? (ExtensionPlugInsSettings)((ExtensionPlugInsSettings)value).Clone() : new ExtensionPlugInsSettings();
+                if ((value != null) && (value is ExtensionPlugInsSettings))
+                {
+                    // Cloned so the caller's object is never changed by this page.
+                    m_Properties = (ExtensionPlugInsSettings)((ExtensionPlugInsSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_Properties = new ExtensionPlugInsSettings();
+                }
             }
         }
 
+        /// <summary>
+        /// Write-only. The page has nothing to edit.
+        /// </summary>
         public bool ReadOnly
         {
             set { }
         }
+
+        #endregion
     }
 }

@@ -15,6 +15,8 @@ namespace CloudAdminCommon.Settings
         private FavoritesSettings m_OrgProperties = new FavoritesSettings();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public FavoritesSettingsControl()
         {
             InitializeComponent();
@@ -32,6 +34,14 @@ namespace CloudAdminCommon.Settings
             this.labelCustomColor.Text = CloudAdminCommon.Properties.Resources.FavoritesSettings_CustomColor;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the controls.
+        /// </summary>
         public object Properties
         {
             get
@@ -41,13 +51,24 @@ namespace CloudAdminCommon.Settings
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is FavoritesSettings ? (FavoritesSettings)((FavoritesSettings)value).Clone() : new FavoritesSettings();
+                if ((value != null) && (value is FavoritesSettings))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (FavoritesSettings)((FavoritesSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new FavoritesSettings();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -56,6 +77,25 @@ namespace CloudAdminCommon.Settings
                 CustomizeControls();
             }
         }
+
+        #endregion
+
+        #region IPropertiesControlSave
+
+        /// <summary>
+        /// The tree shows favorites as it was built, so it is redrawn when they changed.
+        /// </summary>
+        public void AfterSave()
+        {
+            if (!m_OrgProperties.Equals(m_Properties))
+            {
+                DesktopAccessor.DesktopInterface?.LayoutSettingsChanged();
+            }
+        }
+
+        #endregion
+
+        #region values
 
         private void SetValues(FavoritesSettings props)
         {
@@ -80,6 +120,10 @@ namespace CloudAdminCommon.Settings
             m_Properties.CustomColor = ColorTranslator.ToHtml(this.colorPickEditCustomColor.Color);
         }
 
+        #endregion
+
+        #region private methods
+
         private void CustomizeControls()
         {
             this.checkEditShowFavorites.Enabled = !m_ReadOnly;
@@ -90,13 +134,6 @@ namespace CloudAdminCommon.Settings
             this.colorPickEditCustomColor.Enabled = !m_ReadOnly;
         }
 
-        public void AfterSave()
-        {
-            // The tree shows favorites as it was built, so it is redrawn when they changed.
-            if (!m_OrgProperties.Equals(m_Properties))
-            {
-                DesktopAccessor.DesktopInterface?.LayoutSettingsChanged();
-            }
-        }
+        #endregion
     }
 }

@@ -18,6 +18,8 @@ namespace CloudAdminCommon.Settings
         private List<SvgImageParams> m_Images = new List<SvgImageParams>();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public IconSettingsControl()
         {
             InitializeComponent();
@@ -34,6 +36,14 @@ namespace CloudAdminCommon.Settings
             this.simpleButtonRemove.Text = CloudAdminResources.Resources.ButtonRemove;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the page's list of icons.
+        /// </summary>
         public object Properties
         {
             get
@@ -43,13 +53,24 @@ namespace CloudAdminCommon.Settings
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is SvgImageSettings ? (SvgImageSettings)((SvgImageSettings)value).Clone() : new SvgImageSettings();
+                if ((value != null) && (value is SvgImageSettings))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (SvgImageSettings)((SvgImageSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new SvgImageSettings();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -59,10 +80,16 @@ namespace CloudAdminCommon.Settings
             }
         }
 
+        #endregion
+
+        #region values
+
+        /// <summary>
+        /// The page works on its own list; an icon the dialog changes is replaced, not edited in
+        /// place, so the caller's icons stay as they were.
+        /// </summary>
         private void SetValues(SvgImageSettings props)
         {
-            // The page works on its own list; an icon the dialog changes is replaced, not edited
-            // in place, so the caller's icons stay as they were.
             m_Images = new List<SvgImageParams>(props.Images ?? new List<SvgImageParams>());
             this.gridControlIcons.DataSource = m_Images;
             CustomizeControls();
@@ -74,35 +101,9 @@ namespace CloudAdminCommon.Settings
             m_Properties.Images = new List<SvgImageParams>(m_Images);
         }
 
-        private void CustomizeControls()
-        {
-            this.simpleButtonAdd.Enabled = !m_ReadOnly;
-            this.simpleButtonEdit.Enabled = !m_ReadOnly;
-            this.simpleButtonRemove.Enabled = !m_ReadOnly;
-        }
+        #endregion
 
-        /// <summary>Shows the icon in the dialog; on OK it replaces the icon at index, or is added when index is -1.</summary>
-        private void EditImage(int index, SvgImageParams image)
-        {
-            using (CustomSvgImageDialog dialog = new CustomSvgImageDialog(image))
-            {
-                if (dialog.ShowDialog(this) != DialogResult.OK)
-                {
-                    return;
-                }
-                if (index < 0)
-                {
-                    m_Images.Add(dialog.SvgImageData);
-                }
-                else
-                {
-                    m_Images[index] = dialog.SvgImageData;
-                }
-            }
-            // Assigning the list again makes the grid show its current content.
-            this.gridControlIcons.DataSource = m_Images;
-            this.gridViewIcons.FocusedRowHandle = index < 0 ? m_Images.Count - 1 : index;
-        }
+        #region events
 
         private void simpleButtonAdd_Click(object sender, EventArgs e)
         {
@@ -125,5 +126,44 @@ namespace CloudAdminCommon.Settings
                 this.gridControlIcons.DataSource = m_Images;
             }
         }
+
+        #endregion
+
+        #region private methods
+
+        private void CustomizeControls()
+        {
+            this.simpleButtonAdd.Enabled = !m_ReadOnly;
+            this.simpleButtonEdit.Enabled = !m_ReadOnly;
+            this.simpleButtonRemove.Enabled = !m_ReadOnly;
+        }
+
+        /// <summary>
+        /// Shows the icon in the dialog; on OK it replaces the icon at index, or is added when
+        /// index is -1.
+        /// </summary>
+        private void EditImage(int index, SvgImageParams image)
+        {
+            using (CustomSvgImageDialog dialog = new CustomSvgImageDialog(image))
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                if (index < 0)
+                {
+                    m_Images.Add(dialog.SvgImageData);
+                }
+                else
+                {
+                    m_Images[index] = dialog.SvgImageData;
+                }
+            }
+            // Assigning the list again makes the grid show its current content.
+            this.gridControlIcons.DataSource = m_Images;
+            this.gridViewIcons.FocusedRowHandle = index < 0 ? m_Images.Count - 1 : index;
+        }
+
+        #endregion
     }
 }

@@ -15,6 +15,8 @@ namespace CloudAdminCommon.Settings
         private NetworkSettings m_OrgProperties = new NetworkSettings();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public NetworkSettingsControl()
         {
             InitializeComponent();
@@ -31,6 +33,14 @@ namespace CloudAdminCommon.Settings
             this.comboBoxEditMethod.Properties.Items[1] = CloudAdminCommon.Properties.Resources.NetworkSettings_WolUnicast;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the controls.
+        /// </summary>
         public object Properties
         {
             get
@@ -40,13 +50,24 @@ namespace CloudAdminCommon.Settings
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is NetworkSettings ? (NetworkSettings)((NetworkSettings)value).Clone() : new NetworkSettings();
+                if ((value != null) && (value is NetworkSettings))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (NetworkSettings)((NetworkSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new NetworkSettings();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -55,6 +76,10 @@ namespace CloudAdminCommon.Settings
                 CustomizeControls();
             }
         }
+
+        #endregion
+
+        #region values
 
         private void SetValues(NetworkSettings props)
         {
@@ -70,10 +95,16 @@ namespace CloudAdminCommon.Settings
             m_Properties.WOLMethod = Math.Max(0, this.comboBoxEditMethod.SelectedIndex);
         }
 
+        #endregion
+
+        #region private methods
+
         private void CustomizeControls()
         {
             this.spinEditPort.Enabled = !m_ReadOnly;
             this.comboBoxEditMethod.Enabled = !m_ReadOnly;
         }
+
+        #endregion
     }
 }

@@ -14,6 +14,8 @@ namespace CloudAdminCommon.Settings
         private PermissionsSettings m_OrgProperties = new PermissionsSettings();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public PermissionSettingsControl()
         {
             InitializeComponent();
@@ -30,6 +32,14 @@ namespace CloudAdminCommon.Settings
             this.checkEditAllowParsingPublicPwd.Text = CloudAdminCommon.Properties.Resources.PermissionSettings_AllowParsingPublicPwd;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the controls.
+        /// </summary>
         public object Properties
         {
             get
@@ -39,13 +49,24 @@ namespace CloudAdminCommon.Settings
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is PermissionsSettings ? (PermissionsSettings)((PermissionsSettings)value).Clone() : new PermissionsSettings();
+                if ((value != null) && (value is PermissionsSettings))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (PermissionsSettings)((PermissionsSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new PermissionsSettings();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -54,6 +75,10 @@ namespace CloudAdminCommon.Settings
                 CustomizeControls();
             }
         }
+
+        #endregion
+
+        #region values
 
         private void SetValues(PermissionsSettings props)
         {
@@ -75,6 +100,10 @@ namespace CloudAdminCommon.Settings
             m_Properties.AllowParsingPublicPwd = this.checkEditAllowParsingPublicPwd.Checked;
         }
 
+        #endregion
+
+        #region private methods
+
         private void CustomizeControls()
         {
             this.checkEditActivatePermissions.Enabled = !m_ReadOnly;
@@ -83,5 +112,7 @@ namespace CloudAdminCommon.Settings
             this.checkEditEnforcePromptForPassword.Enabled = !m_ReadOnly;
             this.checkEditAllowParsingPublicPwd.Enabled = !m_ReadOnly;
         }
+
+        #endregion
     }
 }

@@ -18,6 +18,8 @@ namespace CloudAdminCommon.Settings
         private readonly DataTable m_Servers = new DataTable();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public SysLogSettingsControl()
         {
             InitializeComponent();
@@ -46,6 +48,14 @@ namespace CloudAdminCommon.Settings
             this.simpleButtonRemove.Text = CloudAdminResources.Resources.ButtonRemove;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the controls.
+        /// </summary>
         public object Properties
         {
             get
@@ -55,13 +65,24 @@ namespace CloudAdminCommon.Settings
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is SysLogSettings ? (SysLogSettings)((SysLogSettings)value).Clone() : new SysLogSettings();
+                if ((value != null) && (value is SysLogSettings))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (SysLogSettings)((SysLogSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new SysLogSettings();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -70,6 +91,10 @@ namespace CloudAdminCommon.Settings
                 CustomizeControls();
             }
         }
+
+        #endregion
+
+        #region values
 
         private void SetValues(SysLogSettings props)
         {
@@ -113,17 +138,9 @@ namespace CloudAdminCommon.Settings
             }
         }
 
-        private void CustomizeControls()
-        {
-            this.checkEditActivate.Enabled = !m_ReadOnly;
-            this.comboBoxEditFormat.Enabled = !m_ReadOnly;
-            this.textEditHeaderFormat.ReadOnly = m_ReadOnly;
-            this.checkEditUseSpaces.Enabled = !m_ReadOnly;
-            this.textEditDelimiter.ReadOnly = m_ReadOnly;
-            this.gridControlServers.Enabled = !m_ReadOnly;
-            this.simpleButtonAdd.Enabled = !m_ReadOnly;
-            this.simpleButtonRemove.Enabled = !m_ReadOnly;
-        }
+        #endregion
+
+        #region events
 
         private void simpleButtonAdd_Click(object sender, EventArgs e)
         {
@@ -139,5 +156,23 @@ namespace CloudAdminCommon.Settings
                 m_Servers.Rows.Remove(row);
             }
         }
+
+        #endregion
+
+        #region private methods
+
+        private void CustomizeControls()
+        {
+            this.checkEditActivate.Enabled = !m_ReadOnly;
+            this.comboBoxEditFormat.Enabled = !m_ReadOnly;
+            this.textEditHeaderFormat.ReadOnly = m_ReadOnly;
+            this.checkEditUseSpaces.Enabled = !m_ReadOnly;
+            this.textEditDelimiter.ReadOnly = m_ReadOnly;
+            this.gridControlServers.Enabled = !m_ReadOnly;
+            this.simpleButtonAdd.Enabled = !m_ReadOnly;
+            this.simpleButtonRemove.Enabled = !m_ReadOnly;
+        }
+
+        #endregion
     }
 }

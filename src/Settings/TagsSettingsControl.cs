@@ -17,6 +17,8 @@ namespace CloudAdminCommon.Settings
         private readonly DataTable m_Tags = new DataTable();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public TagsSettingsControl()
         {
             InitializeComponent();
@@ -34,6 +36,14 @@ namespace CloudAdminCommon.Settings
             this.simpleButtonRemove.Text = CloudAdminResources.Resources.ButtonRemove;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the grid.
+        /// </summary>
         public object Properties
         {
             get
@@ -43,13 +53,24 @@ namespace CloudAdminCommon.Settings
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is TagSettings ? (TagSettings)((TagSettings)value).Clone() : new TagSettings();
+                if ((value != null) && (value is TagSettings))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (TagSettings)((TagSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new TagSettings();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -58,6 +79,10 @@ namespace CloudAdminCommon.Settings
                 CustomizeControls();
             }
         }
+
+        #endregion
+
+        #region values
 
         private void SetValues(TagSettings props)
         {
@@ -72,10 +97,12 @@ namespace CloudAdminCommon.Settings
             CustomizeControls();
         }
 
+        /// <summary>
+        /// The clone shares its list with the caller's object, so a new list is built. Empty
+        /// rows are dropped and the tags are kept sorted.
+        /// </summary>
         private void ReadValues()
         {
-            // The clone shares its list with the caller's object, so a new list is built. Empty
-            // rows are dropped and the tags are kept sorted.
             m_Properties = (TagSettings)m_OrgProperties.Clone();
             m_Properties.Tags = new List<TagInfo>();
             foreach (DataRow row in m_Tags.Rows)
@@ -89,12 +116,9 @@ namespace CloudAdminCommon.Settings
             m_Properties.Tags.Sort();
         }
 
-        private void CustomizeControls()
-        {
-            this.gridControlTags.Enabled = !m_ReadOnly;
-            this.simpleButtonAdd.Enabled = !m_ReadOnly;
-            this.simpleButtonRemove.Enabled = !m_ReadOnly;
-        }
+        #endregion
+
+        #region events
 
         private void simpleButtonAdd_Click(object sender, EventArgs e)
         {
@@ -110,5 +134,18 @@ namespace CloudAdminCommon.Settings
                 m_Tags.Rows.Remove(row);
             }
         }
+
+        #endregion
+
+        #region private methods
+
+        private void CustomizeControls()
+        {
+            this.gridControlTags.Enabled = !m_ReadOnly;
+            this.simpleButtonAdd.Enabled = !m_ReadOnly;
+            this.simpleButtonRemove.Enabled = !m_ReadOnly;
+        }
+
+        #endregion
     }
 }

@@ -18,6 +18,8 @@ namespace CloudAdminCommon.Settings
         private readonly DataTable m_Variables = new DataTable();
         private bool m_ReadOnly;
 
+        #region constructors
+
         public VariablesSettingsControl()
         {
             InitializeComponent();
@@ -38,6 +40,14 @@ namespace CloudAdminCommon.Settings
             this.simpleButtonRemove.Text = CloudAdminResources.Resources.ButtonRemove;
         }
 
+        #endregion
+
+        #region IPropertiesControl
+
+        /// <summary>
+        /// The setter shows a clone of its value. Every get builds m_Properties anew from that
+        /// clone and the grid.
+        /// </summary>
         public object Properties
         {
             get
@@ -47,13 +57,24 @@ namespace CloudAdminCommon.Settings
             }
             set
             {
-                // Cloned so the caller's object is never changed by edits on this page; null or
-                // any other type falls back to a new default object.
-                m_OrgProperties = value is VariableSettings ? (VariableSettings)((VariableSettings)value).Clone() : new VariableSettings();
+                if ((value != null) && (value is VariableSettings))
+                {
+                    // Cloned so the caller's object is never changed by edits on this page.
+                    m_OrgProperties = (VariableSettings)((VariableSettings)value).Clone();
+                }
+                else
+                {
+                    // Null or any other type falls back to a new default object.
+                    m_OrgProperties = new VariableSettings();
+                }
+
                 SetValues(m_OrgProperties);
             }
         }
 
+        /// <summary>
+        /// Write-only.
+        /// </summary>
         public bool ReadOnly
         {
             set
@@ -62,6 +83,10 @@ namespace CloudAdminCommon.Settings
                 CustomizeControls();
             }
         }
+
+        #endregion
+
+        #region values
 
         private void SetValues(VariableSettings props)
         {
@@ -76,10 +101,12 @@ namespace CloudAdminCommon.Settings
             CustomizeControls();
         }
 
+        /// <summary>
+        /// The clone shares its list with the caller's object, so a new list is built. Rows
+        /// without a name are dropped; the variables are kept sorted by name.
+        /// </summary>
         private void ReadValues()
         {
-            // The clone shares its list with the caller's object, so a new list is built. Rows
-            // without a name are dropped; the variables are kept sorted by name.
             m_Properties = (VariableSettings)m_OrgProperties.Clone();
             m_Properties.Variables = new List<VariableInfo>();
             foreach (DataRow row in m_Variables.Rows)
@@ -93,12 +120,9 @@ namespace CloudAdminCommon.Settings
             m_Properties.Variables.Sort();
         }
 
-        private void CustomizeControls()
-        {
-            this.gridControlVariables.Enabled = !m_ReadOnly;
-            this.simpleButtonAdd.Enabled = !m_ReadOnly;
-            this.simpleButtonRemove.Enabled = !m_ReadOnly;
-        }
+        #endregion
+
+        #region events
 
         private void simpleButtonAdd_Click(object sender, EventArgs e)
         {
@@ -114,5 +138,18 @@ namespace CloudAdminCommon.Settings
                 m_Variables.Rows.Remove(row);
             }
         }
+
+        #endregion
+
+        #region private methods
+
+        private void CustomizeControls()
+        {
+            this.gridControlVariables.Enabled = !m_ReadOnly;
+            this.simpleButtonAdd.Enabled = !m_ReadOnly;
+            this.simpleButtonRemove.Enabled = !m_ReadOnly;
+        }
+
+        #endregion
     }
 }
