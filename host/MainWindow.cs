@@ -86,9 +86,6 @@ namespace CloudAdminHost
         /// <summary>Every message the program reported, oldest first.</summary>
         public List<CustomMessage> MessageLog { get; } = new List<CustomMessage>();
 
-        /// <summary>Whether the extended keyboard shortcuts are on.</summary>
-        public bool HookManagerActive { get; private set; }
-
         #region Navigation
 
         public CustomDockPanel NavigationPanel { get; }
@@ -536,9 +533,9 @@ namespace CloudAdminHost
             Environment.Exit(0);
         }
 
+        // The host has no extended keyboard shortcuts to switch.
         public void OnChangeHookManager(bool active)
         {
-            HookManagerActive = active;
         }
 
         public void OnChangeStatusBar(bool hide)

@@ -4,6 +4,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using CloudAdminAPI.Access;
 using CloudAdminAPI.DataObjects;
@@ -14,6 +15,7 @@ using CloudAdminCommon.DataObjects;
 using CloudAdminCommon.Helper;
 using CloudAdminHost;
 using CommonHelper.Helper;
+using prileno.vSIT2;
 using Xunit;
 using BaseIds = CloudAdminAPI.BaseIds;
 
@@ -32,6 +34,7 @@ namespace CloudAdminCommon.Tests
         {
             ConfigDataAccessor.TraceFile = string.Empty;
             ConfigDataAccessor.ActiveLogging = false;
+            ConfigDataAccessor.ShowDBVersionCheck = false;
             Startup.Portable = new PortableData(true);
             base.Dispose();
         }
@@ -124,6 +127,23 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
+        public void CredentialsSyncStoresThePasswordEncrypted()
+        {
+            var folder = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Credentials, NodeTypeId = BaseIds.NodeTypeIds.FolderCredentials, Text = "Synced" };
+            DataAccessor.BaseItemSet(folder);
+            string source = WriteFile("credentials.csv", "CredentialName;CredentialUsername;CredentialDomain;CredentialPassword\nadmin;administrator;CORP;s3cret-pw\n");
+
+            Assert.Equal(0, CommandLineJobs.RunJob(Args("/syncaction:credentials", "/syncid:" + folder.ItemId, "/syncsource:" + source)));
+
+            IBaseItem admin = DataAccessor.BaseItemGetChilds(folder.ItemId).Single();
+            var credentials = (CredentialsProperties)SerializerFunctions.GetObjectFromXmlString(typeof(CredentialsProperties),
+                DataAccessor.PropertiesGet(admin, BaseIds.NodeTypeIds.Credential, BaseIds.NodeRolePropertyIds.CredentialProperties));
+            Assert.Equal(("admin", "administrator", "CORP"), (admin.Text, credentials.Username, credentials.Domain));
+            Assert.Equal("s3cret-pw", vSecureIT2.GetClearTextPassword(credentials.Password));
+            Assert.DoesNotContain("s3cret-pw", Encoding.UTF8.GetString(credentials.Password) + Encoding.Unicode.GetString(credentials.Password));
+        }
+
+        [Fact]
         public void ErrorsWithTheirExceptionReachTheErrorLog()
         {
             MessagesAccessor.Messages = new ConsoleMessages();
@@ -154,11 +174,30 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
-        public void UpgradeAgainstNoServerEndsInItsError()
+        public void DatabaseJobsAgainstNoServerEndInTheirError()
         {
+            const string dcs = "/dcs:Data Source=127.0.0.1,1;Initial Catalog=cloudadmin;User ID=sa;Password=x;Connect Timeout=2";
             Assert.Equal(1, CommandLineJobs.RunDatabaseJob(Args("/runupgrade:storedproc")));
-            Assert.Equal(1, CommandLineJobs.RunDatabaseJob(Args("/dcs:Data Source=127.0.0.1,1;Initial Catalog=cloudadmin;User ID=sa;Password=x;Connect Timeout=2", "/runupgrade:storedproc")));
+            Assert.Equal(1, CommandLineJobs.RunDatabaseJob(Args(dcs, "/runupgrade:storedproc")));
             Assert.Equal("The database upgrade failed.", m_Messages.Texts.Last());
+
+            // The version check says why it failed only with /upgradeerror.
+            int messages = m_Messages.Texts.Count;
+            Assert.Equal(1, CommandLineJobs.Run(Args(dcs, "/getdbversion")));
+            Assert.Equal(messages, m_Messages.Texts.Count);
+            Assert.Equal(1, CommandLineJobs.Run(Args(dcs, "/getdbversion", "/upgradeerror")));
+            Assert.Equal("The database could not be opened.", m_Messages.Texts.Last());
+        }
+
+        [Fact]
+        public void LicenceSwitchesAreRefused()
+        {
+            string licence = WriteFile("licence.lic", "key");
+            Assert.True(CommandLineJobs.IsJob(Args("/importlicense:" + licence)));
+            Assert.Equal(1, CommandLineJobs.Run(Args("/importlicense:" + licence)));
+            Assert.Equal(1, CommandLineJobs.Run(Args("/setlicenseurl:http://localhost:1/")));
+            Assert.Equal(new[] { $"No licence could be obtained from {licence}.", "No licence could be obtained from http://localhost:1/." }, m_Messages.Texts);
+            Assert.Equal(new CommonEnvSettings(), ConfigDataAccessor.CommonEnvSettings);
         }
 
         [Fact]
@@ -252,6 +291,48 @@ namespace CloudAdminCommon.Tests
             ConfigDataAccessor.Load();
             Assert.True(Program.ReadOnly);
             Assert.Empty(ConfigDataAccessor.LayoutControlSettings);
+        }
+
+        [Fact]
+        public void ConnectOpenLoadLayoutAndRefreshStartActions()
+        {
+            string files = Directory.CreateDirectory(Path.Combine(Folder, "files")).FullName;
+            var connection = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Connections, NodeTypeId = BaseIds.NodeTypeIds.Connection, Text = "Files" };
+            DataAccessor.BaseItemSet(connection);
+            DataAccessor.PropertiesSet(connection, new PropertiesItemData { PropertiesId = BaseIds.NodeRolePropertyIds.ConnectionProperties,
+                XmlData = SerializerFunctions.GetXmlStringForObject(typeof(ConnectionProperties), new ConnectionProperties { Protocol = ConnectionProtocols.localDir, Destination = files }) });
+            using (var window = new MainWindow(new CmdLineArguments()))
+            {
+                MessagesAccessor.Messages = m_Messages;
+                window.LoadTree();
+                ConnectionManager connections = ConnectionManagerAccessor.ConnectionManager;
+
+                CommandLineJobs.RunStartAction(window, Args("-connect:files"));
+                Assert.Single(connections.GetOpenedConnections(connection.ItemId));
+                CommandLineJobs.RunStartAction(window, Args("-connect:nothing"));
+                Assert.Equal("No connection \"nothing\" was found.", m_Messages.Texts.Single());
+
+                CommandLineJobs.RunStartAction(window, Args("-open:" + connection.ItemId));
+                PropertiesWindow properties = Application.OpenForms.OfType<PropertiesWindow>().Single();
+                Assert.Equal(connection.ItemId, properties.Item.ItemId);
+                properties.Close();
+
+                window.NavigationPanel.DockedSize = new System.Drawing.Size(222, 222);
+                var layout = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Layouts, NodeTypeId = BaseIds.NodeTypeIds.Layout, Text = "Evening" };
+                DataAccessor.BaseItemSet(layout);
+                DataAccessor.PropertiesSet(layout, new PropertiesItemData { PropertiesId = BaseIds.NodeRolePropertyIds.Layout_General, XmlData = SerializerFunctions.GetXmlStringForObject(typeof(LayoutProperties),
+                    new LayoutProperties { LayoutXml = window.SaveBarLayoutToXml(), RestoreConnections = new List<ConnStateParams> { new ConnStateParams { ItemId = connection.ItemId } } }) });
+                window.NavigationPanel.DockedSize = new System.Drawing.Size(400, 400);
+                connections.DisconnectAll(true);
+                CommandLineJobs.RunStartAction(window, Args("-loadlayout:evening"));
+                Assert.Equal(222, window.NavigationPanel.DockedSize.Width);
+                Assert.Single(connections.GetOpenedConnections(connection.ItemId));
+
+                DataAccessor.BaseItemSet(new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Connections, NodeTypeId = BaseIds.NodeTypeIds.FolderConnections, Text = "Later" });
+                CommandLineJobs.RunStartAction(window, Args("-refresh"));
+                Assert.Contains(window.TreeList.Nodes.Single(n => n.GetDisplayText("Text") == "Connections").Nodes, n => n.GetDisplayText("Text") == "Later");
+                connections.DisconnectAll(false);
+            }
         }
 
         [Fact]

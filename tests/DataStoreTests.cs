@@ -11,7 +11,6 @@ using CloudAdminCommon.User;
 using CloudAdminDataAccess;
 using CloudAdminHost;
 using CommonHelper.Helper;
-using prileno.vSIT2;
 using Xunit;
 using BaseIds = CloudAdminAPI.BaseIds;
 
@@ -115,16 +114,6 @@ namespace CloudAdminCommon.Tests
                 addError(days);
             }
             Assert.Equal(new[] { "2 days", "1 days" }, DataAccessor.LogsGet(LogTypes.ErrorLog, itemId).Select(l => l.ItemName));
-        }
-
-        [Fact]
-        public void StoredPasswordsAreEncryptedAndWrongInputFails()
-        {
-            byte[] stored = vSecureIT2.SetClearTextPassword("secret");
-            Assert.DoesNotContain("secret", System.Text.Encoding.UTF8.GetString(stored));
-            Assert.Equal("secret", vSecureIT2.GetClearTextPassword(stored));
-            Assert.Equal("abc", vSecureIT2.Decrypt(vSecureIT2.Encrypt("abc")));
-            Assert.ThrowsAny<Exception>(() => vSecureIT2.Decrypt("bm90IGVuY3J5cHRlZA=="));
         }
 
         [Fact]

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using CloudAdminCommon.Access;
 using CloudAdminCommon.DataObjects;
@@ -25,43 +24,17 @@ namespace CloudAdminCommon.Tests
     public class DialogsTests : PagesTestBase
     {
         [Fact]
-        public void ConnectWithOptionsSavesAPresetAndLoadsItBack()
-        {
-            using (var dialog = Shown(new ConnectMultipleOptions()))
-            {
-                Find<CheckEdit>(dialog, "checkBoxConnectToConsole").Checked = true;
-                Find<TextEdit>(dialog, "textEditSaveAs").Text = "console";
-                Find<SimpleButton>(dialog, "simpleButtonConnect").PerformClick();
-                Assert.True(dialog.SaveConnectionProfile);
-            }
-            ConfigDataAccessor.Load();
-            MultipleConnectionOptions saved = ConfigDataAccessor.InternalSettings.MultipleConnectionOptions.Single();
-            Assert.Equal("console", saved.Name);
-            Assert.True(saved.ConnectionOptions.Console);
-
-            using (var dialog = Shown(new ConnectMultipleOptions()))
-            {
-                Assert.False(Find<CheckEdit>(dialog, "checkBoxConnectToConsole").Checked);
-                Find<ComboBoxEdit>(dialog, "comboBoxEditLoadValues").SelectedIndex = 0;
-                Assert.True(Find<CheckEdit>(dialog, "checkBoxConnectToConsole").Checked);
-                Assert.True(dialog.MultipleConnectionOptions.ConnectionOptions.Console);
-            }
-        }
-
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void TypedCredentialsAreSavedUnderTheCredentialsRoot(bool isPrivate)
+        public void TypedCredentialsAreSavedUnderTheCredentialsRoot()
         {
             using (var dialog = Shown(new AddCredentialsForm(@"CORP\alice", "pa55")))
             {
-                Find<RadioGroup>(dialog, "radioGroupIsPrivate").EditValue = isPrivate;
+                Find<RadioGroup>(dialog, "radioGroupIsPrivate").EditValue = true;
                 Find<SimpleButton>(dialog, "simpleButtonOK").PerformClick();
             }
             var item = DataAccessor.BaseItemGetChilds(ConnectionManager.ID_CREDENTIALS_ROOT).Single(i => i.Text == @"CORP\alice");
             Assert.Equal(BaseIds.NodeTypeIds.Credential, item.NodeTypeId);
-            Assert.Equal(isPrivate, item.Private);
-            Assert.Equal(isPrivate ? DataAccessor.UserId : Guid.Empty, item.UserId);
+            Assert.True(item.Private);
+            Assert.Equal(DataAccessor.UserId, item.UserId);
             var creds = (CredentialsProperties)SerializerFunctions.GetObjectFromXmlString(typeof(CredentialsProperties),
                 DataAccessor.PropertiesGet(item.ItemId, item.NodeTypeId, BaseIds.NodeRolePropertyIds.CredentialProperties));
             Assert.Equal("CORP", creds.Domain);

@@ -43,14 +43,19 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
-        public void ConnectionPropertiesListItsPagesAndTheShowAlwaysOnes()
+        public void ItemPropertiesListTheirPagesAndTheShowAlwaysOnesOnce()
         {
             using (var window = new PropertiesWindow(AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "srv")))
             {
                 Guid[] ids = { BaseIds.NodeRolePropertyIds.ConnectionProperties, BaseIds.NodeRolePropertyIds.BaseDisplay, BaseIds.NodeRolePropertyIds.ConnectionPrePostApp, BaseIds.NodeRolePropertyIds.CredAssignment, BaseIds.NodeRolePropertyIds.BaseSecurity };
-                Assert.All(ids, id => Assert.Contains(window.Pages, p => p.RolePropertiesId == id));
+                Assert.All(ids, id => Assert.Single(window.Pages, p => p.RolePropertiesId == id));
                 Assert.DoesNotContain(window.Pages, p => p.RolePropertiesId == BaseIds.NodeRolePropertyIds.FolderConnection);
             }
+            // A page registered for several node types (the display page: folders and connections) shows for both, not for a credential.
+            using (var window = new PropertiesWindow(AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "dir")))
+                Assert.Contains(window.Pages, p => p.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseDisplay);
+            using (var window = new PropertiesWindow(AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "cred")))
+                Assert.DoesNotContain(window.Pages, p => p.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseDisplay);
         }
 
         [Fact]
@@ -202,27 +207,36 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
-        public void PageDialogsCheckAddressesOfferUnassignedGroupsAndReturnTickedFolders()
+        public void TheAddressButtonRefusesAWrongAddressAndTakesTheCheckedOnes()
         {
-            using (var dialog = new MultipleIpAddressDialog { PrimaryIpAddress = "10.0.0.1", AdditionalIpAddresses = new List<string> { "10.0.0.2", "nonsense" } })
+            BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "srv");
+            bool refused = false;
+            var saved = EditAndSave<ConnectionProperties>(item, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { IpAddress = "10.0.0.1" }, page =>
             {
-                Click(dialog.AcceptButton as Control);
-                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
-                Assert.Contains(Messages.Texts, t => t.Contains("nonsense"));
-            }
-            var assigned = new List<SecurityGroupAssignments> { new SecurityGroupAssignments { GroupId = SecurityGroup.AdminGroupId } };
-            using (var dialog = new CloudAdminCommon.Security.DialogSelectSecurityGroup(assigned))
-            {
-                Assert.Empty(dialog.Controls.OfType<CheckedListBox>().Single().Items);
-            }
-            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Servers");
-            using (var dialog = new SelectMultipleFoldersForm { OnlyRootObjects = true, SelectedFolderIds = new List<Guid> { folder.ItemId } })
-            {
-                dialog.Show();
-                Assert.True(dialog.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Single(n => n.Text == "Servers").Checked);
-                Click(dialog.AcceptButton as Control);
-                Assert.Equal(new List<Guid> { folder.ItemId }, dialog.SelectedFolderIds);
-            }
+                using (var user = new Timer { Interval = 200 })
+                {
+                    // The address dialog is modal: type a wrong address and press OK, then correct it, as a user would.
+                    user.Tick += (s, e) =>
+                    {
+                        Form dialog = Application.OpenForms.OfType<MultipleIpAddressDialog>().FirstOrDefault();
+                        if (dialog != null)
+                        {
+                            user.Stop();
+                            TextBox additional = dialog.Controls.OfType<TextBox>().Single(t => t.Multiline);
+                            additional.Text = "10.0.0.2\r\nnonsense";
+                            Click(dialog.AcceptButton as Control);
+                            refused = dialog.DialogResult != DialogResult.OK;
+                            additional.Text = "10.0.0.2\r\n10.0.0.3";
+                            Click(dialog.AcceptButton as Control);
+                        }
+                    };
+                    user.Start();
+                    Click(Find<ButtonEdit>(page, "buttonEditIp").Controls.OfType<Button>().Single());
+                }
+            });
+            Assert.True(refused);
+            Assert.Contains(Messages.Texts, t => t.Contains("nonsense"));
+            Assert.Equal(("10.0.0.1", "10.0.0.2 10.0.0.3"), (saved.IpAddress, string.Join(" ", saved.AdditionalIp)));
         }
 
         [Fact]

@@ -260,10 +260,13 @@ namespace CloudAdminCommon.Tests
             Find<DevExpress.XtraEditors.CheckEdit>(first, "checkBoxConnectAs").Checked = true;
             Find<DevExpress.XtraEditors.ComboBoxEdit>(first, "comboBoxEditConnectIn").SelectedIndex = 2;
             Find<DevExpress.XtraEditors.CheckEdit>(first, "checkBoxConnectIn").Checked = false;
+            Find<DevExpress.XtraEditors.CheckEdit>(first, "checkBoxConnectToConsole").Checked = true;
             Find<Control>(first, "textEditSaveAs").Text = "mine";
             first.Show();
             Find<IButtonControl>(first, "simpleButtonConnect").PerformClick();
-            ConnectionOptions saved = ConfigDataAccessor.InternalSettings.MultipleConnectionOptions.Single().ConnectionOptions;
+            ConfigDataAccessor.Load();
+            MultipleConnectionOptions preset = ConfigDataAccessor.InternalSettings.MultipleConnectionOptions.Single();
+            ConnectionOptions saved = preset.ConnectionOptions;
 
             using (var second = new ConnectMultipleOptions())
             {
@@ -271,7 +274,7 @@ namespace CloudAdminCommon.Tests
                 Assert.Equal(SerializerFunctions.GetXmlStringForObject(typeof(ConnectionOptions), saved),
                     SerializerFunctions.GetXmlStringForObject(typeof(ConnectionOptions), second.MultipleConnectionOptions.ConnectionOptions));
             }
-            Assert.False(saved.SetProtocol);
+            Assert.Equal(("mine", false, true), (preset.Name, saved.SetProtocol, saved.Console));
             Assert.Equal(cred.ItemId, saved.CredentialsId);
         }
 

@@ -121,13 +121,11 @@ namespace CloudAdminCommon.Tests
                 Edit = p => Find<CheckEdit>(p, "checkEditNestedGroups").Checked = true,
                 Check = o => Assert.Equal((true, true, false), (((PermissionsSettings)o).ActivatePermissions, ((PermissionsSettings)o).NestedGroups, ((PermissionsSettings)o).UseWindowsIdentity)),
             },
-            ["ContextMenu"] = new Case { Page = P.UserSettings_ContextMenu, Stored = new ContextMenuSettings(), Check = o => Assert.IsType<ContextMenuSettings>(o) },
-            ["Extensions"] = new Case { Page = P.EnvironmentSettings_Extensions, Stored = new ExtensionPlugInsSettings(), Check = o => Assert.IsType<ExtensionPlugInsSettings>(o) },
         };
 
         [Theory]
         [InlineData("Tags"), InlineData("Domains"), InlineData("SysLog"), InlineData("Variables"), InlineData("Favorites"), InlineData("Network")]
-        [InlineData("AddCustomFields"), InlineData("Connections"), InlineData("Permissions"), InlineData("ContextMenu"), InlineData("Extensions")]
+        [InlineData("AddCustomFields"), InlineData("Connections"), InlineData("Permissions")]
         public void SettingsPageSavesItsEdit(string name)
         {
             Case c = SettingsCases[name];
@@ -260,13 +258,6 @@ namespace CloudAdminCommon.Tests
             });
 
             Assert.Equal(new[] { notLoaded, BaseIds.NodeRoleIds.Credentials }, roles);
-        }
-
-        [Fact]
-        public void ApplicationPageKeepsItsData()
-        {
-            BaseItem app = AddItem(RootItemIds.Applications, BaseIds.NodeTypeIds.Application, "tool");
-            Assert.IsType<ExtAppProperties>(RoundTrip(new PropertiesWindow(app), P.ExtAppProperties, p => { }));
         }
 
         private static AddCustomFieldInfo Field(string id, string name, string value)

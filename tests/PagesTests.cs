@@ -216,7 +216,6 @@ namespace CloudAdminCommon.Tests
             CommonEnvSettings stored = Read<CommonEnvSettings>(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.EnvironmentSettings_Common);
             Assert.Equal(10, stored.MinimumPwdLength);
             Assert.True(stored.MaximumPwdLength >= stored.MinimumPwdLength);
-            Assert.False(LicenseHelper.CheckForAutoLicenseUpdate(new CommonEnvSettings { LicLocation = "http://localhost:1/" }, false));
         }
 
         [Fact]

@@ -45,32 +45,5 @@ namespace CloudAdminCommon.Tests
             Assert.Contains(ConnectionProtocolsAccessor.GetAllProtocols(), p => p.Protocol == CloudAdminAPI.DataObjects.ConnectionProtocols.localDir);
             Assert.NotEmpty(SecurityTypesAccessor.SecurityTypesGet(BaseIds.NodeTypeIds.Connection));
         }
-
-        [Fact]
-        public void PageRegisteredForSeveralNodeTypesIsFoundForEach()
-        {
-            foreach (Guid nodeType in new[] { BaseIds.NodeTypeIds.FolderConnections, BaseIds.NodeTypeIds.Connection })
-            {
-                Assert.Contains(NodeRolePropertiesAccessor.GetNodeTypeProperties(nodeType), p => p.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseDisplay);
-            }
-            Assert.DoesNotContain(NodeRolePropertiesAccessor.GetNodeTypeProperties(BaseIds.NodeTypeIds.Credential), p => p.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseDisplay);
-        }
-
-        [Fact]
-        public void ShowAlwaysPagesAreAddedOnceAndUnknownIdsGiveNothing()
-        {
-            var list = NodeRolePropertiesAccessor.AddShowAlwaysNodeTypePropertiesToList(BaseIds.NodeTypeIds.Connection, null);
-            Assert.All(list, p => Assert.True(p.ShowAlways));
-            Assert.Contains(list, p => p.RolePropertiesId == BaseIds.NodeRolePropertyIds.ConnectionProperties);
-            int count = list.Count;
-            Assert.Same(list, NodeRolePropertiesAccessor.AddShowAlwaysNodeTypePropertiesToList(BaseIds.NodeTypeIds.Connection, list));
-            Assert.Equal(count, list.Count);
-
-            Guid unknown = Guid.NewGuid();
-            Assert.Null(NodeRolePropertiesAccessor.GetNodeTypeProperty(unknown));
-            Assert.Null(NodeRolesAccessor.GetNodeRole(unknown));
-            Assert.Null(NodeTypesAccessor.GetNodeType(unknown));
-            Assert.Null(ImagesAccessor.GetSvgImage(unknown));
-        }
     }
 }

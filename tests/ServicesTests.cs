@@ -27,16 +27,6 @@ namespace CloudAdminCommon.Tests
 {
     public class ServicesTests : TempEnvironment
     {
-        private class MessageRecorder : IMessages
-        {
-            public readonly List<string> Texts = new List<string>();
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text) => Texts.Add(caption);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string text, Exception exception, bool showPopup) => Texts.Add(text);
-            public void AddMessage(IWin32Window owner, MessageTypes messageType, string caption, string text, Exception exception) => Texts.Add(caption);
-        }
-
         private readonly MessageRecorder m_Messages = new MessageRecorder();
 
         public ServicesTests()
@@ -188,7 +178,7 @@ namespace CloudAdminCommon.Tests
 
             Assert.ThrowsAny<Exception>(() => Startup.OpenAndSignIn(Startup.GetEnvironment(arguments), arguments));
             Assert.False(Startup.Impersonation.IsImpersonated);
-            Assert.Equal("Impersonate", m_Messages.Texts.Last());
+            Assert.StartsWith("failed with error code", m_Messages.Texts.Last());
 
             var card = new EnvironmentData { EnvironmentName = "Card", EnvironmentType = EnvironmentTypes.LocalDesktop, EnvironmentProtection = EnvironmentProtectionTypes.Smartcard,
                 ConnectionString = Path.Combine(Folder, "card") };

@@ -18,7 +18,6 @@ namespace CloudAdminCommon.Controls
     public class FileExplorerControl : UserControl, IClientControl
     {
         private readonly ListView listViewFiles = new ListView();
-        private string m_Folder = string.Empty;
 
         public FileExplorerControl()
         {
@@ -31,9 +30,6 @@ namespace CloudAdminCommon.Controls
             listViewFiles.DoubleClick += ListViewFiles_DoubleClick;
             Controls.Add(listViewFiles);
         }
-
-        /// <summary>The folder shown now.</summary>
-        public string Folder => m_Folder;
 
         public IEnumerable<string> ListedNames
         {
@@ -61,7 +57,6 @@ namespace CloudAdminCommon.Controls
         public void Disconnect()
         {
             listViewFiles.Items.Clear();
-            m_Folder = string.Empty;
             OnDisconnected?.Invoke();
         }
 
@@ -94,7 +89,6 @@ namespace CloudAdminCommon.Controls
 
         private void ShowFolder(string folder)
         {
-            m_Folder = folder;
             listViewFiles.BeginUpdate();
             listViewFiles.Items.Clear();
             DirectoryInfo parent = Directory.GetParent(folder);

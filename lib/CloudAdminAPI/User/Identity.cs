@@ -35,24 +35,6 @@ namespace CloudAdminAPI.User
         public string Domain { get; }
     }
 
-    public class vCCPrincipal : IPrincipal
-    {
-        public vCCPrincipal(IvCCIdentity identity, string userSid)
-        {
-            Identity = identity;
-            UserSid = userSid;
-        }
-
-        public IIdentity Identity { get; }
-        public string UserSid { get; }
-
-        /// <summary>This principal carries no roles.</summary>
-        public bool IsInRole(string role)
-        {
-            return false;
-        }
-    }
-
     public static class vCCUser
     {
         private static readonly Lazy<IvCCIdentity> s_ProcessIdentity = new Lazy<IvCCIdentity>(() =>

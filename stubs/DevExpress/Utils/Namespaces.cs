@@ -7,8 +7,6 @@ namespace DevExpress.Utils.Drawing
     /// <summary>Draws text with an appearance.</summary>
     public static class ObjectPainter
     {
-        public static void DrawString(Graphics g, string text, AppearanceObject appearance, Rectangle bounds, Font baseFont, Color baseColor) =>
-            TextRenderer.DrawText(g, text, appearance.GetFont(baseFont), bounds, appearance.GetForeColor(baseColor), appearance.TextOptions.GetFlags());
     }
 }
 
@@ -44,7 +42,6 @@ namespace DevExpress.XtraEditors.Drawing
     /// <summary>Draws the border of an editor.</summary>
     public static class BaseEditPainter
     {
-        public static void DrawBorder(Graphics g, Rectangle r) => ControlPaint.DrawBorder3D(g, r, Border3DStyle.SunkenOuter);
     }
 }
 
@@ -53,7 +50,6 @@ namespace DevExpress.XtraEditors.ViewInfo
     /// <summary>Where the parts of an editor lie.</summary>
     public class BaseEditViewInfo
     {
-        public Rectangle Bounds { get; set; }
     }
 }
 
@@ -77,7 +73,6 @@ namespace DevExpress.XtraEditors.Filtering
     /// <summary>A filter text for data views.</summary>
     public class FilterCriteria
     {
-        public string Text { get; set; }
     }
 }
 

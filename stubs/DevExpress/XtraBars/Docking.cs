@@ -34,14 +34,6 @@ namespace DevExpress.XtraBars.Docking
     {
     }
 
-    public class DockPanelEventArgs : EventArgs
-    {
-        public DockPanelEventArgs(DockPanel panel) { Panel = panel; }
-        public DockPanel Panel { get; }
-    }
-
-    public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
-
     public class DockManager : Component, ISupportInitialize
     {
         private ContainerControl form;
@@ -64,8 +56,6 @@ namespace DevExpress.XtraBars.Docking
         public string PaintStyleName { get; set; }
 
         internal DockElementsPainter Painter => BarManagerPaintStyleCollection.Default.Get(PaintStyleName).ElementsPainter;
-
-        public event DockPanelEventHandler ClosedPanel;
 
         /// <summary>The form (or container) whose sides the panels dock to.</summary>
         public ContainerControl Form
@@ -90,8 +80,6 @@ namespace DevExpress.XtraBars.Docking
             panel.Redock();
             return panel;
         }
-
-        internal void OnClosed(DockPanel panel) => ClosedPanel?.Invoke(this, new DockPanelEventArgs(panel));
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -233,7 +221,6 @@ namespace DevExpress.XtraBars.Docking
         public void Close()
         {
             Hide();
-            DockManager?.OnClosed(this);
         }
 
         /// <summary>Puts the panel where its dock style says: a side of the manager's form, its own window, or nowhere while hidden.</summary>

@@ -82,14 +82,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
     public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
 
-    public class DocumentCancelEventArgs : CancelEventArgs
-    {
-        public DocumentCancelEventArgs(BaseDocument document) { Document = document; }
-        public BaseDocument Document { get; }
-    }
-
-    public delegate void DocumentCancelEventHandler(object sender, DocumentCancelEventArgs e);
-
     public abstract class BaseView : Component
     {
         private BaseDocument activeDocument;
@@ -106,9 +98,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
         public BaseDocument ActiveDocument => activeDocument;
 
-        public event DocumentEventHandler DocumentActivated;
-        public event DocumentEventHandler DocumentAdded;
-        public event DocumentCancelEventHandler DocumentClosing;
         public event DocumentEventHandler DocumentClosed;
 
         public BaseDocument AddDocument(Control control)
@@ -119,7 +108,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
             document = new Document(this, control);
             Documents.Add(document);
             OnDocumentsChanged();
-            DocumentAdded?.Invoke(this, new DocumentEventArgs(document));
             ActivateDocument(control);
             return document;
         }
@@ -131,19 +119,13 @@ namespace DevExpress.XtraBars.Docking2010.Views
                 return;
             activeDocument = document;
             OnDocumentsChanged();
-            DocumentActivated?.Invoke(this, new DocumentEventArgs(document));
         }
 
-        /// <summary>Closes a document unless a DocumentClosing handler cancels it.</summary>
-        public bool CloseDocument(BaseDocument document)
+        /// <summary>Closes a document.</summary>
+        public void CloseDocument(BaseDocument document)
         {
-            var e = new DocumentCancelEventArgs(document);
-            DocumentClosing?.Invoke(this, e);
-            if (e.Cancel)
-                return false;
             RemoveDocument(document.Control);
             DocumentClosed?.Invoke(this, new DocumentEventArgs(document));
-            return true;
         }
 
         public void RemoveDocument(Control control)

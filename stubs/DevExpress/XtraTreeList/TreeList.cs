@@ -70,11 +70,8 @@ namespace DevExpress.XtraTreeList
         public event NodeEventHandler AfterCheckNode;
         public event CheckNodeEventHandler BeforeCheckNode;
         public event NodeEventHandler AfterExpand;
-        public event NodeEventHandler AfterCollapse;
-        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event EventHandler SelectionChanged;
         public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
-        public event CellValueChangedEventHandler CellValueChanged;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
@@ -145,12 +142,8 @@ namespace DevExpress.XtraTreeList
             StructureChanged();
             if (node.Expanded)
                 AfterExpand?.Invoke(this, new NodeEventArgs(node));
-            else
-            {
-                if (focusedNode != null && focusedNode != node && IsInSubtree(focusedNode, node))
-                    FocusedNode = node;
-                AfterCollapse?.Invoke(this, new NodeEventArgs(node));
-            }
+            else if (focusedNode != null && focusedNode != node && IsInSubtree(focusedNode, node))
+                FocusedNode = node;
         }
 
         public void RefreshNode(TreeListNode node)
@@ -215,7 +208,6 @@ namespace DevExpress.XtraTreeList
                 if (focusedNode == value)
                     return;
                 CloseEditor();
-                TreeListNode old = focusedNode;
                 focusedNode = value;
                 if (value != null)
                 {
@@ -226,7 +218,6 @@ namespace DevExpress.XtraTreeList
                     MakeVisible(value);
                 }
                 Invalidate();
-                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
             }
         }
 
@@ -729,7 +720,6 @@ namespace DevExpress.XtraTreeList
             if (checkEdit.CancelEditValueChange(this, old, value))
                 return;
             node.SetValue(column.FieldName, value);
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(column, node, value));
         }
 
         #endregion
@@ -784,12 +774,9 @@ namespace DevExpress.XtraTreeList
             TreeListNode node = focusedNode;
             TreeListColumn column = editColumn;
             string text = activeEditor.Text;
-            bool changed = node != null && column != null && node.GetDisplayText(column.FieldName) != text;
-            if (changed)
+            if (node != null && column != null && node.GetDisplayText(column.FieldName) != text)
                 node.SetValue(column.FieldName, text);
             HideEditor();
-            if (changed)
-                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(column, node, text));
         }
 
         /// <summary>Closes the editor without taking its text.</summary>

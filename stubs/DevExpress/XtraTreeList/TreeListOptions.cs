@@ -132,14 +132,6 @@ namespace DevExpress.XtraTreeList
 
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
 
-    public class FocusedNodeChangedEventArgs : NodeEventArgs
-    {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
-        public TreeListNode OldNode { get; }
-    }
-
-    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
-
     public class CheckNodeEventArgs : NodeEventArgs
     {
         public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state) : base(node)
@@ -170,20 +162,6 @@ namespace DevExpress.XtraTreeList
     }
 
     public delegate void GetCustomNodeCellEditEventHandler(object sender, GetCustomNodeCellEditEventArgs e);
-
-    public class CellValueChangedEventArgs : NodeEventArgs
-    {
-        public CellValueChangedEventArgs(TreeListColumn column, TreeListNode node, object value) : base(node)
-        {
-            Column = column;
-            Value = value;
-        }
-
-        public TreeListColumn Column { get; }
-        public object Value { get; }
-    }
-
-    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
     /// <summary>The find panel as the tree sees it.</summary>
     public interface IFindPanel
