@@ -39,7 +39,7 @@ namespace CloudAdminCommon.Access
 
             LayoutProperties props = (LayoutProperties)SerializerFunctions.GetObjectFromXmlString(typeof(LayoutProperties), xml);
 
-            if (String.IsNullOrEmpty(props.LayoutXml))
+            if (props == null || String.IsNullOrEmpty(props.LayoutXml))
             {
                 CloudAdminAPI.Access.MessagesAccessor
                                 .Messages
