@@ -37,7 +37,7 @@ namespace CloudAdminHost
 
         private static bool IsDatabaseJob(CmdLineArguments arguments)
         {
-            return arguments.RunUpgrade || arguments.ExtendedUpgrade || arguments.CheckVersion || ConfigDataAccessor.ShowDBVersionCheck;
+            return arguments.RunUpgrade || arguments.ExtendedUpgrade || ConfigDataAccessor.ShowDBVersionCheck;
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace CloudAdminHost
                 return 1;
             }
             EnvironmentAccessor.Open(environment);
-            if (arguments.CheckVersion || ConfigDataAccessor.ShowDBVersionCheck)
+            if (ConfigDataAccessor.ShowDBVersionCheck)
             {
                 Exception ex = null;
                 if (SqlHelper.CheckConnectionString(environment.ConnectionString, string.Empty, ref ex) != SqlHelper.ConnectionCheckResults.ConnectionOk)
@@ -422,14 +422,13 @@ namespace CloudAdminHost
             else if (command.Contains("-loadlayout:"))
             {
                 IBaseItem item = FindItem(RootItemIds.Layouts, value);
-                var layout = item == null ? null : (LayoutProperties)SerializerFunctions.GetObjectFromXmlString(typeof(LayoutProperties), DataAccessor.PropertiesGet(item, NodeTypeIds.Layout, NodeRolePropertyIds.Layout_General));
-                if (layout == null)
+                if (item == null)
                 {
                     MessagesAccessor.Messages.AddMessage(mainWindow, MessageTypes.Warning, $"No layout \"{value}\" was found.", null, false);
                 }
                 else
                 {
-                    mainWindow.RestoreDockingLayout(layout.LayoutXml, layout.RestoreConnections);
+                    LayoutViewManager.LoadLayout(item);
                 }
             }
             else if (command.Contains("-refresh"))

@@ -125,13 +125,8 @@ namespace CloudAdminHost
         /// <summary>Builds the tree from the environment's root items; expanded nodes stay expanded.</summary>
         public void LoadTree()
         {
-            TreeBuilder.ExpandedNodes = ExpandedIds(TreeList.Nodes).ToList();
+            TreeBuilder.ExpandedNodes = TreeListHelper.ExpandedNodesGet(TreeList.Nodes, null);
             TreeBuilder.CreateRootNodes(DataAccessor.BaseItemGetChilds(Guid.Empty), TreeList);
-        }
-
-        private static IEnumerable<Guid> ExpandedIds(TreeListNodes nodes)
-        {
-            return nodes.Where(n => n.Expanded && n.Tag is IBaseItem).SelectMany(n => new[] { ((IBaseItem)n.Tag).ItemId }.Concat(ExpandedIds(n.Nodes)));
         }
 
         /// <summary>An expanded node shows its children as the store holds them now.</summary>
@@ -162,7 +157,10 @@ namespace CloudAdminHost
             BuildNodeMenu((IBaseItem)node.Tag).ShowPopup(TreeList, e.Location);
         }
 
-        /// <summary>The context menu of a node: connect, connect as, external applications for a connection; properties.</summary>
+        /// <summary>
+        /// The context menu of a node: connect, connect as, external applications for a connection;
+        /// restore for a layout, activate for a view, New for a root or folder; properties.
+        /// </summary>
         public DXPopupMenu BuildNodeMenu(IBaseItem item)
         {
             var menu = new DXPopupMenu();
@@ -172,7 +170,6 @@ namespace CloudAdminHost
                 var connectAs = new DXSubMenuItem("Connect as");
                 ContextMenuBuilder.BuildConnectAsMenu(connectAs, item, DataAccessor.BaseItemGet(ConnectionManager.ID_CREDENTIALS_ROOT),
                     true, true, false, true, true, true, (s, e) => ConnectAs(item, ((DXMenuItem)s).Tag), null);
-                connectAs.Caption = "Connect as";
                 menu.Items.Add(connectAs);
                 var extApps = new DXSubMenuItem("External applications");
                 ContextMenuBuilder.BuildConnectExtAppMenu(extApps, DataAccessor.BaseItemGet(RootItemIds.Applications), (s, e) => { });
@@ -314,13 +311,7 @@ namespace CloudAdminHost
                     using (var save = new AddCredentialsForm(prompt.UsernameBox.Text, prompt.PasswordBox.Text))
                         ShowModal(save);
                 }
-                var typed = new CredentialsProperties
-                {
-                    Username = CommonHelper.Helper.DomainUserHelper.GetUsernameFromDomainUsername(prompt.UsernameBox.Text),
-                    Domain = CommonHelper.Helper.DomainUserHelper.GetDomainFromDomainUsername(prompt.UsernameBox.Text),
-                    Password = prileno.vSIT2.vSecureIT2.SetClearTextPassword(prompt.PasswordBox.Text)
-                };
-                return Connect(item, TypedCredentials(typed), true);
+                return Connect(item, TypedCredentials(prompt.UsernameBox.Text, prompt.PasswordBox.Text), true);
             }
         }
 
@@ -331,6 +322,17 @@ namespace CloudAdminHost
             settings.LastUsedCredsItems.RemoveAll(p => p.Id == credential.ItemId);
             settings.LastUsedCredsItems.Insert(0, new LastUsedCredsParameter { Id = credential.ItemId, DisplayName = credential.Text });
             ConfigDataAccessor.InternalSettings = settings;
+        }
+
+        /// <summary>Typed credentials of a user given as DOMAIN\user, with the password.</summary>
+        private static CredentialsParameter TypedCredentials(string user, string password)
+        {
+            return TypedCredentials(new CredentialsProperties
+            {
+                Username = CommonHelper.Helper.DomainUserHelper.GetUsernameFromDomainUsername(user),
+                Domain = CommonHelper.Helper.DomainUserHelper.GetDomainFromDomainUsername(user),
+                Password = prileno.vSIT2.vSecureIT2.SetClearTextPassword(password)
+            });
         }
 
         /// <summary>Credentials that no stored item holds: private to the user, named by the user name.</summary>
@@ -386,12 +388,7 @@ namespace CloudAdminHost
             };
             if (user != string.Empty)
             {
-                connection.CredentialsParameter = TypedCredentials(new CredentialsProperties
-                {
-                    Username = CommonHelper.Helper.DomainUserHelper.GetUsernameFromDomainUsername(user),
-                    Domain = CommonHelper.Helper.DomainUserHelper.GetDomainFromDomainUsername(user),
-                    Password = prileno.vSIT2.vSecureIT2.SetClearTextPassword(password)
-                });
+                connection.CredentialsParameter = TypedCredentials(user, password);
             }
             return OpenConnection(connection);
         }

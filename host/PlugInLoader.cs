@@ -14,8 +14,7 @@ namespace CloudAdminHost
 
         public static void Load(IPlugIn plugIn)
         {
-            if (!PlugIns.Contains(plugIn))
-                PlugIns.Add(plugIn);
+            PlugIns.Add(plugIn);
             PlugInAccessor.Register(plugIn);
             if (plugIn is IPlugInImages images)
             {

@@ -30,8 +30,9 @@ namespace CloudAdminHost
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            // The messages, and the main window as the desktop, are set before portable.xml is
-            // read: PortableData reports a file it can't read through them and ends the program.
+            // The messages (and, for a window start, the main window as the desktop) are set before
+            // portable.xml is read: PortableData reports a file it can't read through them and ends
+            // a window start; a job has no desktop to end, so it goes on after the message.
             if (CommandLineJobs.IsJob(Arguments))
             {
                 MessagesAccessor.Messages = new ConsoleMessages();

@@ -69,7 +69,7 @@ namespace CloudAdminHost
         /// <summary>
         /// A portable copy opens the local environment it last opened when the command line names
         /// none. PortableData reports a portable.xml it can't read through the messages and ends
-        /// the program through the desktop, so both are set first.
+        /// the program through the desktop, so both are set first (a job has no desktop and goes on).
         /// </summary>
         public static void ApplyPortableEnvironment(CmdLineArguments arguments)
         {

@@ -12,7 +12,7 @@ namespace CloudAdminDataAccess.ConnectionRegistry
     /// </summary>
     public static class ConnectionRegistry
     {
-        public static ProtocolConnectionEntry Register(IDataAccessor data, Guid itemId, string protocol, StoreUser user)
+        public static void Register(IDataAccessor data, Guid itemId, StoreUser user)
         {
             if (data.BaseItemGet(itemId, Guid.Empty) == null)
                 throw new ItemNotFoundException(itemId);
@@ -24,7 +24,6 @@ namespace CloudAdminDataAccess.ConnectionRegistry
                 UserId = user.Id,
                 UserName = user.Name
             });
-            return new ProtocolConnectionEntry { ItemId = itemId, Protocol = protocol, Opened = DateTime.Now };
         }
 
         /// <summary>Clears the user's connected state of the item; a lock the user holds stays.</summary>
@@ -43,12 +42,9 @@ namespace CloudAdminDataAccess.ConnectionRegistry
 
 namespace CloudAdminDataAccess.DataProviders.Protocol
 {
-    /// <summary>An open connection as the registry recorded it.</summary>
+    /// <summary>Holds the namespace that ConnectionManager names.</summary>
     public class ProtocolConnectionEntry
     {
-        public Guid ItemId { get; set; }
-        public string Protocol { get; set; } = string.Empty;
-        public DateTime Opened { get; set; }
     }
 }
 

@@ -61,7 +61,7 @@ namespace CloudAdminCommon.Access
         {
             m_Documents.Add(connDoc);
             if (ConfigDataAccessor.LockStatusSettings.ActivateTracking)
-                DaDCR.ConnectionRegistry.Register(DataAccessor.ActiveData, connDoc.ConnectionParams.BaseItem.ItemId, connDoc.ConnectionParams.ConnectionProperties.Protocol.ToString(), StoreUser);
+                DaDCR.ConnectionRegistry.Register(DataAccessor.ActiveData, connDoc.ConnectionParams.BaseItem.ItemId, StoreUser);
             AddHistoryLog(connDoc, false);
             ConnectionOpened?.Invoke(connDoc);
         }

@@ -338,9 +338,12 @@ namespace CloudAdminCommon.Access
             }
             // The entry also goes to the syslog servers when the settings turn syslog on, with its
             // details as the log window shows them.
-            string delimiter = ConfigDataAccessor.SysLogSettings.Delimiter;
-            SysLogHandler.AddLog(item.LogType == LogTypes.ErrorLog ? SysLogHandler.SysLogTypes.Error : SysLogHandler.SysLogTypes.Info,
-                string.Join(delimiter, item.LogType, item.Username, item.Computername, item.ItemName, new LogHelper().GetDetailsText(item, delimiter)));
+            SysLogSettings sysLog = ConfigDataAccessor.SysLogSettings;
+            if (sysLog.ActivateSysLog)
+            {
+                SysLogHandler.AddLog(item.LogType == LogTypes.ErrorLog ? SysLogHandler.SysLogTypes.Error : SysLogHandler.SysLogTypes.Info,
+                    string.Join(sysLog.Delimiter, item.LogType, item.Username, item.Computername, item.ItemName, new LogHelper().GetDetailsText(item, sysLog.Delimiter)));
+            }
         }
 
         /// <summary>

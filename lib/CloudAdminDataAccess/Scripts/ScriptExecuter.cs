@@ -23,8 +23,8 @@ namespace CloudAdminDataAccess.Scripts
     /// </summary>
     public class ScriptExecuter
     {
-        public string AssemblyName { get; set; } = "CloudAdminDataAccess.dll";
-        public string RootNamespace { get; set; } = "CloudAdminDataAccess.";
+        public string AssemblyName { get; set; }
+        public string RootNamespace { get; set; }
         public string DatabaseServer { get; set; }
         public string DatabaseName { get; set; }
         public string DatabaseCreateUser { get; set; }
@@ -92,8 +92,7 @@ namespace CloudAdminDataAccess.Scripts
 
         private string ReadScript(string script)
         {
-            Assembly assembly = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => !a.IsDynamic && string.Equals(a.ManifestModule.Name, AssemblyName, StringComparison.OrdinalIgnoreCase))
-                ?? Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(typeof(ScriptExecuter).Assembly.Location), AssemblyName));
+            Assembly assembly = Assembly.Load(Path.GetFileNameWithoutExtension(AssemblyName));
             using (Stream stream = assembly.GetManifestResourceStream(RootNamespace + script))
             {
                 if (stream == null)

@@ -140,7 +140,7 @@ namespace CommonHelper.Directory
         /// The distinguished name in an ADsPath ("LDAP://server/DN"), for servers without the
         /// distinguishedName attribute.
         /// </summary>
-        private static string DnOf(string path)
+        public static string DnOf(string path)
         {
             int start = path.IndexOf("://", StringComparison.Ordinal);
             int slash = start < 0 ? -1 : path.IndexOf('/', start + 3);

@@ -20,7 +20,7 @@ namespace CloudAdminCommon.Dialogs.BrowseAD
         /// </summary>
         public SecurityListViewItem(SearchResult result, int imageIndex)
         {
-            DistinguishedName = Value(result, "distinguishedName") ?? DnOf(result.Path);
+            DistinguishedName = Value(result, "distinguishedName") ?? CommonHelper.Directory.DirectoryView.DnOf(result.Path);
             var dcs = new List<string>();
             foreach (string part in DistinguishedName.Split(','))
             {
@@ -90,13 +90,6 @@ namespace CloudAdminCommon.Dialogs.BrowseAD
         {
             var values = result.Properties[property];
             return values != null && values.Count > 0 ? values[0].ToString() : null;
-        }
-
-        private static string DnOf(string path)
-        {
-            int start = path.IndexOf("://", StringComparison.Ordinal);
-            int slash = start < 0 ? -1 : path.IndexOf('/', start + 3);
-            return slash < 0 ? path : path.Substring(slash + 1);
         }
     }
 }
