@@ -1,4 +1,4 @@
-// Stand-in for DevComponents.AdvTree.AdvTree (DevComponents can't be had here): a WinForms TreeView showing Node objects, with per-node images, text markup and super tooltips.
+// Stand-in for DevComponents.AdvTree.AdvTree (DevComponents can't be had here): a WinForms TreeView showing Node objects, with per-node images and text markup.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text.RegularExpressions;
@@ -13,7 +13,6 @@ namespace DevComponents.AdvTree
 
         private readonly Dictionary<Image, int> imageIndexes = new Dictionary<Image, int>();
         private readonly Dictionary<FontStyle, Font> fonts = new Dictionary<FontStyle, Font>();
-        private Node hoverNode;
 
         public AdvTree()
         {
@@ -61,35 +60,6 @@ namespace DevComponents.AdvTree
             view.NodeFont = style == FontStyle.Regular ? null : StyledFont(style);
             view.ForeColor = color;
             view.ImageIndex = view.SelectedImageIndex = ImageIndexOf(image);
-        }
-
-        protected override void OnAfterExpand(TreeViewEventArgs e)
-        {
-            (e.Node.Tag as Node)?.SetExpandedFromView(true);
-            base.OnAfterExpand(e);
-        }
-
-        protected override void OnAfterCollapse(TreeViewEventArgs e)
-        {
-            (e.Node.Tag as Node)?.SetExpandedFromView(false);
-            base.OnAfterCollapse(e);
-        }
-
-        protected override void OnMouseMove(MouseEventArgs e)
-        {
-            base.OnMouseMove(e);
-            Node node = GetNodeAt(e.Location)?.Tag as Node;
-            if (node == hoverNode) return;
-            hoverNode?.TooltipOwner?.Hide(this);
-            hoverNode = node;
-            node?.TooltipOwner?.Show(node.TooltipInfo, this, new Point(e.X, e.Y + 20));
-        }
-
-        protected override void OnMouseLeave(System.EventArgs e)
-        {
-            base.OnMouseLeave(e);
-            hoverNode?.TooltipOwner?.Hide(this);
-            hoverNode = null;
         }
 
         protected override void Dispose(bool disposing)

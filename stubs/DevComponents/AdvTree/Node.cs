@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
 
 namespace DevComponents.AdvTree
 {
@@ -17,8 +16,6 @@ namespace DevComponents.AdvTree
         internal NodeCollection Owner;
         /// <summary>The TreeNode showing this node while it is visible inside a tree, else null.</summary>
         internal TreeNode View;
-        internal SuperTooltip TooltipOwner;
-        internal SuperTooltipInfo TooltipInfo;
 
         public Node()
         {
@@ -78,14 +75,11 @@ namespace DevComponents.AdvTree
         {
             Node copy = new Node
             {
-                text = text, image = image, expanded = expanded, visible = visible, Tag = Tag, DataKey = DataKey,
-                TooltipOwner = TooltipOwner, TooltipInfo = TooltipInfo
+                text = text, image = image, expanded = expanded, visible = visible, Tag = Tag, DataKey = DataKey
             };
             foreach (Node child in Nodes) copy.Nodes.Add(child.DeepCopy());
             return copy;
         }
-
-        internal void SetExpandedFromView(bool value) => expanded = value;
 
         internal TreeNode CreateView(AdvTree tree)
         {

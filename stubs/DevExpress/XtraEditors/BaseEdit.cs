@@ -144,7 +144,7 @@ namespace DevExpress.XtraEditors
         {
             if (Equals(editValue, value))
                 return true;
-            if (properties.CancelEditValueChange(this, editValue, value))
+            if (properties.CancelEditValueChange(this))
             {
                 Updating = true;
                 try { ShowEditValue(); }

@@ -35,11 +35,11 @@ namespace DevExpress.XtraEditors.Repository
         public event ChangingEventHandler EditValueChanging;
 
         /// <summary>Asks the EditValueChanging handlers; true if one of them cancels the change.</summary>
-        internal bool CancelEditValueChange(object sender, object oldValue, object newValue)
+        internal bool CancelEditValueChange(object sender)
         {
             if (EditValueChanging == null)
                 return false;
-            var e = new ChangingEventArgs(oldValue, newValue);
+            var e = new ChangingEventArgs();
             EditValueChanging(sender, e);
             return e.Cancel;
         }

@@ -18,11 +18,9 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
         {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
             FocusedRowHandle = focusedRowHandle;
         }
 
-        public int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
     }
 
@@ -314,7 +312,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 selected.Clear();
             selected.Add(r);
             RefreshDisplay();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle));
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
         }
 
         public void ClearSelection()
@@ -323,7 +321,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             selected.Clear();
             RefreshDisplay();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, InvalidRowHandle));
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
         }
 
         /// <summary>A row picked by the user: focused, and selected alone or (with Ctrl) added.</summary>
@@ -336,7 +334,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 selected.Clear();
             selected.Add(RecordOf(rowHandle));
             RefreshDisplay();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle));
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
         }
 
         #endregion

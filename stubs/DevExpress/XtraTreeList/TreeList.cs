@@ -688,7 +688,7 @@ namespace DevExpress.XtraTreeList
         private void ToggleCheck(TreeListNode node)
         {
             CheckState state = node.CheckState == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked;
-            var before = new CheckNodeEventArgs(node, node.CheckState, state);
+            var before = new CheckNodeEventArgs(node, state);
             BeforeCheckNode?.Invoke(this, before);
             if (!before.CanCheck)
                 return;
@@ -717,7 +717,7 @@ namespace DevExpress.XtraTreeList
                 return;
             object old = node.GetValue(column.FieldName);
             bool value = !(old is bool b && b);
-            if (checkEdit.CancelEditValueChange(this, old, value))
+            if (checkEdit.CancelEditValueChange(this))
                 return;
             node.SetValue(column.FieldName, value);
         }
@@ -836,10 +836,10 @@ namespace DevExpress.XtraTreeList
             Focus();
         }
 
-        /// <summary>Shows the nodes whose text contains the find text, with their parents.</summary>
         /// <summary>The text the find filter applies.</summary>
         public string FindFilterText => findText;
 
+        /// <summary>Shows the nodes whose text contains the find text, with their parents.</summary>
         public void ApplyFindFilter(string text)
         {
             if (findPanel != null && findPanel.FindText != text)

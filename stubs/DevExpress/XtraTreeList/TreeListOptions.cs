@@ -134,13 +134,11 @@ namespace DevExpress.XtraTreeList
 
     public class CheckNodeEventArgs : NodeEventArgs
     {
-        public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state) : base(node)
+        public CheckNodeEventArgs(TreeListNode node, CheckState state) : base(node)
         {
-            PrevState = prevState;
             State = state;
         }
 
-        public CheckState PrevState { get; }
         public CheckState State { get; set; }
         public bool CanCheck { get; set; } = true;
     }
