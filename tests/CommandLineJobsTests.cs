@@ -99,8 +99,7 @@ namespace CloudAdminCommon.Tests
         [InlineData("ignore")]
         public void SyncFromASourceFileCreatesUpdatesAndRemoves(string deleteOption)
         {
-            var folder = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Connections, NodeTypeId = BaseIds.NodeTypeIds.FolderConnections, Text = "Synced" };
-            DataAccessor.BaseItemSet(folder);
+            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Synced");
             string first = WriteFile("first.csv", "ConnectionName;ConnectionDestination;FolderName\nalpha;alpha.example;\nbeta;beta.example;\n");
             string second = WriteFile("second.csv", "ConnectionName;ConnectionDestination;FolderName\nalpha;alpha2.example;\ngamma;gamma.example;Sub\n");
             string output = Path.Combine(Folder, "sync.txt");
@@ -129,8 +128,7 @@ namespace CloudAdminCommon.Tests
         [Fact]
         public void CredentialsSyncStoresThePasswordEncrypted()
         {
-            var folder = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Credentials, NodeTypeId = BaseIds.NodeTypeIds.FolderCredentials, Text = "Synced" };
-            DataAccessor.BaseItemSet(folder);
+            BaseItem folder = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.FolderCredentials, "Synced");
             string source = WriteFile("credentials.csv", "CredentialName;CredentialUsername;CredentialDomain;CredentialPassword\nadmin;administrator;CORP;s3cret-pw\n");
 
             Assert.Equal(0, CommandLineJobs.RunJob(Args("/syncaction:credentials", "/syncid:" + folder.ItemId, "/syncsource:" + source)));
@@ -243,13 +241,8 @@ namespace CloudAdminCommon.Tests
             Startup.Portable = new PortableData(true) { PortableFileDestinationPath = Folder };
             try
             {
-                using (var closer = new Timer { Interval = 200 })
-                {
-                    // The start reports the file in a message box: close it as a user would.
-                    closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
-                    closer.Start();
-                    Assert.Equal(1, Program.Main(new string[0]));
-                }
+                // The start reports the file in a message box: close it as a user would.
+                ClosingForms(() => Assert.Equal(1, Program.Main(new string[0])));
                 Assert.Equal("Error reading the portable settings.", ((MainWindow)DesktopAccessor.DesktopInterface).MessageLog.Single().Content);
                 Assert.False(Directory.Exists(Path.Combine(Folder, "Settings", "Environments")));
             }
@@ -297,10 +290,8 @@ namespace CloudAdminCommon.Tests
         public void ConnectOpenLoadLayoutAndRefreshStartActions()
         {
             string files = Directory.CreateDirectory(Path.Combine(Folder, "files")).FullName;
-            var connection = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Connections, NodeTypeId = BaseIds.NodeTypeIds.Connection, Text = "Files" };
-            DataAccessor.BaseItemSet(connection);
-            DataAccessor.PropertiesSet(connection, new PropertiesItemData { PropertiesId = BaseIds.NodeRolePropertyIds.ConnectionProperties,
-                XmlData = SerializerFunctions.GetXmlStringForObject(typeof(ConnectionProperties), new ConnectionProperties { Protocol = ConnectionProtocols.localDir, Destination = files }) });
+            BaseItem connection = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "Files");
+            SetProperties(connection.ItemId, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Protocol = ConnectionProtocols.localDir, Destination = files });
             using (var window = new MainWindow(new CmdLineArguments()))
             {
                 MessagesAccessor.Messages = m_Messages;
@@ -318,17 +309,16 @@ namespace CloudAdminCommon.Tests
                 properties.Close();
 
                 window.NavigationPanel.DockedSize = new System.Drawing.Size(222, 222);
-                var layout = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Layouts, NodeTypeId = BaseIds.NodeTypeIds.Layout, Text = "Evening" };
-                DataAccessor.BaseItemSet(layout);
-                DataAccessor.PropertiesSet(layout, new PropertiesItemData { PropertiesId = BaseIds.NodeRolePropertyIds.Layout_General, XmlData = SerializerFunctions.GetXmlStringForObject(typeof(LayoutProperties),
-                    new LayoutProperties { LayoutXml = window.SaveBarLayoutToXml(), RestoreConnections = new List<ConnStateParams> { new ConnStateParams { ItemId = connection.ItemId } } }) });
+                BaseItem layout = AddItem(RootItemIds.Layouts, BaseIds.NodeTypeIds.Layout, "Evening");
+                SetProperties(layout.ItemId, BaseIds.NodeRolePropertyIds.Layout_General,
+                    new LayoutProperties { LayoutXml = window.SaveBarLayoutToXml(), RestoreConnections = new List<ConnStateParams> { new ConnStateParams { ItemId = connection.ItemId } } });
                 window.NavigationPanel.DockedSize = new System.Drawing.Size(400, 400);
                 connections.DisconnectAll(true);
                 CommandLineJobs.RunStartAction(window, Args("-loadlayout:evening"));
                 Assert.Equal(222, window.NavigationPanel.DockedSize.Width);
                 Assert.Single(connections.GetOpenedConnections(connection.ItemId));
 
-                DataAccessor.BaseItemSet(new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Connections, NodeTypeId = BaseIds.NodeTypeIds.FolderConnections, Text = "Later" });
+                AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Later");
                 CommandLineJobs.RunStartAction(window, Args("-refresh"));
                 Assert.Contains(window.TreeList.Nodes.Single(n => n.GetDisplayText("Text") == "Connections").Nodes, n => n.GetDisplayText("Text") == "Later");
                 connections.DisconnectAll(false);
@@ -340,10 +330,8 @@ namespace CloudAdminCommon.Tests
         {
             string folder = Directory.CreateDirectory(Path.Combine(Folder, "quick")).FullName;
             File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
-            var findme = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Connections, NodeTypeId = BaseIds.NodeTypeIds.Connection, Text = "Findme" };
-            DataAccessor.BaseItemSet(findme);
-            DataAccessor.PropertiesSet(findme, new PropertiesItemData { PropertiesId = BaseIds.NodeRolePropertyIds.ConnectionProperties,
-                XmlData = SerializerFunctions.GetXmlStringForObject(typeof(ConnectionProperties), new ConnectionProperties { Destination = "findme.example" }) });
+            BaseItem findme = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "Findme");
+            SetProperties(findme.ItemId, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "findme.example" });
             string rdp = WriteFile("host.rdp", "screen mode id:i:2\r\nfull address:s:rdp01.example\r\nusername:s:CORP\\bob\r\n");
             using (var window = new MainWindow(new CmdLineArguments()))
             {

@@ -18,23 +18,11 @@ namespace CloudAdminCommon.Tests
 {
     public class DataStoreTests : TempEnvironment
     {
-        private static BaseItem AddItem(Guid parentId, Guid nodeTypeId, string text)
-        {
-            var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parentId, NodeTypeId = nodeTypeId, Text = text };
-            DataAccessor.BaseItemSet(item);
-            return item;
-        }
-
-        private static void SetProperties(BaseItem item, Guid propertiesId, object value)
-        {
-            DataAccessor.PropertiesSet(item, new PropertiesItemData { ItemId = item.ItemId, PropertiesId = propertiesId, XmlData = SerializerFunctions.GetXmlStringForObject(value.GetType(), value) });
-        }
-
         [Fact]
         public void ItemAndPropertiesSurviveReopeningTheEnvironment()
         {
             BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "server01");
-            SetProperties(item, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "server01.example", Protocol = ConnectionProtocols.Rdp });
+            SetProperties(item.ItemId, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "server01.example", Protocol = ConnectionProtocols.Rdp });
 
             Startup.OpenAndSignIn(Environment);
 
@@ -50,12 +38,12 @@ namespace CloudAdminCommon.Tests
         {
             BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "folder");
             BaseItem child = AddItem(folder.ItemId, BaseIds.NodeTypeIds.Connection, "child");
-            SetProperties(folder, BaseIds.NodeRolePropertyIds.BaseDisplay, new DisplayProperties { ResolutionX = 1280 });
+            SetProperties(folder.ItemId, BaseIds.NodeRolePropertyIds.BaseDisplay, new DisplayProperties { ResolutionX = 1280 });
 
             Assert.Contains(DataAccessor.BaseItemGetChilds(folder.ItemId), i => i.ItemId == child.ItemId);
             Assert.Equal(1280, Width(child));
 
-            SetProperties(child, BaseIds.NodeRolePropertyIds.BaseDisplay, new DisplayProperties { ResolutionX = 640 });
+            SetProperties(child.ItemId, BaseIds.NodeRolePropertyIds.BaseDisplay, new DisplayProperties { ResolutionX = 640 });
             Assert.Equal(640, Width(child));
             child.PropertiesUsage = new List<PropertiesItemUsage> { new PropertiesItemUsage { PropertiesId = BaseIds.NodeRolePropertyIds.BaseDisplay, UsageType = PropertiesUsageTypes.Ignore } };
             DataAccessor.BaseItemSet(child);
@@ -71,7 +59,7 @@ namespace CloudAdminCommon.Tests
         [Fact]
         public void SettingsAndProfileAreSavedAndReadBack()
         {
-            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.EnvironmentSettings_Tags,
+            SetProperties(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.EnvironmentSettings_Tags,
                 new TagSettings { Tags = new List<TagInfo> { new TagInfo { Tag = "prod" } } });
             Assert.Equal("prod", ConfigDataAccessor.TagSettings.Tags[0].Tag);
 
@@ -87,10 +75,10 @@ namespace CloudAdminCommon.Tests
             IDataAccessor window = DataAccessor.ActiveData;
             Startup.OpenAndSignIn(Environment); // another run of the program on the same folder, e.g. a /syncaction: job
             BaseItem synced = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "synced");
-            SetProperties(synced, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "synced.example" });
+            SetProperties(synced.ItemId, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "synced.example" });
 
             DataAccessor.ActiveData = window;
-            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.EnvironmentSettings_Tags, new TagSettings());
+            SetProperties(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.EnvironmentSettings_Tags, new TagSettings());
             Assert.Contains(DataAccessor.BaseItemGetChilds(RootItemIds.Connections), i => i.ItemId == synced.ItemId);
 
             Startup.OpenAndSignIn(Environment);
@@ -100,7 +88,7 @@ namespace CloudAdminCommon.Tests
         [Fact]
         public void LogSettingsSwitchALogOffAndRemoveOldEntries()
         {
-            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.EnvironmentSettings_Logs,
+            SetProperties(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.EnvironmentSettings_Logs,
                 new LogSettings { ActivateChangeLog = false, MaximumErrorLogEntries = 2 });
             Guid itemId = Guid.NewGuid();
             DataAccessor.AddChangeLogItem(itemId, "switched off", "SyncSuccessful");
@@ -130,12 +118,12 @@ namespace CloudAdminCommon.Tests
             Assert.False(DataAccessor.SecurityItemIsAllowedForIdent(child, "_Read_"));
 
             var assignments = new List<SecurityGroupAssignments> { new SecurityGroupAssignments { ItemId = folder.ItemId, GroupId = groupId, SecurityIdents = new List<string> { "FolderConnections_Read_" } } };
-            SetProperties(folder, BaseIds.NodeRolePropertyIds.BaseSecurity, assignments);
+            SetProperties(folder.ItemId, BaseIds.NodeRolePropertyIds.BaseSecurity, assignments);
             Assert.True(DataAccessor.SecurityItemIsAllowedForIdent(child, "_Read_"));
             Assert.False(DataAccessor.SecurityItemIsAllowedForIdent(child, "_Delete_"));
 
             assignments[0].SecurityIdents[0] = "FolderConnections_Read_:NoInherit";
-            SetProperties(folder, BaseIds.NodeRolePropertyIds.BaseSecurity, assignments);
+            SetProperties(folder.ItemId, BaseIds.NodeRolePropertyIds.BaseSecurity, assignments);
             Assert.True(DataAccessor.SecurityItemIsAllowedForIdent(folder, "_Read_"));
             Assert.False(DataAccessor.SecurityItemIsAllowedForIdent(child, "_Read_"));
         }

@@ -67,7 +67,7 @@ namespace CloudAdminCommon.Tests
         /// <summary>Points the domain settings at a server, binding as the directory's administrator.</summary>
         private static void UseDomain(string server)
         {
-            Store(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.EnvironmentSettings_Domain, new DomainSettings
+            SetProperties(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.EnvironmentSettings_Domain, new DomainSettings
             {
                 Domains = new List<DomainInfo> { new DomainInfo { Domain = server, Username = "CN=admin,DC=corp,DC=example", Password = vSecureIT2.Encrypt("secret") } }
             });

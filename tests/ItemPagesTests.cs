@@ -20,19 +20,12 @@ namespace CloudAdminCommon.Tests
 {
     public class ItemPagesTests : PagesTestBase
     {
-        private static BaseItem AddItem(Guid parentId, Guid nodeTypeId, string text)
-        {
-            var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parentId, NodeTypeId = nodeTypeId, Text = text };
-            DataAccessor.BaseItemSet(item);
-            return item;
-        }
-
         /// <summary>Opens the item's page in its Properties window, edits it and saves; returns what is stored.</summary>
         private static T EditAndSave<T>(BaseItem item, Guid propertiesId, object stored, Action<Control> edit)
         {
             if (stored != null)
             {
-                Store(item.ItemId, propertiesId, stored);
+                SetProperties(item.ItemId, propertiesId, stored);
             }
             using (var window = new PropertiesWindow(item))
             {
@@ -61,7 +54,7 @@ namespace CloudAdminCommon.Tests
         [Fact]
         public void BaseConnectionShowsItsDataDropsUnknownTagsAndSaves()
         {
-            Store(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.EnvironmentSettings_Tags, new TagSettings { Tags = new List<TagInfo> { new TagInfo { Tag = "web" } } });
+            SetProperties(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.EnvironmentSettings_Tags, new TagSettings { Tags = new List<TagInfo> { new TagInfo { Tag = "web" } } });
             BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "srv");
             var saved = EditAndSave<ConnectionProperties>(item, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "a.example", Tags = "web,ghost" }, page =>
             {
@@ -213,26 +206,16 @@ namespace CloudAdminCommon.Tests
             bool refused = false;
             var saved = EditAndSave<ConnectionProperties>(item, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { IpAddress = "10.0.0.1" }, page =>
             {
-                using (var user = new Timer { Interval = 200 })
+                // The address dialog is modal: type a wrong address and press OK, then correct it, as a user would.
+                AnswerDialog<MultipleIpAddressDialog>(() => Click(Find<ButtonEdit>(page, "buttonEditIp").Controls.OfType<Button>().Single()), dialog =>
                 {
-                    // The address dialog is modal: type a wrong address and press OK, then correct it, as a user would.
-                    user.Tick += (s, e) =>
-                    {
-                        Form dialog = Application.OpenForms.OfType<MultipleIpAddressDialog>().FirstOrDefault();
-                        if (dialog != null)
-                        {
-                            user.Stop();
-                            TextBox additional = dialog.Controls.OfType<TextBox>().Single(t => t.Multiline);
-                            additional.Text = "10.0.0.2\r\nnonsense";
-                            Click(dialog.AcceptButton as Control);
-                            refused = dialog.DialogResult != DialogResult.OK;
-                            additional.Text = "10.0.0.2\r\n10.0.0.3";
-                            Click(dialog.AcceptButton as Control);
-                        }
-                    };
-                    user.Start();
-                    Click(Find<ButtonEdit>(page, "buttonEditIp").Controls.OfType<Button>().Single());
-                }
+                    TextBox additional = dialog.Controls.OfType<TextBox>().Single(t => t.Multiline);
+                    additional.Text = "10.0.0.2\r\nnonsense";
+                    Click(dialog.AcceptButton as Control);
+                    refused = dialog.DialogResult != DialogResult.OK;
+                    additional.Text = "10.0.0.2\r\n10.0.0.3";
+                    Click(dialog.AcceptButton as Control);
+                });
             });
             Assert.True(refused);
             Assert.Contains(Messages.Texts, t => t.Contains("nonsense"));

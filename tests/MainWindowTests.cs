@@ -57,22 +57,10 @@ namespace CloudAdminCommon.Tests
             base.Dispose();
         }
 
-        private static BaseItem AddItem(Guid parentId, Guid nodeTypeId, string text, Guid imageId = default(Guid))
-        {
-            var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parentId, NodeTypeId = nodeTypeId, Text = text, ImageId = imageId };
-            DataAccessor.BaseItemSet(item);
-            return item;
-        }
-
-        private static void SetProperties(IBaseItem item, Guid propertiesId, object value)
-        {
-            DataAccessor.PropertiesSet(item, new PropertiesItemData { ItemId = item.ItemId, PropertiesId = propertiesId, XmlData = SerializerFunctions.GetXmlStringForObject(value.GetType(), value) });
-        }
-
         private static BaseItem AddConnection(Guid parentId, string text, ConnectionProtocols protocol, string destination)
         {
             BaseItem item = AddItem(parentId, BaseIds.NodeTypeIds.Connection, text, BaseIds.ImageIds.Connection);
-            SetProperties(item, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Protocol = protocol, Destination = destination });
+            SetProperties(item.ItemId, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Protocol = protocol, Destination = destination });
             return item;
         }
 
@@ -153,7 +141,7 @@ namespace CloudAdminCommon.Tests
                     return DialogResult.OK;
                 }
                 d.Show();
-                ((IButtonControl)d.Controls.Find("simpleButtonOK", true).Single()).PerformClick();
+                Find<IButtonControl>(d, "simpleButtonOK").PerformClick();
                 return DialogResult.OK;
             };
 
@@ -188,15 +176,15 @@ namespace CloudAdminCommon.Tests
         public void DoubleClickDoesWhatTheFolderSays()
         {
             BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Ask");
-            SetProperties(folder, BaseIds.NodeRolePropertyIds.FolderConnection, new FolderConnectionProperties { DoubleClickAction = DoubleClickAction.ConnectMultipleOptions });
+            SetProperties(folder.ItemId, BaseIds.NodeRolePropertyIds.FolderConnection, new FolderConnectionProperties { DoubleClickAction = DoubleClickAction.ConnectMultipleOptions });
             BaseItem asking = AddConnection(folder.ItemId, "asking", ConnectionProtocols.localDir, m_TestFolder);
             BaseItem direct = AddConnection(RootItemIds.Connections, "direct", ConnectionProtocols.localDir, m_TestFolder);
             BaseItem view = AddItem(RootItemIds.Views, BaseIds.NodeTypeIds.View, "my view");
-            SetProperties(view, BaseIds.NodeRolePropertyIds.View_General, new ViewProperties { ViewType = ViewType.FIND, Data = "direct" });
+            SetProperties(view.ItemId, BaseIds.NodeRolePropertyIds.View_General, new ViewProperties { ViewType = ViewType.FIND, Data = "direct" });
             m_Window.LoadTree();
 
             string shownName = null;
-            m_Window.Answer = d => { shownName = d.Controls.Find("textEditConnectionName", true).Single().Text; return DialogResult.Cancel; };
+            m_Window.Answer = d => { shownName = Find<Control>(d, "textEditConnectionName").Text; return DialogResult.Cancel; };
             m_Window.DoubleClickItem(asking);
             Assert.IsType<ConnectMultipleOptions>(m_Window.Dialogs.Single());
             Assert.Equal("asking", shownName);
@@ -205,8 +193,8 @@ namespace CloudAdminCommon.Tests
             // The options chosen reach the connect: here another protocol, which no plug-in serves.
             m_Window.Answer = d =>
             {
-                ((DevExpress.XtraEditors.CheckEdit)d.Controls.Find("checkBoxConnectWithProtocol", true).Single()).Checked = true;
-                ((DevExpress.XtraEditors.ImageComboBoxEdit)d.Controls.Find("imageComboBoxEditProtocol", true).Single()).SelectedIndex = 0;
+                Find<DevExpress.XtraEditors.CheckEdit>(d, "checkBoxConnectWithProtocol").Checked = true;
+                Find<DevExpress.XtraEditors.ImageComboBoxEdit>(d, "imageComboBoxEditProtocol").SelectedIndex = 0;
                 return DialogResult.OK;
             };
             m_Window.DoubleClickItem(asking);
@@ -227,9 +215,9 @@ namespace CloudAdminCommon.Tests
         public void DoubleClickConnectsNotOrWithCustomCredentialsAsTheFolderSays()
         {
             BaseItem none = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "None");
-            SetProperties(none, BaseIds.NodeRolePropertyIds.FolderConnection, new FolderConnectionProperties { DoubleClickAction = DoubleClickAction.ConnectNone });
+            SetProperties(none.ItemId, BaseIds.NodeRolePropertyIds.FolderConnection, new FolderConnectionProperties { DoubleClickAction = DoubleClickAction.ConnectNone });
             BaseItem custom = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Custom");
-            SetProperties(custom, BaseIds.NodeRolePropertyIds.FolderConnection, new FolderConnectionProperties { DoubleClickAction = DoubleClickAction.ConnectCustomCreds });
+            SetProperties(custom.ItemId, BaseIds.NodeRolePropertyIds.FolderConnection, new FolderConnectionProperties { DoubleClickAction = DoubleClickAction.ConnectCustomCreds });
             BaseItem idle = AddConnection(none.ItemId, "idle", ConnectionProtocols.localDir, m_TestFolder);
             BaseItem asked = AddConnection(custom.ItemId, "asked", ConnectionProtocols.localDir, m_TestFolder);
             m_Window.Answer = d =>
@@ -252,7 +240,6 @@ namespace CloudAdminCommon.Tests
         {
             BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin");
             var first = new ConnectMultipleOptions();
-            T Find<T>(Form f, string name) => (T)(object)f.Controls.Find(name, true).Single();
             var protocol = Find<DevExpress.XtraEditors.ImageComboBoxEdit>(first, "imageComboBoxEditProtocol");
             protocol.SelectedItem = protocol.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().Single(i => ((IConnectionProtocol)i.Value).Protocol == ConnectionProtocols.localDir);
             Find<DevExpress.XtraEditors.CheckEdit>(first, "checkBoxConnectWithProtocol").Checked = false;
@@ -306,7 +293,7 @@ namespace CloudAdminCommon.Tests
             Assert.Same(Node(web.ItemId), m_Window.TreeList.FocusedNode);
             Assert.True(Node(site.ItemId).Expanded);
 
-            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.UserSettings_FilterFind, new FilterSettings { ShowEntireBranch = true });
+            SetProperties(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.UserSettings_FilterFind, new FilterSettings { ShowEntireBranch = true });
             ConfigDataAccessor.Load();
             m_Window.Find("rack");
             Assert.Same(Node(rack.ItemId), m_Window.TreeList.FocusedNode);
@@ -382,7 +369,7 @@ namespace CloudAdminCommon.Tests
                 Assert.NotEqual(333, next.TreeList.Columns[1].Width);
             }
 
-            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.UserSettings_Application, new ApplicationSettings { SaveTreeView = true });
+            SetProperties(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.UserSettings_Application, new ApplicationSettings { SaveTreeView = true });
             m_Window.SaveLayouts();
             using (var next = new TestWindow())
             {

@@ -129,8 +129,7 @@ namespace CloudAdminCommon.Tests
         public void SettingsPageSavesItsEdit(string name)
         {
             Case c = SettingsCases[name];
-            IBaseItem settings = DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId);
-            Store(settings, c.Page, c.Stored);
+            SetProperties(ConfigDataAccessor.SettingsId, c.Page, c.Stored);
             c.Check(RoundTrip(new OptionsWindow(), c.Page, c.Edit));
         }
 
@@ -138,27 +137,17 @@ namespace CloudAdminCommon.Tests
         public void IconIsAddedThroughTheCustomIconDialog()
         {
             var kept = new SvgImageParams { Name = "Old" };
-            Store(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), P.EnvironmentSettings_SvgImages, new SvgImageSettings { Images = new List<SvgImageParams> { kept } });
+            SetProperties(ConfigDataAccessor.SettingsId, P.EnvironmentSettings_SvgImages, new SvgImageSettings { Images = new List<SvgImageParams> { kept } });
 
             var result = (SvgImageSettings)RoundTrip(new OptionsWindow(), P.EnvironmentSettings_SvgImages, p =>
             {
-                using (var user = new Timer { Interval = 200 })
+                // The dialog is modal: fill it in and press OK as a user would.
+                AnswerDialog<CustomSvgImageDialog>(() => Find<SimpleButton>(p, "simpleButtonAdd").PerformClick(), dialog =>
                 {
-                    // The dialog is modal: fill it in and press OK as a user would.
-                    user.Tick += (s, e) =>
-                    {
-                        Form dialog = Application.OpenForms.OfType<CustomSvgImageDialog>().FirstOrDefault();
-                        if (dialog != null)
-                        {
-                            user.Stop();
-                            Find<TextEdit>(dialog, "textEditDescription").Text = "Web";
-                            Find<ButtonEdit>(dialog, "buttonEditCustomText").Text = "W";
-                            Find<SimpleButton>(dialog, "simpleButtonOK").PerformClick();
-                        }
-                    };
-                    user.Start();
-                    Find<SimpleButton>(p, "simpleButtonAdd").PerformClick();
-                }
+                    Find<TextEdit>(dialog, "textEditDescription").Text = "Web";
+                    Find<ButtonEdit>(dialog, "buttonEditCustomText").Text = "W";
+                    Find<SimpleButton>(dialog, "simpleButtonOK").PerformClick();
+                });
             });
 
             Assert.Equal(new[] { "Old:Abc", "Web:W" }, result.Images.Select(i => i.Name + ":" + i.Text));
@@ -182,13 +171,13 @@ namespace CloudAdminCommon.Tests
         [Fact]
         public void ItemCustomFieldsFollowTheEnvironmentsFields()
         {
-            Store(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), P.EnvironmentSettings_AddCustomFields, new AddCustomFieldProperties
+            SetProperties(ConfigDataAccessor.SettingsId, P.EnvironmentSettings_AddCustomFields, new AddCustomFieldProperties
             {
                 CustomFields = new List<AddCustomFieldInfo> { Field("1", "Site", ""), Field("2", "Owner", "IT") }
             });
             BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "server01");
             // "Retired" is no longer defined: AddCustomFieldsParser drops it, and adds Owner with its default.
-            Store(item, P.ItemAddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { Field("9", "Retired", "x"), Field("1", "Site", "B") } });
+            SetProperties(item.ItemId, P.ItemAddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { Field("9", "Retired", "x"), Field("1", "Site", "B") } });
 
             var result = (AddCustomFieldProperties)RoundTrip(new PropertiesWindow(item), P.ItemAddCustomFields, p =>
             {
@@ -204,7 +193,7 @@ namespace CloudAdminCommon.Tests
         [Fact]
         public void ACustomFieldValueIsEditedInTheClickedCell()
         {
-            Store(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), P.EnvironmentSettings_AddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { Field("1", "Site", "") } });
+            SetProperties(ConfigDataAccessor.SettingsId, P.EnvironmentSettings_AddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { Field("1", "Site", "") } });
             BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "server01");
 
             var result = (AddCustomFieldProperties)RoundTrip(new PropertiesWindow(item), P.ItemAddCustomFields, p =>
@@ -230,7 +219,7 @@ namespace CloudAdminCommon.Tests
         {
             BaseItem item = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin");
             byte[] old = vSecureIT2.SetClearTextPassword("old");
-            Store(item, P.CredentialProperties, new CredentialsProperties { Username = "admin", Password = old });
+            SetProperties(item.ItemId, P.CredentialProperties, new CredentialsProperties { Username = "admin", Password = old });
 
             // Unchanged, the stored bytes stay; a new password is stored encrypted with its date.
             var same = (CredentialsProperties)RoundTrip(new PropertiesWindow(item), P.CredentialProperties, p => Find<TextEdit>(p, "textEditDomain").Text = "corp");
@@ -247,7 +236,7 @@ namespace CloudAdminCommon.Tests
         {
             BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "folder");
             Guid notLoaded = Guid.NewGuid();
-            Store(folder, P.BaseRoles, new List<Guid> { notLoaded });
+            SetProperties(folder.ItemId, P.BaseRoles, new List<Guid> { notLoaded });
 
             var roles = (List<Guid>)RoundTrip(new PropertiesWindow(folder), P.BaseRoles, p =>
             {
@@ -265,18 +254,6 @@ namespace CloudAdminCommon.Tests
             return new AddCustomFieldInfo { FieldId = id, FieldName = name, FieldValue = value };
         }
 
-        private static BaseItem AddItem(Guid parentId, Guid nodeTypeId, string text)
-        {
-            var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parentId, NodeTypeId = nodeTypeId, Text = text };
-            DataAccessor.BaseItemSet(item);
-            return item;
-        }
-
-        private static void Store(IBaseItem item, Guid pageId, object value)
-        {
-            DataAccessor.PropertiesSet(item, new PropertiesItemData { ItemId = item.ItemId, PropertiesId = pageId, XmlData = SerializerFunctions.GetXmlStringForObject(value.GetType(), value) });
-        }
-
         /// <summary>Opens the page in the window, lets edit change it, presses Apply and returns what the store then holds for the page.</summary>
         private static object RoundTrip(PagesWindow window, Guid pageId, Action<Control> edit)
         {
@@ -292,11 +269,6 @@ namespace CloudAdminCommon.Tests
             }
             Type type = NodeRolePropertiesAccessor.GetNodeTypeProperty(pageId).PropertyDataType;
             return SerializerFunctions.GetObjectFromXmlString(type, DataAccessor.PropertiesGet(item.ItemId, nodeTypeId, pageId));
-        }
-
-        private static T Find<T>(Control page, string name) where T : Control
-        {
-            return (T)page.Controls.Find(name, true).Single();
         }
 
         /// <summary>Presses the page's Add button and types the values into the new row.</summary>

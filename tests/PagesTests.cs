@@ -37,15 +37,7 @@ namespace CloudAdminCommon.Tests
             base.Dispose();
         }
 
-        protected static T Find<T>(Control page, string name) where T : Control => (T)page.Controls.Find(name, true).Single();
-
         protected static T Field<T>(object page, string name) => (T)page.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-
-        /// <summary>Stores a page's data object on the item (for all users).</summary>
-        protected static void Store(Guid itemId, Guid propertiesId, object value, Guid userId = default(Guid))
-        {
-            DataAccessor.PropertiesSet(null, new PropertiesItemData { ItemId = itemId, PropertiesId = propertiesId, UserId = userId, XmlData = SerializerFunctions.GetXmlStringForObject(value.GetType(), value) });
-        }
 
         protected static T Read<T>(Guid itemId, Guid propertiesId) => (T)SerializerFunctions.GetObjectFromXmlString(typeof(T), DataAccessor.PropertiesGet(itemId, Guid.Empty, propertiesId));
 
@@ -124,7 +116,7 @@ namespace CloudAdminCommon.Tests
         public void SettingsPageShowsItsStoredDataAndSavesAChange(string pageName)
         {
             Case c = Cases[pageName];
-            Store(ConfigDataAccessor.SettingsId, c.Id, c.Stored);
+            SetProperties(ConfigDataAccessor.SettingsId, c.Id, c.Stored);
             using (var window = new OptionsWindow())
             {
                 Control page = window.ShowPage(c.Id);
@@ -157,29 +149,19 @@ namespace CloudAdminCommon.Tests
         [Fact]
         public void QuickSearchPagePicksTheSearchFoldersThroughItsButton()
         {
-            DataAccessor.BaseItemSet(new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = RootItemIds.Connections, NodeTypeId = BaseIds.NodeTypeIds.FolderConnections, Text = "Servers" });
+            AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Servers");
             using (var window = new OptionsWindow())
             {
                 Control page = window.ShowPage(BaseIds.NodeRolePropertyIds.UserSettings_QuickSearch);
                 Find<CheckEdit>(page, "checkEditSelectFolders").Checked = true;
                 Button ellipsis = Find<ButtonEdit>(page, "buttonEditSearchFolders").Controls.OfType<Button>().Single();
                 Assert.True(ellipsis.Enabled);
-                using (var user = new Timer { Interval = 200 })
+                // The folder dialog is modal: tick the folder and press OK as a user would.
+                AnswerDialog<SelectMultipleFoldersForm>(() => Click(ellipsis), dialog =>
                 {
-                    // The folder dialog is modal: tick the folder and press OK as a user would.
-                    user.Tick += (s, e) =>
-                    {
-                        Form dialog = Application.OpenForms.OfType<SelectMultipleFoldersForm>().FirstOrDefault();
-                        if (dialog != null)
-                        {
-                            user.Stop();
-                            dialog.Controls.OfType<TreeView>().Single().Nodes[0].Checked = true;
-                            Click(dialog.AcceptButton as Control);
-                        }
-                    };
-                    user.Start();
-                    Click(ellipsis);
-                }
+                    dialog.Controls.OfType<TreeView>().Single().Nodes[0].Checked = true;
+                    Click(dialog.AcceptButton as Control);
+                });
                 window.Save(false, true);
             }
             using (var window = new OptionsWindow())

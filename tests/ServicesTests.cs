@@ -7,10 +7,8 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
-using System.Windows.Forms;
 using CloudAdminAPI.Access;
 using CloudAdminAPI.DataObjects;
-using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.Access;
 using CloudAdminCommon.Config;
 using CloudAdminCommon.DataObjects;
@@ -34,26 +32,13 @@ namespace CloudAdminCommon.Tests
             MessagesAccessor.Messages = m_Messages;
         }
 
-        private static BaseItem AddItem(Guid parentId, Guid nodeTypeId, string text, bool isPrivate = false)
-        {
-            var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parentId, NodeTypeId = nodeTypeId, Text = text, Private = isPrivate, UserId = isPrivate ? DataAccessor.UserId : Guid.Empty };
-            DataAccessor.BaseItemSet(item);
-            return item;
-        }
-
-        private static void SetProperties(IBaseItem item, Guid propertiesId, object value, bool perUser = false)
-        {
-            DataAccessor.PropertiesSet(item, new PropertiesItemData { ItemId = item.ItemId, PropertiesId = propertiesId, UserId = perUser ? DataAccessor.UserId : Guid.Empty,
-                XmlData = SerializerFunctions.GetXmlStringForObject(value.GetType(), value) });
-            ConfigDataAccessor.Load();
-        }
-
         private static void SetSysLog(bool active, SysLogSettings.SysLogFormats format, int port)
         {
-            SetProperties(DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId), BaseIds.NodeRolePropertyIds.EnvironmentSettings_SysLogServers, new SysLogSettings
+            SetProperties(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.EnvironmentSettings_SysLogServers, new SysLogSettings
             {
                 ActivateSysLog = active, Format = (int)format, Servers = new List<SysLogServer> { new SysLogServer { Server = "127.0.0.1", Port = port.ToString() } }
             });
+            ConfigDataAccessor.Load();
         }
 
         /// <summary>Points syslog at a listener on a free port, writes a log entry as the program does and returns the datagram received, or null.</summary>
@@ -132,14 +117,15 @@ namespace CloudAdminCommon.Tests
         {
             BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Servers");
             BaseItem conn = AddItem(folder.ItemId, BaseIds.NodeTypeIds.Connection, "web01");
-            BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin", true);
-            IBaseItem settings = DataAccessor.BaseItemGet(ConfigDataAccessor.SettingsId);
-            SetProperties(conn, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "web01.example", IpAddress = "127.0.0.1", Custom1 = "blue", Protocol = ConnectionProtocols.Rdp });
-            SetProperties(cred, BaseIds.NodeRolePropertyIds.CredentialProperties, new CredentialsProperties { Username = "admin", Domain = "CORP", Password = vSecureIT2.SetClearTextPassword("s3cret") });
-            SetProperties(conn, BaseIds.NodeRolePropertyIds.CredAssignment, new AssignedCredentialsProperties { CredentialsId = cred.ItemId });
+            BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin", isPrivate: true);
+            Guid settings = ConfigDataAccessor.SettingsId;
+            SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "web01.example", IpAddress = "127.0.0.1", Custom1 = "blue", Protocol = ConnectionProtocols.Rdp });
+            SetProperties(cred.ItemId, BaseIds.NodeRolePropertyIds.CredentialProperties, new CredentialsProperties { Username = "admin", Domain = "CORP", Password = vSecureIT2.SetClearTextPassword("s3cret") });
+            SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.CredAssignment, new AssignedCredentialsProperties { CredentialsId = cred.ItemId });
             SetProperties(settings, BaseIds.NodeRolePropertyIds.EnvironmentSettings_AddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { new AddCustomFieldInfo { FieldName = "Rack" } } });
-            SetProperties(conn, BaseIds.NodeRolePropertyIds.ItemAddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { new AddCustomFieldInfo { FieldName = "Rack", FieldValue = "R7" } } });
-            SetProperties(settings, BaseIds.NodeRolePropertyIds.UserSettings_Variables, new VariableSettings { Variables = new List<VariableInfo> { new VariableInfo { VarName = "Site", VarValue = "Berlin" } } }, true);
+            SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.ItemAddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { new AddCustomFieldInfo { FieldName = "Rack", FieldValue = "R7" } } });
+            SetProperties(settings, BaseIds.NodeRolePropertyIds.UserSettings_Variables, new VariableSettings { Variables = new List<VariableInfo> { new VariableInfo { VarName = "Site", VarValue = "Berlin" } } }, DataAccessor.UserId);
+            ConfigDataAccessor.Load();
 
             string args = VariableParser.ParseArgs("/v:%Destination% /ip:%IPADDRESS% /u:%Domain%\\%Username% /p:%Password% /c:%Custom1% /f:%ConnectionFolderName% " +
                 "/r:%customfield_Rack% /s:%CUSTOM_Site% /m:%LocalComputerName% /port:%RdpPort% /n:%Nope%", conn.ItemId);
@@ -157,12 +143,9 @@ namespace CloudAdminCommon.Tests
             DataAccessor.User2FAUpdate(user);
 
             using (var page = new TfaSettingsControl())
-            using (var closer = new Timer { Interval = 200 })
             {
                 // The page confirms the reset in a message box: close it as a user would.
-                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
-                closer.Start();
-                typeof(TfaSettingsControl).GetMethod("simpleButtonReset2FA_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
+                ClosingForms(() => typeof(TfaSettingsControl).GetMethod("simpleButtonReset2FA_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty }));
             }
 
             Startup.OpenAndSignIn(Environment);
@@ -182,13 +165,8 @@ namespace CloudAdminCommon.Tests
 
             var card = new EnvironmentData { EnvironmentName = "Card", EnvironmentType = EnvironmentTypes.LocalDesktop, EnvironmentProtection = EnvironmentProtectionTypes.Smartcard,
                 ConnectionString = Path.Combine(Folder, "card") };
-            using (var closer = new Timer { Interval = 200 })
-            {
-                // Without a certificate store the check reports its failure in a message box: close it.
-                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
-                closer.Start();
-                Assert.Throws<UnauthorizedAccessException>(() => Startup.OpenAndSignIn(card));
-            }
+            // Without a certificate store the check reports its failure in a message box: close it.
+            ClosingForms(() => Assert.Throws<UnauthorizedAccessException>(() => Startup.OpenAndSignIn(card)));
             Assert.False(Directory.Exists(card.ConnectionString));
         }
     }

@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using CloudAdminAPI.Access;
+using CloudAdminAPI.DataObjects;
 using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.Access;
 using CloudAdminCommon.Config;
 using CloudAdminHost;
+using CommonHelper.Helper;
 
 namespace CloudAdminCommon.Tests
 {
@@ -50,6 +53,52 @@ namespace CloudAdminCommon.Tests
         public virtual void Dispose()
         {
             Directory.Delete(Folder, true);
+        }
+
+        /// <summary>Adds an item to the store; a private one belongs to the signed-in user.</summary>
+        protected static BaseItem AddItem(Guid parentId, Guid nodeTypeId, string text, Guid imageId = default(Guid), bool isPrivate = false)
+        {
+            var item = new BaseItem { ItemId = Guid.NewGuid(), ParentItemId = parentId, NodeTypeId = nodeTypeId, Text = text, ImageId = imageId, Private = isPrivate, UserId = isPrivate ? DataAccessor.UserId : Guid.Empty };
+            DataAccessor.BaseItemSet(item);
+            return item;
+        }
+
+        /// <summary>Stores a page's data object on the item (for all users unless a user is given).</summary>
+        protected static void SetProperties(Guid itemId, Guid propertiesId, object value, Guid userId = default(Guid))
+        {
+            DataAccessor.PropertiesSet(null, new PropertiesItemData { ItemId = itemId, PropertiesId = propertiesId, UserId = userId, XmlData = SerializerFunctions.GetXmlStringForObject(value.GetType(), value) });
+        }
+
+        protected static T Find<T>(Control parent, string name) => (T)(object)parent.Controls.Find(name, true).Single();
+
+        /// <summary>Runs show, which shows a modal dialog of type T, and answers the dialog through answer as a user would.</summary>
+        protected static void AnswerDialog<T>(Action show, Action<T> answer) where T : Form
+        {
+            using (var user = new Timer { Interval = 200 })
+            {
+                user.Tick += (s, e) =>
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (dialog != null)
+                    {
+                        user.Stop();
+                        answer(dialog);
+                    }
+                };
+                user.Start();
+                show();
+            }
+        }
+
+        /// <summary>Runs action, closing every open form (the message boxes it shows) as a user would.</summary>
+        protected static void ClosingForms(Action action)
+        {
+            using (var closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+                closer.Start();
+                action();
+            }
         }
     }
 
