@@ -7,8 +7,9 @@ using CloudAdminCommon.Interfaces;
 namespace CloudAdminHost
 {
     /// <summary>
-    /// A connection open in the main window's document area: holds the protocol's client control;
-    /// closing it disconnects the control and takes it out of ConnectionManager.
+    /// A connection open in the main window's document area or in a window of its own: holds the
+    /// protocol's client control; closing it disconnects the control, closes its window and takes it
+    /// out of ConnectionManager.
     /// </summary>
     public class ConnectionDocument : Panel, IConnectionDocument
     {
@@ -40,6 +41,7 @@ namespace CloudAdminHost
             m_Closed = true;
             ClientControl.Disconnect();
             m_Close(this);
+            (Parent as Form)?.Close();
             ConnectionManagerAccessor.ConnectionManager.RemoveConnection(this);
         }
     }

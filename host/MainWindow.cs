@@ -358,7 +358,12 @@ namespace CloudAdminHost
             if (options.SetConnectIP)
                 connection.ConnectField = ConnectFields.IP;
             if (options.SetPlace)
+            {
                 connection.ConnPlace = options.Place;
+                connection.DisplayProperties = connection.DisplayProperties ?? new DisplayProperties();
+                connection.DisplayProperties.ShowInTab = options.Place == ConnectionPlace.TabView;
+                connection.DisplayProperties.AutoSize = options.Place == ConnectionPlace.FullScreen;
+            }
             return OpenConnection(connection);
         }
 
@@ -441,17 +446,99 @@ namespace CloudAdminHost
                     string.Format("No plug-in offers a client control for the protocol {0} ({1}).", protocol, item.Text));
                 return null;
             }
+            string reason = AskBeforeConnect(connection);
+            if (reason == null)
+                return null;
             var document = new ConnectionDocument(connection, client, d => tabbedView.RemoveDocument(d));
             tabbedView.AddDocument(document).Caption = item.Text;
+            PlaceDocument(document);
             if (!client.Connect(connection, connection.CredentialsParameter))
             {
-                tabbedView.RemoveDocument(document);
+                document.CloseDocument();
                 MessagesAccessor.Messages.AddMessage(this, CloudAdminAPI.Access.MessageTypes.Warning,
                     string.Format("{0} could not connect to {1}.", item.Text, connection.ConnectionProperties.Destination));
                 return null;
             }
-            ConnectionManagerAccessor.ConnectionManager.AddConnection(document);
+            ConnectionManagerAccessor.ConnectionManager.AddConnection(document, reason);
             return document;
+        }
+
+        /// <summary>
+        /// What the connection's pages ask before it connects: the reason (optional, or mandatory and then not empty) and
+        /// the password of a credential that always asks for it. With its folder's "Connect with" IP address it goes to its
+        /// IP address. Returns the reason, or null when the user cancels.
+        /// </summary>
+        private string AskBeforeConnect(ConnectionParameter connection)
+        {
+            if (connection.ConnectField == ConnectFields.IP)
+                connection.ConnectionProperties.Destination = connection.ConnectionProperties.IpAddress;
+            string reason = string.Empty;
+            ConnectReasonTypes ask = connection.ConnectionPrePostAppProperties?.ConnectReason ?? ConnectReasonTypes.None;
+            if (ask != ConnectReasonTypes.None)
+            {
+                using (var prompt = new ReasonPrompt(connection.BaseItem.Text, ask == ConnectReasonTypes.Mandatory))
+                {
+                    do
+                    {
+                        if (ShowModal(prompt) != DialogResult.OK)
+                            return null;
+                        reason = prompt.ReasonBox.Text.Trim();
+                    } while (ask == ConnectReasonTypes.Mandatory && reason == string.Empty);
+                }
+            }
+            CredentialsProperties creds = connection.CredentialsParameter?.CredentialsProperties;
+            if (creds != null && creds.AlwaysPromptForPassword)
+            {
+                using (var prompt = new CredentialsPrompt(connection.BaseItem.Text))
+                {
+                    prompt.UsernameBox.Text = creds.Domain + (creds.Domain != "" ? "\\" : "") + creds.Username;
+                    prompt.UsernameBox.ReadOnly = true;
+                    prompt.SaveBox.Visible = false;
+                    if (ShowModal(prompt) != DialogResult.OK)
+                        return null;
+                    creds.Password = prileno.vSIT2.vSecureIT2.SetClearTextPassword(prompt.PasswordBox.Text);
+                }
+            }
+            return reason;
+        }
+
+        private static readonly Random s_Random = new Random();
+
+        /// <summary>
+        /// Leaves a new document in its tab, coloured as its display settings say (a colour of its own when random), or
+        /// moves it to a window of its own on the chosen monitor: its size, or full screen (auto size), which the client
+        /// may ask to leave. Closing the window closes the connection.
+        /// </summary>
+        private void PlaceDocument(ConnectionDocument document)
+        {
+            DisplayProperties display = document.ConnectionParams.DisplayProperties;
+            if (display.ShowInTab)
+            {
+                ((Document)tabbedView.Documents.First(d => d.Control == document)).Appearance.Header.BackColor = display.TabColor == string.Empty
+                    ? GradientColorHelper.FromAhsb(255, s_Random.Next(360), 0.7f, 0.6f) : ColorTranslator.FromHtml(display.TabColor);
+                return;
+            }
+            tabbedView.RemoveDocument(document);
+            Screen screen = Screen.AllScreens.ElementAtOrDefault(display.Monitor) ?? Screen.PrimaryScreen;
+            var window = new Form { Text = document.Text, StartPosition = FormStartPosition.Manual };
+            void Place(bool fullScreen)
+            {
+                window.FormBorderStyle = fullScreen ? FormBorderStyle.None : FormBorderStyle.Sizable;
+                window.ClientSize = fullScreen ? screen.Bounds.Size : new Size(display.ResolutionX, display.ResolutionY);
+                Rectangle area = fullScreen ? screen.Bounds : screen.WorkingArea;
+                window.Location = new Point(area.X + (area.Width - window.Width) / 2, area.Y + (area.Height - window.Height) / 2);
+            }
+            Place(display.AutoSize);
+            window.Controls.Add(document);
+            window.FormClosed += (s, e) => document.CloseDocument();
+            document.ClientControl.OnRequestLeaveFullScreen += () =>
+            {
+                Place(false);
+                document.ClientControl.LeaveFullScreen();
+            };
+            window.Show();
+            if (display.AutoSize)
+                document.ClientControl.FullScreen();
         }
 
         #endregion
@@ -610,7 +697,7 @@ namespace CloudAdminHost
             {
                 IBaseItem item = DataAccessor.BaseItemGet(p.ItemId);
                 if (item != null)
-                    Connect(item);
+                    ConnectWithOptions(item, new ConnectionOptions { SetCreds = true, CredentialsId = p.CredId, SetProtocol = true, Protocol = p.Protocol });
             }
             LoadTree();
         }

@@ -311,7 +311,7 @@ namespace CloudAdminCommon.Tests
                 window.NavigationPanel.DockedSize = new System.Drawing.Size(222, 222);
                 BaseItem layout = AddItem(RootItemIds.Layouts, BaseIds.NodeTypeIds.Layout, "Evening");
                 SetProperties(layout.ItemId, BaseIds.NodeRolePropertyIds.Layout_General,
-                    new LayoutProperties { LayoutXml = window.SaveBarLayoutToXml(), RestoreConnections = new List<ConnStateParams> { new ConnStateParams { ItemId = connection.ItemId } } });
+                    new LayoutProperties { LayoutXml = window.SaveBarLayoutToXml(), RestoreConnections = new List<ConnStateParams> { new ConnStateParams { ItemId = connection.ItemId, Protocol = ConnectionProtocols.localDir } } });
                 window.NavigationPanel.DockedSize = new System.Drawing.Size(400, 400);
                 connections.DisconnectAll(true);
                 CommandLineJobs.RunStartAction(window, Args("-loadlayout:evening"));

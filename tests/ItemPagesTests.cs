@@ -40,7 +40,7 @@ namespace CloudAdminCommon.Tests
         {
             using (var window = new PropertiesWindow(AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "srv")))
             {
-                Guid[] ids = { BaseIds.NodeRolePropertyIds.ConnectionProperties, BaseIds.NodeRolePropertyIds.BaseDisplay, BaseIds.NodeRolePropertyIds.ConnectionPrePostApp, BaseIds.NodeRolePropertyIds.CredAssignment, BaseIds.NodeRolePropertyIds.BaseSecurity };
+                Guid[] ids = { BaseIds.NodeRolePropertyIds.ConnectionProperties, BaseIds.NodeRolePropertyIds.BaseDisplay, BaseIds.NodeRolePropertyIds.ConnectionPrePostApp, BaseIds.NodeRolePropertyIds.BaseSecurity };
                 Assert.All(ids, id => Assert.Single(window.Pages, p => p.RolePropertiesId == id));
                 Assert.DoesNotContain(window.Pages, p => p.RolePropertiesId == BaseIds.NodeRolePropertyIds.FolderConnection);
             }
@@ -151,6 +151,7 @@ namespace CloudAdminCommon.Tests
         {
             BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin");
             BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "srv");
+            SetProperties(item.ItemId, BaseIds.NodeRolePropertyIds.BaseRoles, new List<Guid> { BaseIds.NodeRoleIds.Credentials });
             var saved = EditAndSave<AssignedCredentialsProperties>(item, BaseIds.NodeRolePropertyIds.CredAssignment, new AssignedCredentialsProperties { CredentialsId = cred.ItemId }, page =>
             {
                 Assert.Equal(cred.ItemId, ((IBaseItem)Find<PopupContainerEdit>(page, "popupContainerEditCreds").EditValue).ItemId);
@@ -225,7 +226,9 @@ namespace CloudAdminCommon.Tests
         [Fact]
         public void ReadOnlyItemPagesLockTheirEditors()
         {
-            using (var window = new PropertiesWindow(AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "srv")) { ReadOnly = true })
+            BaseItem item = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "srv");
+            SetProperties(item.ItemId, BaseIds.NodeRolePropertyIds.BaseRoles, new List<Guid> { BaseIds.NodeRoleIds.Credentials });
+            using (var window = new PropertiesWindow(item) { ReadOnly = true })
             {
                 Assert.False(Find<PopupContainerEdit>(window.ShowPage(BaseIds.NodeRolePropertyIds.CredAssignment), "popupContainerEditCreds").Enabled);
                 Assert.False(Find<SimpleButton>(window.ShowPage(BaseIds.NodeRolePropertyIds.BaseSecurity), "simpleButtonAdd").Enabled);

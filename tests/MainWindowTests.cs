@@ -406,5 +406,102 @@ namespace CloudAdminCommon.Tests
             Assert.Contains(m_Messages.Texts, t => t.Contains("Rdp") && t.Contains("db01"));
             Assert.Empty(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId));
         }
+
+        [Fact]
+        public void AConnectionOpensInAWindowOfItsOwnAtItsSizeAndClosingItDisconnects()
+        {
+            BaseItem conn = AddConnection(RootItemIds.Connections, "files", ConnectionProtocols.localDir, m_TestFolder);
+            SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.BaseDisplay, new DisplayProperties { ShowInTab = false, ResolutionX = 640, ResolutionY = 480 });
+
+            Form window = m_Window.Connect(conn).FindForm();
+
+            Assert.Equal(new System.Drawing.Size(640, 480), window.ClientSize);
+            Assert.Equal(0, m_Window.DocumentView.Documents.Count);
+            window.Close();
+            Assert.Empty(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId));
+        }
+
+        [Fact]
+        public void AMandatoryReasonIsAskedUntilGivenAndKeptInTheHistory()
+        {
+            BaseItem conn = AddConnection(RootItemIds.Connections, "files", ConnectionProtocols.localDir, m_TestFolder);
+            SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.ConnectionPrePostApp, new ConnectionPrePostAppProperties { ConnectReason = ConnectReasonTypes.Mandatory });
+            var reasons = new Queue<string>(new[] { " ", "patch day" });
+            m_Window.Answer = d => { ((ReasonPrompt)d).ReasonBox.Text = reasons.Dequeue(); return DialogResult.OK; };
+
+            m_Window.Connect(conn);
+            m_Window.Answer = d => DialogResult.Cancel;
+            Assert.Null(m_Window.Connect(conn));
+
+            Assert.Equal(3, m_Window.Dialogs.Count);
+            using (var logs = new LogWindow())
+            {
+                logs.RefreshLogs();
+                Assert.Equal("patch day", ((DataTable)logs.Grids[LogTypes.History].DataSource).Rows.Cast<DataRow>().Single()["Comment"]);
+            }
+        }
+
+        [Fact]
+        public void AFolderSayingIpAddressConnectsToTheIpAddress()
+        {
+            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "By IP");
+            SetProperties(folder.ItemId, BaseIds.NodeRolePropertyIds.FolderConnection, new FolderConnectionProperties { ConnectField = ConnectFields.IP });
+            BaseItem conn = AddItem(folder.ItemId, BaseIds.NodeTypeIds.Connection, "files");
+            SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Protocol = ConnectionProtocols.localDir, Destination = "/nowhere", IpAddress = m_TestFolder });
+
+            var explorer = (FileExplorerControl)m_Window.Connect(conn).ClientControl;
+
+            Assert.Contains("readme.txt", explorer.ListedNames);
+        }
+
+        [Fact]
+        public void APromptedPasswordReachesTheConnectionAndCancelStopsIt()
+        {
+            BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin");
+            SetProperties(cred.ItemId, BaseIds.NodeRolePropertyIds.CredentialProperties, new CredentialsProperties { Username = "bob", Domain = "CORP", AlwaysPromptForPassword = true });
+            BaseItem conn = AddConnection(RootItemIds.Connections, "files", ConnectionProtocols.localDir, m_TestFolder);
+            Assert.Null(m_Window.ConnectAs(conn, cred.ItemId));
+
+            string user = null;
+            m_Window.Answer = d => { var prompt = (CredentialsPrompt)d; user = prompt.UsernameBox.Text; prompt.PasswordBox.Text = "typed"; return DialogResult.OK; };
+            ConnectionDocument document = m_Window.ConnectAs(conn, cred.ItemId);
+
+            Assert.Equal(@"CORP\bob", user);
+            Assert.Equal("typed", prileno.vSIT2.vSecureIT2.GetClearTextPassword(document.ConnectionParams.CredentialsParameter.CredentialsProperties.Password));
+        }
+
+        [Fact]
+        public void ARolesPageAndItsDataCountOnlyWhereTheRoleIsHeld()
+        {
+            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Servers");
+            BaseItem conn = AddConnection(folder.ItemId, "files", ConnectionProtocols.localDir, m_TestFolder);
+            BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin");
+            SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.CredAssignment, new AssignedCredentialsProperties { CredentialsId = cred.ItemId });
+            bool PageShown() { using (var window = new PropertiesWindow(conn)) return window.Pages.Exists(p => p.RolePropertiesId == BaseIds.NodeRolePropertyIds.CredAssignment); }
+
+            Assert.False(PageShown());
+            Assert.Null(m_Window.Connect(conn).ConnectionParams.CredentialsParameter);
+
+            SetProperties(folder.ItemId, BaseIds.NodeRolePropertyIds.BaseRoles, new List<Guid> { BaseIds.NodeRoleIds.Credentials });
+            Assert.True(PageShown());
+            Assert.Equal(cred.ItemId, m_Window.Connect(conn).ConnectionParams.CredentialsParameter.BaseItem.ItemId);
+        }
+
+        [Fact]
+        public void ALayoutReopensItsConnectionsWithTheirCredentials()
+        {
+            BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin");
+            BaseItem conn = AddConnection(RootItemIds.Connections, "files", ConnectionProtocols.localDir, m_TestFolder);
+            m_Window.ConnectAs(conn, cred.ItemId);
+            BaseItem layout = AddItem(RootItemIds.Layouts, BaseIds.NodeTypeIds.Layout, "Morning");
+            SetProperties(layout.ItemId, BaseIds.NodeRolePropertyIds.Layout_General, new LayoutProperties
+                { LayoutXml = m_Window.SaveBarLayoutToXml(), RestoreConnections = ConnectionManagerAccessor.ConnectionManager.GetRestoreConnectionExtAppOptions() });
+            ConnectionManagerAccessor.ConnectionManager.DisconnectAll(true);
+
+            m_Window.DoubleClickItem(layout);
+
+            var document = (ConnectionDocument)ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId).Single();
+            Assert.Equal(cred.ItemId, document.ConnectionParams.CredentialsParameter.BaseItem.ItemId);
+        }
     }
 }

@@ -117,6 +117,7 @@ namespace CloudAdminCommon.Tests
         {
             BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Servers");
             BaseItem conn = AddItem(folder.ItemId, BaseIds.NodeTypeIds.Connection, "web01");
+            SetProperties(folder.ItemId, BaseIds.NodeRolePropertyIds.BaseRoles, new List<Guid> { BaseIds.NodeRoleIds.Credentials });
             BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin", isPrivate: true);
             Guid settings = ConfigDataAccessor.SettingsId;
             SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "web01.example", IpAddress = "127.0.0.1", Custom1 = "blue", Protocol = ConnectionProtocols.Rdp });

@@ -57,12 +57,13 @@ namespace CloudAdminCommon.Access
             get { return new DaDPr.StoreUser { Id = DataAccessor.UserId, Name = System.Threading.Thread.CurrentPrincipal?.Identity?.Name ?? string.Empty }; }
         }
 
-        public void AddConnection(IConnectionDocument connDoc)
+        /// <summary>Keeps an opened connection; its history Start entry carries the comment (the reason given for the connect).</summary>
+        public void AddConnection(IConnectionDocument connDoc, string comment = "")
         {
             m_Documents.Add(connDoc);
             if (ConfigDataAccessor.LockStatusSettings.ActivateTracking)
                 DaDCR.ConnectionRegistry.Register(DataAccessor.ActiveData, connDoc.ConnectionParams.BaseItem.ItemId, StoreUser);
-            AddHistoryLog(connDoc, false);
+            AddHistoryLog(connDoc, false, comment);
             ConnectionOpened?.Invoke(connDoc);
         }
 
@@ -77,8 +78,8 @@ namespace CloudAdminCommon.Access
                 ConnectionClosed?.Invoke(connDoc);
         }
 
-        /// <summary>The connection history entry of a start or a disconnect: protocol, destination and user of the connection.</summary>
-        private static void AddHistoryLog(IConnectionDocument connDoc, bool disconnect)
+        /// <summary>The connection history entry of a start or a disconnect: protocol, destination and user of the connection, and a comment.</summary>
+        private static void AddHistoryLog(IConnectionDocument connDoc, bool disconnect, string comment = "")
         {
             DCDO.ConnectionParameter p = connDoc.ConnectionParams;
             CredentialsProperties creds = p.CredentialsParameter?.CredentialsProperties;
@@ -91,7 +92,8 @@ namespace CloudAdminCommon.Access
                     ActionType = disconnect ? ConnectionActionTypes.Disconnect : ConnectionActionTypes.Start,
                     ConnectWithUser = creds == null ? string.Empty : creds.Domain + (creds.Domain != "" ? "\\" : "") + creds.Username,
                     ConnectToComputer = p.ConnectionProperties.Destination,
-                    ConnectionProtocol = p.ConnectionProperties.Protocol.ToString()
+                    ConnectionProtocol = p.ConnectionProperties.Protocol.ToString(),
+                    Comment = comment
                 })
             });
         }

@@ -200,18 +200,25 @@ namespace CloudAdminCommon.Access
             return (data == null ? null : SerializerFunctions.GetObjectFromXmlString(type, data.XmlData)) ?? Activator.CreateInstance(type);
         }
 
-        /// <summary>Appends the node type's pages that the item holds data for, itself or through a parent.</summary>
+        /// <summary>Appends the node type's pages that the item holds data for, itself or through a parent, and whose role it holds.</summary>
         public static List<INodeRoleProperties> AddInheritedNodeTypePropertiesToList(Guid itemId, Guid nodeTypeId, List<INodeRoleProperties> nodeTypeProperties, List<INodeRoleProperties> list)
         {
             list = list ?? new List<INodeRoleProperties>();
             foreach (INodeRoleProperties page in nodeTypeProperties ?? new List<INodeRoleProperties>())
             {
-                if (!list.Contains(page) && GetActiveDataForItemProperties(itemId, page.RolePropertiesId) != null)
+                if (!list.Contains(page) && GetActiveDataForItemProperties(itemId, page.RolePropertiesId) != null && HoldsRoleOf(BaseItemGet(itemId), page))
                 {
                     list.Add(page);
                 }
             }
             return list;
+        }
+
+        /// <summary>Whether the page belongs to the item: shown always (the page or its role), or its role held by the item or a folder above it.</summary>
+        public static bool HoldsRoleOf(IBaseItem item, INodeRoleProperties page)
+        {
+            return page.ShowAlways || NodeRolesAccessor.GetNodeRole(page.NodeRoleId)?.ShowAlways == true
+                || ((List<Guid>)SerializerFunctions.GetObjectFromXmlString(typeof(List<Guid>), BaseItemRolesGetInherited(item).XmlData)).Contains(page.NodeRoleId);
         }
 
         /// <summary>The roles of the item and of all its parents, as the XML of a List&lt;Guid&gt;.</summary>

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraBars.Styles;
@@ -154,6 +155,14 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
     public class Document : BaseDocument
     {
         internal Document(BaseView view, Control control) : base(view, control) { }
+
+        /// <summary>The tab's appearance: a Header BackColor is drawn as a band across the top of the tab.</summary>
+        public DocumentAppearance Appearance { get; } = new DocumentAppearance();
+    }
+
+    public class DocumentAppearance
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
     }
 
     public class DocumentCollection : IEnumerable<BaseDocument>
@@ -248,6 +257,9 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
                     BaseDocument d = tab.Key;
                     var args = new Docking.Paint.DrawTabArgs(e.Graphics, tab.Value, Font, d.Caption ?? d.Control.Text, d == view.ActiveDocument, false);
                     painter.DrawTab(args);
+                    Color color = ((Document)d).Appearance.Header.BackColor;
+                    if (!color.IsEmpty)
+                        using (var band = new SolidBrush(color)) e.Graphics.FillRectangle(band, tab.Value.X, tab.Value.Y, tab.Value.Width, 5);
                     Rectangle x = CloseBox(tab.Value);
                     e.Graphics.DrawLine(SystemPens.ControlText, x.Left, x.Top, x.Right, x.Bottom);
                     e.Graphics.DrawLine(SystemPens.ControlText, x.Left, x.Bottom, x.Right, x.Top);
