@@ -14,7 +14,8 @@ namespace CloudAdminHost
 {
     /// <summary>
     /// The logs of the environment, one grid each (error, change, security, history and computer
-    /// log) for the chosen days; the shown log can be exported. The grids keep the user's layout.
+    /// log) for the chosen days; the shown log can be exported. The grids keep the user's layout
+    /// when the application settings say so.
     /// </summary>
     public class LogWindow : Form
     {
@@ -79,7 +80,8 @@ namespace CloudAdminHost
                     {
                         view.Columns.Add(new GridColumn { FieldName = column.ColumnName, Visible = column.ColumnName != "LogId" && column.ColumnName != "ItemId" });
                     }
-                    LayoutSaveHelper.RestoreGridLayout(view, log.LayoutId);
+                    if (ConfigDataAccessor.ApplicationSettings.SaveGridView)
+                        LayoutSaveHelper.RestoreGridLayout(view, log.LayoutId);
                 }
                 grid.DataSource = table;
             }
@@ -112,7 +114,8 @@ namespace CloudAdminHost
         {
             foreach (var log in s_Logs)
             {
-                LayoutSaveHelper.SaveGridLayout((GridView)Grids[log.Type].MainView, log.LayoutId);
+                if (ConfigDataAccessor.ApplicationSettings.SaveGridView)
+                    LayoutSaveHelper.SaveGridLayout((GridView)Grids[log.Type].MainView, log.LayoutId);
             }
             base.OnFormClosed(e);
         }

@@ -44,6 +44,8 @@ namespace CloudAdminHost
         private readonly DocumentManager documentManager = new DocumentManager();
         private readonly TabbedView tabbedView = new TabbedView();
         private readonly CustomDockManager dockManager;
+        private readonly Timer m_LockStatusTimer = new Timer();
+        private List<Guid> m_ExpandedBeforeFind;
 
         public MainWindow(CmdLineArguments arguments)
         {
@@ -51,11 +53,20 @@ namespace CloudAdminHost
             Text = "CloudAdmin";
             ClientSize = new Size(1000, 700);
             StartPosition = FormStartPosition.CenterScreen;
+            if (ProfileAccessor.Profile.OpenMainWindowMaximized)
+                WindowState = FormWindowState.Maximized;
             statusStrip.Items.Add(new ToolStripStatusLabel());
 
             BarManagerPaintStyleCollection.Default.Add(new CustomDockingPaintStyle(BarManagerPaintStyleCollection.Default));
             tabbedView.PaintStyleName = "CustomDockingPaintStyle";
             tabbedView.DocumentClosed += (s, e) => (e.Document.Control as ConnectionDocument)?.CloseDocument();
+            tabbedView.DocumentAdded += (s, e) =>
+            {
+                if (ConfigDataAccessor.LayoutSettings.AddTabsToLeft)
+                    tabbedView.Documents.Move(0, e.Document);
+            };
+            tabbedView.DocumentActivated += (s, e) => ShowActiveTabInTitle();
+            tabbedView.DocumentRemoved += (s, e) => ShowActiveTabInTitle();
             documentManager.View = tabbedView;
             documentManager.ContainerControl = documentArea;
             Controls.Add(documentArea);
@@ -118,8 +129,52 @@ namespace CloudAdminHost
             TreeList.AfterExpand += (s, e) => LoadChildren(e.Node);
             TreeList.MouseUp += TreeList_MouseUp;
             TreeList.DoubleClick += (s, e) => DoubleClickItem(TreeList.FocusedNode?.Tag as IBaseItem);
+            TreeList.ColumnFilterChanged += (s, e) => KeepExpandedNodesThroughFind();
+            m_LockStatusTimer.Tick += (s, e) => TreeList.Nodes.ToList().ForEach(TreeBuilder.RefreshItemState);
             ConnectionManagerAccessor.ConnectionManager.ConnectionOpened += RefreshConnectionNode;
             ConnectionManagerAccessor.ConnectionManager.ConnectionClosed += RefreshConnectionNode;
+        }
+
+        /// <summary>
+        /// The tree as the layout and filter settings say: tree lines, custom font, the find panel always
+        /// shown, incremental search that expands collapsed nodes.
+        /// </summary>
+        private void ApplyTreeSettings()
+        {
+            var layout = ConfigDataAccessor.LayoutSettings;
+            FilterSettings filter = ConfigDataAccessor.FilterSettings;
+            TreeList.OptionsView.ShowTreeLines = layout.ShowTreeLines ? DefaultBoolean.True : DefaultBoolean.False;
+            TreeList.Font = layout.UseCustomFontForTree ? new Font(layout.NavigationFontName, layout.NavigationFontSize, layout.NavigationFontStyle) : null;
+            TreeList.OptionsFind.AllowIncrementalSearch = true;
+            TreeList.OptionsFind.ExpandNodesOnIncrementalSearch = filter.ExpandOnIncrementalSearch;
+            TreeList.OptionsFind.AlwaysVisible = filter.AlwaysShowFindPanel;
+            if (filter.AlwaysShowFindPanel)
+                TreeList.ShowFindPanel();
+        }
+
+        /// <summary>
+        /// Keeps the expanded nodes when a find begins; when it is cleared, they and only they are
+        /// expanded again if the filter settings say so.
+        /// </summary>
+        private void KeepExpandedNodesThroughFind()
+        {
+            if (TreeList.FindFilterText != string.Empty)
+            {
+                m_ExpandedBeforeFind = m_ExpandedBeforeFind ?? TreeListHelper.ExpandedNodesGet(TreeList.Nodes, null);
+                return;
+            }
+            if (m_ExpandedBeforeFind != null && ConfigDataAccessor.FilterSettings.RestoreTreeOnFilterClear)
+                SetExpanded(TreeList.Nodes, m_ExpandedBeforeFind);
+            m_ExpandedBeforeFind = null;
+        }
+
+        private static void SetExpanded(TreeListNodes nodes, List<Guid> expanded)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                node.Expanded = expanded.Contains(((IBaseItem)node.Tag).ItemId);
+                SetExpanded(node.Nodes, expanded);
+            }
         }
 
         /// <summary>Builds the tree from the environment's root items; expanded nodes stay expanded.</summary>
@@ -430,6 +485,8 @@ namespace CloudAdminHost
         private ConnectionDocument OpenConnection(ConnectionParameter connection)
         {
             IBaseItem item = connection.BaseItem;
+            if (!LockStatusAllowsConnect(item))
+                return null;
             new CredArgumentsParser().ParseConnectionCredentials(connection);
             // Without stored display settings (none on the item, its folders or the default connection) the defaults apply.
             connection.DisplayProperties = connection.DisplayProperties ?? new DisplayProperties();
@@ -442,7 +499,7 @@ namespace CloudAdminHost
                 return null;
             }
             var document = new ConnectionDocument(connection, client, d => tabbedView.RemoveDocument(d));
-            tabbedView.AddDocument(document).Caption = item.Text;
+            tabbedView.AddDocument(document).Caption = TabCaption(connection);
             if (!client.Connect(connection, connection.CredentialsParameter))
             {
                 tabbedView.RemoveDocument(document);
@@ -454,6 +511,60 @@ namespace CloudAdminHost
             return document;
         }
 
+        /// <summary>
+        /// Whether the lock status settings let the item connect when another user has it locked or
+        /// connected: without a word, after a warning, or not at all (blocked).
+        /// </summary>
+        private bool LockStatusAllowsConnect(IBaseItem item)
+        {
+            ItemStateProperties state = DataAccessor.ItemStateGet(item.ItemId);
+            if (state == null || state.UserId == DataAccessor.UserId)
+                return true;
+            LockStatusSettings settings = ConfigDataAccessor.LockStatusSettings;
+            LockStatusSettings.ActionOncOonnect action = state.StateType == BaseIds.ItemStateTypes.Connected ? settings.ActionOnConnected : settings.ActionOnLocked;
+            if (action == LockStatusSettings.ActionOncOonnect.Nothing)
+                return true;
+            string stateText = string.Empty;
+            int imageIndex = 0;
+            TreeBuilder.GetItemStateInfo(item, settings, ref stateText, ref imageIndex);
+            bool blocked = action == LockStatusSettings.ActionOncOonnect.Blocked;
+            MessagesAccessor.Messages.AddMessage(this, blocked ? CloudAdminAPI.Access.MessageTypes.Error : CloudAdminAPI.Access.MessageTypes.Warning,
+                string.Format(blocked ? "{0}: {1}. It is not connected." : "{0}: {1}.", item.Text, stateText));
+            return !blocked;
+        }
+
+        /// <summary>
+        /// A connection tab's caption: the item's name, with the protocol, logon, description and
+        /// custom fields that the layout settings add, cut to their maximum length.
+        /// </summary>
+        private static string TabCaption(ConnectionParameter connection)
+        {
+            var settings = ConfigDataAccessor.LayoutSettings;
+            ConnectionProperties properties = connection.ConnectionProperties;
+            var parts = new List<string> { connection.BaseItem.Text };
+            if (settings.ShowProtocolForActiveTab)
+                parts.Add(properties.Protocol.ToString());
+            if (settings.ShowLogonInfoForActiveTab)
+                parts.Add(connection.CredentialsParameter?.CredentialsProperties?.Username);
+            if (settings.ShowDescriptionForActiveTab)
+                parts.Add(connection.BaseItem.Description);
+            if (settings.ShowCustomField1ForActiveTab)
+                parts.Add(properties.Custom1);
+            if (settings.ShowCustomField2ForActiveTab)
+                parts.Add(properties.Custom2);
+            if (settings.ShowCustomField3ForActiveTab)
+                parts.Add(properties.Custom3);
+            string caption = string.Join(" - ", parts.Where(p => !string.IsNullOrEmpty(p)));
+            return caption.Length > settings.MaxTabTextLength ? caption.Substring(0, settings.MaxTabTextLength) : caption;
+        }
+
+        /// <summary>The title names the active connection's tab when the application settings ask for it.</summary>
+        private void ShowActiveTabInTitle()
+        {
+            Text = ConfigDataAccessor.ApplicationSettings.ShowActiveTabInWindowTitle && tabbedView.ActiveDocument?.Control is ConnectionDocument document
+                ? "CloudAdmin - " + TabCaption(document.ConnectionParams) : "CloudAdmin";
+        }
+
         #endregion
 
         #region Start and end
@@ -461,8 +572,44 @@ namespace CloudAdminHost
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            ApplySettings();
             RestoreLayouts();
             LoadTree();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            ShowLoginMessage();
+            base.OnShown(e);
+        }
+
+        /// <summary>
+        /// The settings that act at start: the hidden status bar, the tree's settings, and the lock
+        /// status refresh interval (minutes; 0: no refresh).
+        /// </summary>
+        private void ApplySettings()
+        {
+            OnChangeStatusBar(ConfigDataAccessor.LayoutSettings.HideStatusBar);
+            ApplyTreeSettings();
+            int minutes = ConfigDataAccessor.LockStatusSettings.RefreshInterval;
+            m_LockStatusTimer.Interval = Math.Max(1, minutes) * 60000;
+            m_LockStatusTimer.Enabled = minutes > 0;
+        }
+
+        /// <summary>
+        /// The environment's login message, while it is active and today lies between its dates; each
+        /// user sees a message (by its id) once.
+        /// </summary>
+        private void ShowLoginMessage()
+        {
+            LoginMessageSettings message = ConfigDataAccessor.LoginMessageSettings;
+            UserMessagesData shown = ConfigDataAccessor.UserMessages;
+            if (!message.Active || DateTime.Today < message.MessageStart.Date || DateTime.Today > message.MessageEnd.Date
+                || shown.LastLoginMessageId == message.MessageId && !shown.LoginMessageShowAgain)
+                return;
+            MessagesAccessor.Messages.AddMessage(this, CloudAdminAPI.Access.MessageTypes.Information, message.MessageTitle, message.MessageText);
+            shown.LastLoginMessageId = message.MessageId;
+            ConfigDataAccessor.UserMessages = shown;
         }
 
         protected override void Dispose(bool disposing)
@@ -471,6 +618,7 @@ namespace CloudAdminHost
             {
                 ConnectionManagerAccessor.ConnectionManager.ConnectionOpened -= RefreshConnectionNode;
                 ConnectionManagerAccessor.ConnectionManager.ConnectionClosed -= RefreshConnectionNode;
+                m_LockStatusTimer.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -540,9 +688,10 @@ namespace CloudAdminHost
             statusStrip.Visible = !hide;
         }
 
-        /// <summary>The tree is built again with the changed layout settings (node texts, favourites, icons).</summary>
+        /// <summary>The tree is built again with the changed layout settings (node texts, favourites, icons, lines, font).</summary>
         public virtual void LayoutSettingsChanged()
         {
+            ApplyTreeSettings();
             LoadTree();
         }
 

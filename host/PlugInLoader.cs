@@ -1,6 +1,10 @@
+using System.Collections.Generic;
+using System.Linq;
 using CloudAdminAPI.Access;
+using CloudAdminAPI.DataObjects;
 using CloudAdminAPI.Interfaces;
 using CloudAdminCommon.Access;
+using CloudAdminCommon.DataObjects;
 
 namespace CloudAdminHost
 {
@@ -44,6 +48,16 @@ namespace CloudAdminHost
             {
                 ConnectionProtocolsAccessor.Register(protocols.GetPlugInProtocols());
             }
+        }
+    }
+
+    /// <summary>The environment's custom icons (Options > Icons) as images; one that took an image's id shows instead of it.</summary>
+    public class CustomIcons : IPlugInImages
+    {
+        public List<IBaseImage> GetPlugInImages()
+        {
+            return (ConfigDataAccessor.SvgImageSettings.Images ?? new List<SvgImageParams>())
+                .Select(i => (IBaseImage)new BaseImage { ImageId = i.Id, Name = i.Name, SvgImage = i.SvgImage }).ToList();
         }
     }
 }

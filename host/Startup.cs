@@ -103,11 +103,13 @@ namespace CloudAdminHost
         }
 
         /// <summary>
-        /// What follows the sign-in: "/resetlayout" drops the user's saved layouts, and a portable
-        /// copy remembers the local environment.
+        /// What follows the sign-in: the environment's custom icons join the plug-ins' images,
+        /// "/resetlayout" drops the user's saved layouts, and a portable copy remembers the local
+        /// environment.
         /// </summary>
         public static void AfterSignIn(CmdLineArguments arguments)
         {
+            ImagesAccessor.Register(new CustomIcons());
             if (arguments.ResetLayout)
             {
                 ConfigDataAccessor.LayoutControlSettings = new List<LayoutControlData>();

@@ -77,11 +77,20 @@ namespace CloudAdminCommon.Access
         public static TagSettings TagSettings => Get<TagSettings>(NodeRolePropertyIds.EnvironmentSettings_Tags);
         public static LockStatusSettings LockStatusSettings => Get<LockStatusSettings>(NodeRolePropertyIds.EnvironmentSettings_LockStatus);
         public static TfaSettings TfaSettings => Get<TfaSettings>(NodeRolePropertyIds.EnvironmentSettings_Tfa);
+        public static LoginMessageSettings LoginMessageSettings => Get<LoginMessageSettings>(NodeRolePropertyIds.EnvironmentSettings_LoginMessage);
+        public static SvgImageSettings SvgImageSettings => Get<SvgImageSettings>(NodeRolePropertyIds.EnvironmentSettings_SvgImages);
 
         public static InternalSettings InternalSettings
         {
             get => Get<InternalSettings>(NodeRolePropertyIds.UserSettings_Internal);
             set => Set(NodeRolePropertyIds.UserSettings_Internal, true, value);
+        }
+
+        /// <summary>The user's record of the login message last shown.</summary>
+        public static UserMessagesData UserMessages
+        {
+            get => Get<UserMessagesData>(NodeRolePropertyIds.UserSettings_Messages);
+            set => Set(NodeRolePropertyIds.UserSettings_Messages, true, value);
         }
 
         public static List<LayoutControlData> LayoutControlSettings

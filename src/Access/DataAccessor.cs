@@ -373,8 +373,13 @@ namespace CloudAdminCommon.Access
             }
         }
 
+        /// <summary>A change of a private item is not logged when the log settings say to ignore them.</summary>
         private static void AddChangeLog(Guid itemId, string itemName, string resourceId, List<string> parameters)
         {
+            if (ConfigDataAccessor.LogSettings.IgnorePrivateChanges && BaseItemGet(itemId)?.Private == true)
+            {
+                return;
+            }
             LogItemAdd(new LogItem
             {
                 LogType = LogTypes.ChangeLog, ItemId = itemId, ItemName = itemName ?? string.Empty,

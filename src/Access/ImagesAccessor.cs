@@ -28,10 +28,10 @@ namespace CloudAdminCommon.Access
             }
         }
 
-        /// <summary>The SVG image with this id, or null.</summary>
+        /// <summary>The SVG image with this id, or null; of two with the id the later registered (a custom icon that took an image's id).</summary>
         public static SvgImage GetSvgImage(Guid imageId)
         {
-            return s_Images.Find(i => i.ImageId == imageId)?.SvgImage;
+            return s_Images.FindLast(i => i.ImageId == imageId)?.SvgImage;
         }
 
         /// <summary>The image drawn at size x size pixels, or null when the id is unknown.</summary>

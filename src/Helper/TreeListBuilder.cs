@@ -14,6 +14,7 @@ using DevExpress.XtraTreeList.Nodes;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using CloudAdminCommon.Helper;
 using CommonHelper.Helper;
 using CloudAdminResources;
@@ -556,6 +557,7 @@ namespace CloudAdminCommon.Helper
                     childItems = DataAccessor.BaseItemGetChilds(tempId);
                 else
                     childItems = m_CustomDataAccessor.BaseItemGetChilds(tempId, DataAccessor.UserId);
+                childItems = SortIpAddresses(childItems);
             }
 
             if (childItems != null)
@@ -611,6 +613,18 @@ namespace CloudAdminCommon.Helper
                     }
                 } //foreach
             } //if
+        }
+
+        /// <summary>
+        /// With "Sort IP addresses" in the filter settings, names that are IPv4 addresses sort by
+        /// number among the other names (10.0.0.9 before 10.0.0.10); else the list is kept.
+        /// </summary>
+        private static List<IBaseItem> SortIpAddresses(List<IBaseItem> items)
+        {
+            if (!ConfigDataAccessor.FilterSettings.SortIpInTree)
+                return items;
+            return items.OrderBy(i => i.Text.Count(c => c == '.') == 3 && System.Net.IPAddress.TryParse(i.Text, out System.Net.IPAddress ip)
+                ? string.Join(".", ip.GetAddressBytes().Select(b => b.ToString("D3"))) : i.Text, StringComparer.CurrentCultureIgnoreCase).ToList();
         }
 
         /// <summary>
@@ -996,6 +1010,7 @@ namespace CloudAdminCommon.Helper
         /// <param name="nodes"></param>
         public void UpdateNodes(List<IBaseItem> list, TreeListNodes nodes, bool ignoreLinkedSubItems = false)
         {
+            list = SortIpAddresses(list);
             // A change in count rebuilds every child of the parent; this needs a parent node
             // tagged with an IBaseItem, so root-level lists are not covered by this branch.
             if (list.Count != nodes.Count)

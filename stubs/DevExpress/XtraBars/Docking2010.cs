@@ -68,9 +68,13 @@ namespace DevExpress.XtraBars.Docking2010.Views
             Caption = control.Text;
         }
 
+        private string caption;
+
         public BaseView View { get; }
         public Control Control { get; }
-        public string Caption { get; set; }
+
+        /// <summary>The tab's text; a change lays the tabs out again.</summary>
+        public string Caption { get => caption; set { caption = value; View.OnDocumentsChanged(); } }
         public object Tag { get; set; }
     }
 
@@ -99,6 +103,9 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public BaseDocument ActiveDocument => activeDocument;
 
         public event DocumentEventHandler DocumentClosed;
+        public event DocumentEventHandler DocumentAdded;
+        public event DocumentEventHandler DocumentActivated;
+        public event DocumentEventHandler DocumentRemoved;
 
         public BaseDocument AddDocument(Control control)
         {
@@ -107,6 +114,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
                 return document;
             document = new Document(this, control);
             Documents.Add(document);
+            DocumentAdded?.Invoke(this, new DocumentEventArgs(document));
             OnDocumentsChanged();
             ActivateDocument(control);
             return document;
@@ -119,6 +127,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
                 return;
             activeDocument = document;
             OnDocumentsChanged();
+            DocumentActivated?.Invoke(this, new DocumentEventArgs(document));
         }
 
         /// <summary>Closes a document.</summary>
@@ -143,6 +152,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
                     ActivateDocument(Documents[Math.Min(index, Documents.Count - 1)].Control);
             }
             OnDocumentsChanged();
+            DocumentRemoved?.Invoke(this, new DocumentEventArgs(document));
         }
 
         internal abstract void OnDocumentsChanged();
@@ -165,6 +175,14 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         internal void Add(BaseDocument d) => documents.Add(d);
         internal void Remove(BaseDocument d) => documents.Remove(d);
         public int IndexOf(BaseDocument d) => documents.IndexOf(d);
+
+        /// <summary>Puts the document at the index; the view shows the new order when its documents next change.</summary>
+        public void Move(int index, BaseDocument d)
+        {
+            documents.Remove(d);
+            documents.Insert(index, d);
+        }
+
         public IEnumerator<BaseDocument> GetEnumerator() => documents.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => documents.GetEnumerator();
     }

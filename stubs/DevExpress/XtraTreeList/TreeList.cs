@@ -76,6 +76,9 @@ namespace DevExpress.XtraTreeList
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
 
+        /// <summary>Raised when the find text changes, before the nodes are filtered by it.</summary>
+        public event EventHandler ColumnFilterChanged;
+
         private int RowHeight => Math.Max(ImageSize + 4, Font.Height + 6);
         private int HeaderHeight => OptionsView.ShowColumns ? Font.Height + 8 : 0;
         private int FindHeight => findPanel != null && findPanel.Visible ? findPanel.Height : 0;
@@ -664,7 +667,7 @@ namespace DevExpress.XtraTreeList
                 searchText = string.Empty;
             searchTime = DateTime.Now;
             searchText += e.KeyChar;
-            List<TreeListNode> shown = Rows;
+            List<TreeListNode> shown = OptionsFind.ExpandNodesOnIncrementalSearch ? AllNodes(Nodes).Where(n => n.Visible).ToList() : Rows;
             int start = focusedNode == null ? 0 : Math.Max(0, shown.IndexOf(focusedNode));
             for (int k = 0; k < shown.Count; k++)
             {
@@ -844,7 +847,10 @@ namespace DevExpress.XtraTreeList
         {
             if (findPanel != null && findPanel.FindText != text)
                 findPanel.FindText = text;
+            string previous = findText;
             findText = text ?? string.Empty;
+            if (findText != previous)
+                ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
             BeginUpdate();
             foreach (TreeListNode n in Nodes)
                 Filter(n, findText, false);

@@ -37,6 +37,8 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsFind
     {
         public bool AllowIncrementalSearch { get; set; }
+        /// <summary>Incremental search also looks in collapsed nodes and expands to the match.</summary>
+        public bool ExpandNodesOnIncrementalSearch { get; set; }
         public bool AlwaysVisible { get; set; }
         public bool HighlightFindResults { get; set; } = true;
     }
