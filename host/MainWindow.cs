@@ -164,12 +164,13 @@ namespace CloudAdminHost
         public DXPopupMenu BuildNodeMenu(IBaseItem item)
         {
             var menu = new DXPopupMenu();
-            if (item.NodeTypeId == BaseIds.NodeTypeIds.Connection)
+            IBaseItem target = LinkTarget(item);
+            if (target.NodeTypeId == BaseIds.NodeTypeIds.Connection)
             {
-                menu.Items.Add(new DXMenuItem("Connect", (s, e) => Connect(item)));
+                menu.Items.Add(new DXMenuItem("Connect", (s, e) => Connect(target)));
                 var connectAs = new DXSubMenuItem("Connect as");
-                ContextMenuBuilder.BuildConnectAsMenu(connectAs, item, DataAccessor.BaseItemGet(ConnectionManager.ID_CREDENTIALS_ROOT),
-                    true, true, false, true, true, true, (s, e) => ConnectAs(item, ((DXMenuItem)s).Tag), null);
+                ContextMenuBuilder.BuildConnectAsMenu(connectAs, target, DataAccessor.BaseItemGet(ConnectionManager.ID_CREDENTIALS_ROOT),
+                    true, true, false, true, true, true, (s, e) => ConnectAs(target, ((DXMenuItem)s).Tag), null);
                 menu.Items.Add(connectAs);
                 var extApps = new DXSubMenuItem("External applications");
                 ContextMenuBuilder.BuildConnectExtAppMenu(extApps, DataAccessor.BaseItemGet(RootItemIds.Applications), (s, e) => { });
@@ -191,6 +192,8 @@ namespace CloudAdminHost
                     newItems.Items.Add(new DXMenuItem(NodeTypesAccessor.GetNodeType(nodeTypeId).Text, (s, e) => NewItem(item, nodeTypeId)));
                 menu.Items.Add(newItems);
             }
+            if ((item.NodeTypeId == BaseIds.NodeTypeIds.Connection || item.NodeTypeId == BaseIds.NodeTypeIds.FolderConnections) && ConfigDataAccessor.FavoritesSettings.AddFavoritesVisible)
+                menu.Items.Add(new DXMenuItem("Add to favorites", (s, e) => { using (var add = new AddFavoriteForm(item)) ShowModal(add); }));
             menu.Items.Add(new DXMenuItem("Properties", (s, e) => OpenPropertiesDialog(this, item, true)) { BeginGroup = menu.Items.Count > 0 });
             return menu;
         }
@@ -201,6 +204,7 @@ namespace CloudAdminHost
             { BaseIds.NodeTypeIds.FolderConnections, new[] { BaseIds.NodeTypeIds.FolderConnections, BaseIds.NodeTypeIds.Connection } },
             { BaseIds.NodeTypeIds.FolderCredentials, new[] { BaseIds.NodeTypeIds.FolderCredentials, BaseIds.NodeTypeIds.Credential } },
             { BaseIds.NodeTypeIds.FolderApplications, new[] { BaseIds.NodeTypeIds.Application } },
+            { BaseIds.NodeTypeIds.FolderFavorites, new[] { BaseIds.NodeTypeIds.FolderFavorites } },
             { BaseIds.NodeTypeIds.Layout, new[] { BaseIds.NodeTypeIds.Layout } },
             { BaseIds.NodeTypeIds.View, new[] { BaseIds.NodeTypeIds.View } }
         };
@@ -213,11 +217,12 @@ namespace CloudAdminHost
             OpenPropertiesDialog(this, item, true);
         }
 
-        /// <summary>What a double-click on the item does: a layout is restored, a view applied, a connection connected as its folders say.</summary>
+        /// <summary>What a double-click on the item does: a layout is restored, a view applied, a connection (or a favourite's) connected as its folders say.</summary>
         public void DoubleClickItem(IBaseItem item)
         {
             if (item == null)
                 return;
+            item = LinkTarget(item);
             if (item.NodeTypeId == BaseIds.NodeTypeIds.Layout && item.ItemId != ConnectionManager.ID_LAYOUTS_ROOT)
             {
                 LayoutViewManager.LoadLayout(item);
@@ -249,6 +254,12 @@ namespace CloudAdminHost
                 // Connect, and ConnectDynamicPort, which nothing else in the program reads: the connection as it is.
                 Connect(item);
             }
+        }
+
+        /// <summary>The item a favourite stands for, resolved as the context menus resolve it; any other item (or a favourite whose target is gone) itself.</summary>
+        private static IBaseItem LinkTarget(IBaseItem item)
+        {
+            return DataAccessor.BaseItemGet(ContextMenuHelper.GetTargetId(item)) ?? item;
         }
 
         /// <summary>The double-click action of the nearest folder above the item that sets one; else connect.</summary>
@@ -570,7 +581,7 @@ namespace CloudAdminHost
             return item.ItemId;
         }
 
-        /// <summary>Shows the item's changes in the tree: its node, else its parent's children.</summary>
+        /// <summary>Shows the item's changes in the tree: its node and its children, else its parent's children.</summary>
         public virtual void RefreshNodeChilds(IBaseItem item)
         {
             IBaseItem stored = DataAccessor.BaseItemGet(item.ItemId) ?? item;
@@ -578,6 +589,7 @@ namespace CloudAdminHost
             if (node != null)
             {
                 TreeBuilder.RefreshNode(node, stored);
+                TreeBuilder.RefreshNodeChilds(TreeList.Nodes, stored);
             }
             else
             {

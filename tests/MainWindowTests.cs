@@ -115,7 +115,7 @@ namespace CloudAdminCommon.Tests
 
             DXPopupMenu menu = m_Window.BuildNodeMenu(conn);
 
-            Assert.Equal(new[] { "Connect", "Connect as", "External applications", "Properties" }, menu.Items.Select(i => i.Caption));
+            Assert.Equal(new[] { "Connect", "Connect as", "External applications", "Add to favorites", "Properties" }, menu.Items.Select(i => i.Caption));
             var connectAs = (DXSubMenuItem)menu.Items[1];
             Assert.Contains(connectAs.Items, i => i.Caption == "admin" && i.BeginGroup);
             Assert.Contains(connectAs.Items, i => Equals(i.Tag, Guid.Empty));
@@ -152,6 +152,7 @@ namespace CloudAdminCommon.Tests
             Assert.Equal("bob", document.ConnectionParams.CredentialsParameter.CredentialsProperties.Username);
             Assert.Equal("CORP", document.ConnectionParams.CredentialsParameter.CredentialsProperties.Domain);
             Assert.Contains(DataAccessor.BaseItemGetChilds(ConnectionManager.ID_CREDENTIALS_ROOT), i => i.Text == @"CORP\bob");
+            Assert.Equal(@"CORP\bob", Node(ConnectionManager.ID_CREDENTIALS_ROOT).Nodes.Single().GetDisplayText("Text"));
         }
 
         [Fact]
@@ -328,8 +329,32 @@ namespace CloudAdminCommon.Tests
             m_Window.DoubleClickItem(layout);
 
             Assert.Equal(222, m_Window.NavigationPanel.DockedSize.Width);
+            Assert.Equal(m_Window.MainMenuStrip.Bottom, m_Window.NavigationPanel.Top);
             Assert.Single(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId));
             Assert.Equal(1, m_Window.DocumentView.Documents.Count);
+        }
+
+        [Fact]
+        public void AFavouriteAddedThroughTheDialogIsListedAndConnectsItsTarget()
+        {
+            BaseItem conn = AddConnection(RootItemIds.Connections, "web01", ConnectionProtocols.localDir, m_TestFolder);
+            m_Window.LoadTree();
+            m_Window.Answer = d =>
+            {
+                d.Show();
+                Find<IButtonControl>(d, "simpleButtonOK").PerformClick();
+                return DialogResult.OK;
+            };
+
+            m_Window.BuildNodeMenu(conn).Items.Single(i => i.Caption == "Add to favorites").PerformClick();
+
+            TreeListNode favNode = Node(RootItemIds.Favorites).Nodes.Single();
+            Assert.Equal("web01", favNode.GetDisplayText("Text"));
+            var fav = (IBaseItem)favNode.Tag;
+            Assert.Equal((BaseIds.NodeTypeIds.FavoritesLink, conn.ItemId.ToString()), (fav.NodeTypeId, fav.ExternalId));
+            m_Window.DoubleClickItem(fav);
+            m_Window.BuildNodeMenu(fav).Items.Single(i => i.Caption == "Connect").PerformClick();
+            Assert.Equal(2, ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId).Count);
         }
 
         [Fact]

@@ -139,24 +139,7 @@ namespace CloudAdminCommon.Helper
 
                     foreach (TreeListNode i in ((TreeList)d.SourceControl).Selection)
                     {
-                        IBaseItem item = (CloudAdminAPI.Interfaces.IBaseItem)i.Tag;
-
-                        // replace linked id
-                        if (NavigationTreeListBuilder.m_LinkedItems.ContainsKey(item.ItemId))
-                        {
-                            // A linked tree node stands in for another item, so its target id is
-                            // returned rather than the node's own id.
-                            targetIds.Add((Guid)NavigationTreeListBuilder.m_LinkedItems[item.ItemId]);
-                        }
-                        else if (item.NodeTypeId == CloudAdminAPI.BaseIds.NodeTypeIds.FavoritesLink)
-                        {
-                            // A favorites link keeps its target id as a Guid string in ExternalId.
-                            targetIds.Add(new Guid(item.ExternalId));
-                        }
-                        else
-                        {
-                            targetIds.Add(item.ItemId);
-                        }
+                        targetIds.Add(GetTargetId((CloudAdminAPI.Interfaces.IBaseItem)i.Tag));
                     }
 
                     return targetIds;
@@ -180,6 +163,27 @@ namespace CloudAdminCommon.Helper
             }
 
             return new List<Guid>();
+        }
+
+        /// <summary>
+        /// Returns the id of the item a tree node's item stands for: the item of a linked node, the
+        /// target of a favorites link, else the item's own id.
+        /// </summary>
+        public static Guid GetTargetId(IBaseItem item)
+        {
+            // replace linked id
+            if (NavigationTreeListBuilder.m_LinkedItems.ContainsKey(item.ItemId))
+            {
+                // A linked tree node stands in for another item, so its target id is
+                // returned rather than the node's own id.
+                return NavigationTreeListBuilder.m_LinkedItems[item.ItemId];
+            }
+            else if (item.NodeTypeId == CloudAdminAPI.BaseIds.NodeTypeIds.FavoritesLink)
+            {
+                // A favorites link keeps its target id as a Guid string in ExternalId.
+                return new Guid(item.ExternalId);
+            }
+            return item.ItemId;
         }
 
         /// <summary>

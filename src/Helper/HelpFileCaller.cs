@@ -20,5 +20,6 @@ namespace CloudAdminCommon.Helper
         public const int CREDENTIALS_OPTIONS = 3008;
         public const int CONNECT_MULTIPLEOPTIONS = 3009;
         public const int SETTINGS_ENV_ICONS = 8984;
+        public const int FAVORITES_OPTIONS = 8958;
     }
 }

@@ -65,14 +65,14 @@ namespace CloudAdminCommon.Helper
         }
 
         /// <summary>
-        /// The folders of a folder node type; with onlyAllowed only those the user may add items
-        /// to (private items or sub items) can be picked.
+        /// The folders of a folder node type, expanded unless expand is false; with onlyAllowed only
+        /// those the user may add items to (private items or sub items) can be picked.
         /// </summary>
-        public void LoadOnlyFolders(Guid folderNodeTypeId, bool onlyAllowed)
+        public void LoadOnlyFolders(Guid folderNodeTypeId, bool onlyAllowed, bool expand = true)
         {
             m_Selectable = item => !onlyAllowed || DataAccessor.SecurityItemIsAllowedForIdent(item, "_Private_")
                 || DataAccessor.SecurityItemIsAllowedForIdent(item, "_CreateSubItems_");
-            Load(folderNodeTypeId, Guid.Empty);
+            Load(folderNodeTypeId, Guid.Empty, expand);
         }
 
         /// <summary>Picks the first folder, in tree order, that may be picked.</summary>
@@ -82,7 +82,7 @@ namespace CloudAdminCommon.Helper
             m_Edit.EditValue = node?.Tag;
         }
 
-        private void Load(Guid folderNodeTypeId, Guid itemNodeTypeId)
+        private void Load(Guid folderNodeTypeId, Guid itemNodeTypeId, bool expand = true)
         {
             m_Tree.BeginUpdate();
             m_Tree.Nodes.Clear();
@@ -91,7 +91,10 @@ namespace CloudAdminCommon.Helper
             {
                 m_Tree.Nodes.Add(CreateNode(root, folderNodeTypeId, itemNodeTypeId));
             }
-            m_Tree.ExpandAll();
+            if (expand)
+            {
+                m_Tree.ExpandAll();
+            }
             m_Tree.EndUpdate();
         }
 

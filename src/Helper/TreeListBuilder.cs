@@ -65,6 +65,8 @@ namespace CloudAdminCommon.Helper
         /// </summary>
         public bool SetOnlyName = false;
         public bool m_FolderLinkUseLinkImage = false;
+        public bool m_FolderLinkItalic = false;
+        public string m_FolderLinkColor = string.Empty;
         public bool m_AddDescriptionToNodeText = false;
         bool m_IgnoreLinkedSubItems = false;
 
@@ -138,6 +140,10 @@ namespace CloudAdminCommon.Helper
             m_DoNotShowConnectedIconInTreeView = ConfigDataAccessor.ConnectionSettings.DoNotShowConnectedIconInTreeView;
             m_HoverType = ConfigDataAccessor.ConnectionSettings.ConnectionTooltip;
             m_FolderLinkUseLinkImage = ConfigDataAccessor.FavoritesSettings.UseLinkedFolderIcon;
+            m_FolderLinkItalic = ConfigDataAccessor.FavoritesSettings.ItalicFont;
+            m_FolderLinkColor = ConfigDataAccessor.FavoritesSettings.CustomColor;
+            tree.NodeCellStyle -= FavoritesNodeCellStyle;
+            tree.NodeCellStyle += FavoritesNodeCellStyle;
             m_AddDescriptionToNodeText = ConfigDataAccessor.LayoutSettings.AddDescriptionToNodeText;
             // It has to be set before the loop, because AddNodeFromBaseItem reads it for each
             // folder link while the tree is loading.
@@ -178,6 +184,22 @@ namespace CloudAdminCommon.Helper
                 tree.Selection.Add(tree.FocusedNode);
             }
             tree.EndUpdate();
+        }
+
+        /// <summary>
+        /// Draws favourite nodes (favourites and folder links, and the children of folder links) in
+        /// italics and in the custom color, as the favourites settings read at CreateRootNodes say.
+        /// </summary>
+        private void FavoritesNodeCellStyle(object sender, GetCustomNodeCellStyleEventArgs e)
+        {
+            IBaseItem item = e.Node.Tag as IBaseItem;
+            if (!(item != null && (item.NodeTypeId == BaseIds.NodeTypeIds.FavoritesLink || item.NodeTypeId == BaseIds.NodeTypeIds.FolderLink))
+                && !(e.Node.GetValue("Id") is Guid id && m_LinkedItems.ContainsKey(id)))
+                return;
+            if (m_FolderLinkItalic)
+                e.Appearance.FontStyleDelta = FontStyle.Italic;
+            if (!string.IsNullOrEmpty(m_FolderLinkColor))
+                e.Appearance.ForeColor = ColorTranslator.FromHtml(m_FolderLinkColor);
         }
 
         /// <summary>

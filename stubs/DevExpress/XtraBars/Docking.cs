@@ -226,6 +226,8 @@ namespace DevExpress.XtraBars.Docking
         /// <summary>Puts the panel where its dock style says: a side of the manager's form, its own window, or nowhere while hidden.</summary>
         internal void Redock()
         {
+            // A panel put back at the side it is docked to keeps its place among the form's controls (the splitter's, below it).
+            int place = splitter != null && Parent == DockManager?.Form && base.Dock == ToDockStyle(dock) ? Parent.Controls.GetChildIndex(splitter) : -1;
             Undock();
             if (!shown)
                 return;
@@ -252,6 +254,8 @@ namespace DevExpress.XtraBars.Docking
                 else if (dock != DockingStyle.Fill)
                     Height = DockedSize.Height;
                 host.Controls.Add(this);
+                if (place >= 0)
+                    host.Controls.SetChildIndex(this, place);
                 if (dock != DockingStyle.Fill)
                 {
                     splitter = new Splitter { Dock = base.Dock, MinSize = 30 };

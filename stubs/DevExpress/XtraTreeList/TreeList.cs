@@ -72,6 +72,7 @@ namespace DevExpress.XtraTreeList
         public event NodeEventHandler AfterExpand;
         public event EventHandler SelectionChanged;
         public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
+        public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
@@ -478,9 +479,11 @@ namespace DevExpress.XtraTreeList
                     else if (edit == null || edit is RepositoryItemTextEdit)
                     {
                         TextFormatFlags flags = column.AppearanceCell.TextOptions.GetFlags() | TextFormatFlags.NoPrefix;
-                        HighlightFindText(g, node.GetDisplayText(column.FieldName), column.AppearanceCell.GetFont(Font), Rectangle.Inflate(cell, -2, 0), flags);
-                        TextRenderer.DrawText(g, node.GetDisplayText(column.FieldName), column.AppearanceCell.GetFont(Font), Rectangle.Inflate(cell, -2, 0),
-                            highlight ? fore : column.AppearanceCell.GetForeColor(ForeColor), flags);
+                        var style = new AppearanceObject { Font = column.AppearanceCell.GetFont(Font), ForeColor = column.AppearanceCell.ForeColor };
+                        NodeCellStyle?.Invoke(this, new GetCustomNodeCellStyleEventArgs(column, node, style));
+                        HighlightFindText(g, node.GetDisplayText(column.FieldName), style.GetFont(Font), Rectangle.Inflate(cell, -2, 0), flags);
+                        TextRenderer.DrawText(g, node.GetDisplayText(column.FieldName), style.GetFont(Font), Rectangle.Inflate(cell, -2, 0),
+                            highlight ? fore : style.GetForeColor(ForeColor), flags);
                     }
                     if (OptionsView.ShowVertLines)
                         g.DrawLine(SystemPens.ControlLight, columns[c].Value.Right - 1, top, columns[c].Value.Right - 1, top + rowHeight);

@@ -161,6 +161,21 @@ namespace DevExpress.XtraTreeList
 
     public delegate void GetCustomNodeCellEditEventHandler(object sender, GetCustomNodeCellEditEventArgs e);
 
+    /// <summary>The appearance a cell is drawn with, which a handler may change.</summary>
+    public class GetCustomNodeCellStyleEventArgs : NodeEventArgs
+    {
+        public GetCustomNodeCellStyleEventArgs(TreeListColumn column, TreeListNode node, AppearanceObject appearance) : base(node)
+        {
+            Column = column;
+            Appearance = appearance;
+        }
+
+        public TreeListColumn Column { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
+    public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
+
     /// <summary>The find panel as the tree sees it.</summary>
     public interface IFindPanel
     {
