@@ -42,7 +42,7 @@ namespace CloudAdminHost
 
         /// <summary>
         /// Runs the job: a database job against the environment's database before any sign-in,
-        /// the others in the environment once the user is signed in.
+        /// the others in the environment once the user is signed in; its end is the user's logout.
         /// </summary>
         public static int Run(CmdLineArguments arguments)
         {
@@ -51,7 +51,14 @@ namespace CloudAdminHost
                 return RunDatabaseJob(arguments);
             }
             Startup.OpenAndSignIn(Startup.GetEnvironment(arguments), arguments);
-            return RunJob(arguments);
+            try
+            {
+                return RunJob(arguments);
+            }
+            finally
+            {
+                Startup.AddSecurityLog(false, true);
+            }
         }
 
         /// <summary>The jobs that work in the open environment.</summary>

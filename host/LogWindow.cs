@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using CloudAdminCommon.Access;
 using CloudAdminCommon.Helper;
+using CloudAdminCommon.Security;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -14,17 +15,18 @@ namespace CloudAdminHost
 {
     /// <summary>
     /// The logs of the environment, one grid each (error, change, security, history and computer
-    /// log) for the chosen days; the shown log can be exported. The grids keep the user's layout.
+    /// log) for the chosen days; the shown log can be exported, and deleted by a user with its
+    /// delete right. The grids keep the user's layout.
     /// </summary>
     public class LogWindow : Form
     {
-        private static readonly (LogTypes Type, string Text, LayoutSaveHelper.LayoutControlIds LayoutId)[] s_Logs =
+        private static readonly (LogTypes Type, string Text, LayoutSaveHelper.LayoutControlIds LayoutId, string DeleteRight, string DeletedKey)[] s_Logs =
         {
-            (LogTypes.ErrorLog, "Error log", LayoutSaveHelper.LayoutControlIds.ErrorLog),
-            (LogTypes.ChangeLog, "Change log", LayoutSaveHelper.LayoutControlIds.ChangeLog),
-            (LogTypes.Security, "Security log", LayoutSaveHelper.LayoutControlIds.SecurityLog),
-            (LogTypes.History, "Connection history", LayoutSaveHelper.LayoutControlIds.HistoryLog),
-            (LogTypes.ComputerLog, "Computer log", LayoutSaveHelper.LayoutControlIds.Logbook)
+            (LogTypes.ErrorLog, "Error log", LayoutSaveHelper.LayoutControlIds.ErrorLog, SecurityIdents.ErrorLogDelete, ChangeLogResourceIds.ErrorLogDelete),
+            (LogTypes.ChangeLog, "Change log", LayoutSaveHelper.LayoutControlIds.ChangeLog, SecurityIdents.ChangeLogDelete, ChangeLogResourceIds.ChangeLogDelete),
+            (LogTypes.Security, "Security log", LayoutSaveHelper.LayoutControlIds.SecurityLog, SecurityIdents.SecurityLogDelete, ChangeLogResourceIds.SecurityLogDelete),
+            (LogTypes.History, "Connection history", LayoutSaveHelper.LayoutControlIds.HistoryLog, SecurityIdents.ConnectionHistoryDelete, ChangeLogResourceIds.HistoryLogDelete),
+            (LogTypes.ComputerLog, "Computer log", LayoutSaveHelper.LayoutControlIds.Logbook, SecurityIdents.LogbookDelete, ChangeLogResourceIds.LogbookDelete)
         };
 
         private readonly LogHelper m_LogHelper = new LogHelper();
@@ -55,8 +57,12 @@ namespace CloudAdminHost
             refresh.Click += (s, e) => RefreshLogs();
             var export = new Button { Text = "Export...", AutoSize = true };
             export.Click += (s, e) => m_LogHelper.ExportGridToFile(Grids[s_Logs[tabs.SelectedIndex].Type], this);
+            var delete = new Button { Text = "Delete", AutoSize = true };
+            delete.Click += (s, e) => DeleteLog();
+            tabs.SelectedIndexChanged += (s, e) => delete.Enabled = DataAccessor.SecurityItemIsAllowedForIdent(s_Logs[tabs.SelectedIndex].DeleteRight);
+            delete.Enabled = DataAccessor.SecurityItemIsAllowedForIdent(s_Logs[0].DeleteRight);
             bar.Controls.AddRange(new Control[] { new Label { Text = "From", AutoSize = true, Margin = new Padding(3, 7, 3, 0) }, dateFrom,
-                new Label { Text = "To", AutoSize = true, Margin = new Padding(3, 7, 3, 0) }, dateTo, refresh, export });
+                new Label { Text = "To", AutoSize = true, Margin = new Padding(3, 7, 3, 0) }, dateTo, refresh, export, delete });
             Controls.Add(tabs);
             Controls.Add(bar);
         }
@@ -83,6 +89,20 @@ namespace CloudAdminHost
                 }
                 grid.DataSource = table;
             }
+        }
+
+        /// <summary>
+        /// Once the user confirms, removes every entry of the shown log and notes it in the change
+        /// log (the entry stays when the change log itself was deleted).
+        /// </summary>
+        private void DeleteLog()
+        {
+            var log = s_Logs[tabs.SelectedIndex];
+            if (MessageBox.Show(this, "Delete every entry of the " + log.Text.ToLowerInvariant() + "?", "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            DataAccessor.ActiveData.LogsRemove((int)log.Type, DateTime.MinValue, 0);
+            DataAccessor.AddChangeLogItem(null, log.DeletedKey, null);
+            RefreshLogs();
         }
 
         private DataTable GetTable(LogTypes logType, List<LogItem> logs)

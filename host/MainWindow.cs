@@ -159,14 +159,16 @@ namespace CloudAdminHost
 
         /// <summary>
         /// The context menu of a node: connect, connect as, external applications for a connection;
-        /// restore for a layout, activate for a view, New for a root or folder; properties.
+        /// restore for a layout, activate for a view, New for a root or folder; properties; delete where the user may.
         /// </summary>
         public DXPopupMenu BuildNodeMenu(IBaseItem item)
         {
             var menu = new DXPopupMenu();
+            if (item.NodeTypeId == BaseIds.NodeTypeIds.FolderConnections)
+                menu.Items.Add(new DXMenuItem("Connect", (s, e) => ConnectSelection(item)));
             if (item.NodeTypeId == BaseIds.NodeTypeIds.Connection)
             {
-                menu.Items.Add(new DXMenuItem("Connect", (s, e) => Connect(item)));
+                menu.Items.Add(new DXMenuItem("Connect", (s, e) => ConnectSelection(item)));
                 var connectAs = new DXSubMenuItem("Connect as");
                 ContextMenuBuilder.BuildConnectAsMenu(connectAs, item, DataAccessor.BaseItemGet(ConnectionManager.ID_CREDENTIALS_ROOT),
                     true, true, false, true, true, true, (s, e) => ConnectAs(item, ((DXMenuItem)s).Tag), null);
@@ -192,7 +194,65 @@ namespace CloudAdminHost
                 menu.Items.Add(newItems);
             }
             menu.Items.Add(new DXMenuItem("Properties", (s, e) => OpenPropertiesDialog(this, item, true)) { BeginGroup = menu.Items.Count > 0 });
+            if (CanDelete(item))
+                menu.Items.Add(new DXMenuItem("Delete", (s, e) => DeleteSelection()));
             return menu;
+        }
+
+        /// <summary>Whether the user may delete the item: not a root, and with the item's delete right.</summary>
+        private static bool CanDelete(IBaseItem item)
+        {
+            return item.ParentItemId != Guid.Empty && DataAccessor.SecurityItemIsAllowedForIdent(item, "_Delete_");
+        }
+
+        /// <summary>
+        /// Deletes the selected items the user may delete once the user confirms: a background worker
+        /// removes them from the store (a folder with what it holds), then the tree is built again.
+        /// </summary>
+        public void DeleteSelection()
+        {
+            List<IBaseItem> items = TreeList.Selection.Select(n => (IBaseItem)n.Tag).Where(CanDelete).ToList();
+            if (items.Count == 0 || MessageBox.Show(this, "Delete " + string.Join(", ", items.Select(i => i.Text)) + "?", "Delete",
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            var worker = new System.ComponentModel.BackgroundWorker();
+            worker.DoWork += (s, e) =>
+            {
+                var data = (DeleteItemsData)e.Argument;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = data.CurrentCulture;
+                data.Ids.ForEach(RemoveWithChildren);
+            };
+            worker.RunWorkerCompleted += (s, e) =>
+            {
+                if (e.Error != null)
+                    MessagesAccessor.Messages.AddMessage(this, CloudAdminAPI.Access.MessageTypes.Error, e.Error.Message, e.Error);
+                LoadTree();
+                worker.Dispose();
+            };
+            worker.RunWorkerAsync(new DeleteItemsData(items.Select(i => i.ItemId).ToList(), System.Globalization.CultureInfo.CurrentUICulture, worker));
+        }
+
+        /// <summary>Removes what the item holds (other users' private items too), then the item.</summary>
+        private static void RemoveWithChildren(Guid itemId)
+        {
+            foreach (IBaseItem child in DataAccessor.ActiveData.BaseItemGetChilds(itemId, Guid.Empty))
+                RemoveWithChildren(child.ItemId);
+            DataAccessor.BaseItemRemove(itemId);
+        }
+
+        /// <summary>
+        /// Connect on a folder, or on one of several selected nodes: each connection in the selected
+        /// nodes, folders with what they hold; else the item's connection.
+        /// </summary>
+        public void ConnectSelection(IBaseItem item)
+        {
+            if (item.NodeTypeId == BaseIds.NodeTypeIds.Connection && TreeList.Selection.Count < 2)
+            {
+                Connect(item);
+                return;
+            }
+            foreach (Guid id in TreeListHelper.GetIdsFromList(TreeList.Selection, null, true))
+                Connect(DataAccessor.BaseItemGet(id));
         }
 
         /// <summary>The node types of the new items a root or folder holds, by its node type (layouts and views: their roots).</summary>

@@ -71,6 +71,7 @@ namespace CloudAdminHost
             }
             mainWindow.Shown += (s, e) => CommandLineJobs.RunStartAction(mainWindow, Arguments);
             Application.Run(mainWindow);
+            Startup.AddSecurityLog(false, true);
             return 0;
         }
 

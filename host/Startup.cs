@@ -146,6 +146,7 @@ namespace CloudAdminHost
         /// environment opened (a new one makes that user its administrator), then the user's
         /// security roles loaded. A smartcard environment first needs the card's certificate; a
         /// database environment with a login on the command line is opened as that Windows user.
+        /// Once the store is open, the sign-in, successful or refused, goes to the security log.
         /// </summary>
         public static vCCPrincipal OpenAndSignIn(EnvironmentData environment, CmdLineArguments arguments = null)
         {
@@ -180,8 +181,27 @@ namespace CloudAdminHost
             var principal = new vCCPrincipal(identity, sid, new List<string> { sid });
             Thread.CurrentPrincipal = principal;
             EnvironmentAccessor.Open(environment);
-            principal.InitSecurityRoles();
+            try
+            {
+                principal.InitSecurityRoles();
+            }
+            catch
+            {
+                AddSecurityLog(true, false);
+                throw;
+            }
+            AddSecurityLog(true, true);
             return principal;
+        }
+
+        /// <summary>A logon (or, with login false, a logout) entry of the security log, as the log settings turn it on.</summary>
+        public static void AddSecurityLog(bool login, bool successful)
+        {
+            DataAccessor.LogItemAdd(new LogItem
+            {
+                LogType = LogTypes.Security,
+                Details = SerializerFunctions.GetXmlStringForObject(typeof(SecurityLogDetails), new SecurityLogDetails { Login = login, Successful = successful })
+            });
         }
     }
 }

@@ -80,17 +80,16 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
-        public void LogWindowShowsEachLog()
+        public void JobsSignInAndOutInTheSecurityLog()
         {
-            AddErrorLog("shown failure");
-            DataAccessor.AddChangeLogItem(DataAccessor.BaseItemGet(RootItemIds.Connections), "SyncSuccessful", null);
-            using (var window = new LogWindow())
-            {
-                window.RefreshLogs();
-                Assert.Equal(5, window.Grids.Count);
-                Assert.Equal("shown failure", ((DataTable)window.Grids[LogTypes.ErrorLog].DataSource).Rows[0]["Message"]);
-                Assert.Equal("Synchronized with the source", ((DataTable)window.Grids[LogTypes.ChangeLog].DataSource).Rows[0]["Action"]);
-            }
+            Startup.OpenAndSignIn(Startup.GetEnvironment(Args()));
+            SetProperties(ConfigDataAccessor.SettingsId, BaseIds.NodeRolePropertyIds.EnvironmentSettings_Logs, new LogSettings { ActivateSecurityLog = true });
+            string file = Path.Combine(Folder, "security.csv");
+
+            // The second job exports what the first wrote (its own sign-in comes after the period's end).
+            Assert.Equal(0, CommandLineJobs.Run(Args("/exportaction:Security", "/exportoutput:" + file)));
+            Assert.Equal(0, CommandLineJobs.Run(Args("/exportaction:Security", "/exportoutput:" + file)));
+            Assert.Equal(new[] { "Logon;Successful", "Logout;Successful" }, File.ReadLines(file).Skip(1).Select(l => string.Join(";", l.Split(';').Skip(3).Take(2))));
         }
 
         [Theory]

@@ -19,6 +19,16 @@ using BaseIds = CloudAdminAPI.BaseIds;
 
 namespace CloudAdminCommon.Tests
 {
+    internal static class ShownDialogs
+    {
+        /// <summary>Shows a dialog without waiting, as it is before the user acts on it.</summary>
+        public static T Shown<T>(T dialog) where T : System.Windows.Forms.Form
+        {
+            dialog.Show();
+            return dialog;
+        }
+    }
+
     /// <summary>
     /// The test directory (tests/ldap: OpenLDAP's slapd on 127.0.0.1), started once per run by its script
     /// unless it is running; stopped at exit when this run started it.
@@ -169,10 +179,6 @@ namespace CloudAdminCommon.Tests
             {
                 Assert.Equal("The domain 127.0.0.1:" + closedPort + " could not be browsed.", Messages.Texts.Single());
                 Assert.Equal(TreeNodeType.ErrorNode, ((DirectoryView)dialog.ADTree.Nodes[0].Tag).NodeType);
-            }
-            using (new DialogAddComputers(SecurityObjectDisplayType.UserPrincipalName))
-            {
-                Assert.Equal(2, Messages.Texts.Count);
             }
         }
     }

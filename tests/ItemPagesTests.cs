@@ -161,16 +161,6 @@ namespace CloudAdminCommon.Tests
         }
 
         [Fact]
-        public void LayoutCapturesTheWindow()
-        {
-            BaseItem layout = AddItem(RootItemIds.Layouts, BaseIds.NodeTypeIds.Layout, "Morning");
-            var saved = EditAndSave<LayoutProperties>(layout, BaseIds.NodeRolePropertyIds.Layout_General, new LayoutProperties { WindowsText = "old" }, page =>
-                Click(Find<SimpleButton>(page, "simpleButtonCapture")));
-            Assert.NotNull(saved.WindowProperties);
-            Assert.Equal(string.Empty, saved.WindowsText);
-        }
-
-        [Fact]
         public void ViewCapturesTheChosenNavigationView()
         {
             Desktop.SetCurrentNavigationView(ViewType.FIND, "srv*");

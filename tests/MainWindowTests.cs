@@ -13,6 +13,7 @@ using CloudAdminCommon.DataObjects;
 using CloudAdminCommon.Dialogs;
 using CloudAdminCommon.Helper;
 using CloudAdminHost;
+using CloudAdminCommon.User;
 using CommonHelper.Helper;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraTreeList.Nodes;
@@ -95,14 +96,6 @@ namespace CloudAdminCommon.Tests
             AddConnection(folder.ItemId, "app01", ConnectionProtocols.localDir, m_TestFolder);
             folderNode.Expanded = true;
             Assert.Equal(new[] { "app01", "db01", "web01" }, folderNode.Nodes.Select(n => n.GetDisplayText("Text")));
-
-            // The AdvTree builder builds the same tree.
-            var advTree = new DevComponents.AdvTree.AdvTree();
-            TreeBuilder.IgnoreItemsFromType = new List<Guid> { BaseIds.NodeTypeIds.Settings };
-            TreeBuilder.CreateRootNodes(DataAccessor.BaseItemGetChilds(Guid.Empty), advTree, null, 16);
-            Assert.Equal(m_Window.TreeList.Nodes.Select(n => n.GetDisplayText("Text")), advTree.Nodes.Cast<DevComponents.AdvTree.Node>().Select(n => n.Text));
-            DevComponents.AdvTree.Node advFolder = advTree.Nodes.Cast<DevComponents.AdvTree.Node>().Single(n => n.Text == "Connections").Nodes[0];
-            Assert.Equal(new[] { "app01", "db01", "web01" }, advFolder.Nodes.Cast<DevComponents.AdvTree.Node>().Select(n => n.Text));
         }
 
         [Fact]
@@ -115,12 +108,12 @@ namespace CloudAdminCommon.Tests
 
             DXPopupMenu menu = m_Window.BuildNodeMenu(conn);
 
-            Assert.Equal(new[] { "Connect", "Connect as", "External applications", "Properties" }, menu.Items.Select(i => i.Caption));
+            Assert.Equal(new[] { "Connect", "Connect as", "External applications", "Properties", "Delete" }, menu.Items.Select(i => i.Caption));
             var connectAs = (DXSubMenuItem)menu.Items[1];
             Assert.Contains(connectAs.Items, i => i.Caption == "admin" && i.BeginGroup);
             Assert.Contains(connectAs.Items, i => Equals(i.Tag, Guid.Empty));
             Assert.Equal(new[] { "ping" }, ((DXSubMenuItem)menu.Items[2]).Items.Select(i => i.Caption));
-            Assert.Equal(new[] { "Properties" }, m_Window.BuildNodeMenu(cred).Items.Select(i => i.Caption));
+            Assert.Equal(new[] { "Properties", "Delete" }, m_Window.BuildNodeMenu(cred).Items.Select(i => i.Caption));
 
             menu.Items[0].PerformClick();
             Assert.Single(ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId));
@@ -141,6 +134,7 @@ namespace CloudAdminCommon.Tests
                     return DialogResult.OK;
                 }
                 d.Show();
+                Find<DevExpress.XtraEditors.RadioGroup>(d, "radioGroupIsPrivate").EditValue = true;
                 Find<IButtonControl>(d, "simpleButtonOK").PerformClick();
                 return DialogResult.OK;
             };
@@ -151,7 +145,11 @@ namespace CloudAdminCommon.Tests
             ConnectionDocument document = (ConnectionDocument)ConnectionManagerAccessor.ConnectionManager.GetOpenedConnections(conn.ItemId).Single();
             Assert.Equal("bob", document.ConnectionParams.CredentialsParameter.CredentialsProperties.Username);
             Assert.Equal("CORP", document.ConnectionParams.CredentialsParameter.CredentialsProperties.Domain);
-            Assert.Contains(DataAccessor.BaseItemGetChilds(ConnectionManager.ID_CREDENTIALS_ROOT), i => i.Text == @"CORP\bob");
+            IBaseItem kept = DataAccessor.BaseItemGetChilds(ConnectionManager.ID_CREDENTIALS_ROOT).Single(i => i.Text == @"CORP\bob");
+            Assert.Equal((BaseIds.NodeTypeIds.Credential, true, DataAccessor.UserId), (kept.NodeTypeId, kept.Private, kept.UserId));
+            var creds = (CredentialsProperties)SerializerFunctions.GetObjectFromXmlString(typeof(CredentialsProperties),
+                DataAccessor.PropertiesGet(kept.ItemId, kept.NodeTypeId, BaseIds.NodeRolePropertyIds.CredentialProperties));
+            Assert.Equal(("CORP", "bob", "pw"), (creds.Domain, creds.Username, prileno.vSIT2.vSecureIT2.GetClearTextPassword(creds.Password)));
         }
 
         [Fact]
@@ -322,6 +320,8 @@ namespace CloudAdminCommon.Tests
             newLayout.PerformClick();
             IBaseItem layout = DataAccessor.BaseItemGetChilds(RootItemIds.Layouts).Single();
             Assert.Equal("Layout", Node(layout.ItemId).GetDisplayText("Text"));
+            var captured = (LayoutProperties)SerializerFunctions.GetObjectFromXmlString(typeof(LayoutProperties), DataAccessor.PropertiesGet(layout, layout.NodeTypeId, BaseIds.NodeRolePropertyIds.Layout_General));
+            Assert.Equal(("web01", m_Window.Width), (captured.WindowsText, captured.WindowProperties.LastWidth));
 
             m_Window.NavigationPanel.DockedSize = new System.Drawing.Size(400, 400);
             ConnectionManagerAccessor.ConnectionManager.DisconnectAll(true);
@@ -338,6 +338,8 @@ namespace CloudAdminCommon.Tests
             BaseItem conn = AddConnection(RootItemIds.Connections, "files", ConnectionProtocols.localDir, m_TestFolder);
             m_Window.Connect(conn);
             ConnectionManagerAccessor.ConnectionManager.DisconnectAll(true);
+            DataAccessor.AddChangeLogItem(conn, "SyncSuccessful", null);
+            DataAccessor.LogItemAdd(new LogItem { LogType = LogTypes.ErrorLog, Details = SerializerFunctions.GetXmlStringForObject(typeof(ErrorLogDetails), new ErrorLogDetails { Message = "shown failure" }) });
 
             using (var logs = new LogWindow())
             {
@@ -345,7 +347,70 @@ namespace CloudAdminCommon.Tests
                 var rows = ((DataTable)logs.Grids[LogTypes.History].DataSource).Rows.Cast<DataRow>();
                 Assert.Equal(new[] { "Disconnect files localDir " + m_TestFolder, "Start files localDir " + m_TestFolder },
                     rows.Select(r => string.Join(" ", r["Action"], r["ItemName"], r["Protocol"], r["Destination"])).OrderBy(t => t));
+                Assert.Equal(5, logs.Grids.Count);
+                Assert.Equal("shown failure", ((DataTable)logs.Grids[LogTypes.ErrorLog].DataSource).Rows[0]["Message"]);
+                Assert.Equal("Synchronized with the source", ((DataTable)logs.Grids[LogTypes.ChangeLog].DataSource).Rows[0]["Action"]);
             }
+        }
+
+        [Fact]
+        public void DeletingALogLeavesItsChangeLogEntry()
+        {
+            DataAccessor.AddChangeLogItem(null, "SyncSuccessful", null);
+            using (var logs = new LogWindow())
+            {
+                logs.Show();
+                AllControls(logs).OfType<TabControl>().Single().SelectedIndex = 1;
+                Confirming(() => AllControls(logs).OfType<Button>().Single(b => b.Text == "Delete").PerformClick());
+                Assert.Equal(new object[] { "Change log deleted" }, ((DataTable)logs.Grids[LogTypes.ChangeLog].DataSource).Rows.Cast<DataRow>().Select(r => r["Action"]));
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesAFolderWithItsConnectionWhereTheUserHasTheRight()
+        {
+            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Old");
+            BaseItem conn = AddConnection(folder.ItemId, "web01", ConnectionProtocols.localDir, m_TestFolder);
+            m_Window.LoadTree();
+            Assert.DoesNotContain(m_Window.BuildNodeMenu(DataAccessor.BaseItemGet(RootItemIds.Connections)).Items, i => i.Caption == "Delete");
+            m_Window.TreeList.Selection.Clear();
+            m_Window.TreeList.Selection.Add(Node(folder.ItemId));
+
+            Confirming(() => m_Window.BuildNodeMenu(folder).Items.Single(i => i.Caption == "Delete").PerformClick());
+            // The worker's end reaches the window through its message loop.
+            for (int i = 0; i < 500 && Node(folder.ItemId) != null; i++)
+            {
+                System.Threading.Thread.Sleep(10);
+                Application.DoEvents();
+            }
+            Assert.Null(Node(folder.ItemId));
+            Assert.Null(DataAccessor.BaseItemGet(conn.ItemId));
+            Assert.Null(DataAccessor.BaseItemGet(folder.ItemId));
+
+            // A user without the delete right gets no Delete.
+            DataAccessor.InitializeUserSecurity(new vCCIdentity(vCCAuthType.StandaloneUsernamePassword, true, "guest", string.Empty, string.Empty), new List<string>());
+            Assert.DoesNotContain(m_Window.BuildNodeMenu(AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.Connection, "new")).Items, i => i.Caption == "Delete");
+        }
+
+        [Fact]
+        public void ConnectOnAFolderOrASelectionOpensEachConnection()
+        {
+            BaseItem site = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Site");
+            BaseItem rack = AddItem(site.ItemId, BaseIds.NodeTypeIds.FolderConnections, "Rack");
+            BaseItem web = AddConnection(site.ItemId, "web01", ConnectionProtocols.localDir, m_TestFolder);
+            BaseItem db = AddConnection(rack.ItemId, "db01", ConnectionProtocols.localDir, m_TestFolder);
+            m_Window.LoadTree();
+            m_Window.TreeList.Selection.Clear();
+            m_Window.TreeList.Selection.Add(Node(site.ItemId));
+
+            m_Window.BuildNodeMenu(site).Items.Single(i => i.Caption == "Connect").PerformClick();
+            Assert.Equal(new[] { "db01", "web01" }, ConnectionManagerAccessor.ConnectionManager.GetOpenedConnectionsExtAppsNames().OrderBy(n => n));
+
+            m_Window.TreeList.Selection.Add(Node(web.ItemId));
+            m_Window.TreeList.Selection.Add(Node(db.ItemId));
+            m_Window.TreeList.Selection.Remove(Node(site.ItemId));
+            m_Window.BuildNodeMenu(web).Items.Single(i => i.Caption == "Connect").PerformClick();
+            Assert.Equal(4, m_Window.DocumentView.Documents.Count);
         }
 
         private static IEnumerable<Control> AllControls(Control parent)

@@ -144,8 +144,11 @@ namespace CloudAdminCommon.Tests
                 // The dialog is modal: fill it in and press OK as a user would.
                 AnswerDialog<CustomSvgImageDialog>(() => Find<SimpleButton>(p, "simpleButtonAdd").PerformClick(), dialog =>
                 {
+                    Assert.False(Find<SimpleButton>(dialog, "simpleButtonOK").Enabled);
                     Find<TextEdit>(dialog, "textEditDescription").Text = "Web";
                     Find<ButtonEdit>(dialog, "buttonEditCustomText").Text = "W";
+                    Assert.NotNull(Find<SvgImageBox>(dialog, "svgImageBox1").SvgImage);
+                    Assert.True(dialog.SvgImageData.CustomImage);
                     Find<SimpleButton>(dialog, "simpleButtonOK").PerformClick();
                 });
             });

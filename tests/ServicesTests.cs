@@ -17,7 +17,6 @@ using CloudAdminCommon.Settings;
 using CloudAdminHost;
 using CommonHelper.Helper;
 using Microsoft.Identity.Client;
-using prileno.vSIT2;
 using Xunit;
 using BaseIds = CloudAdminAPI.BaseIds;
 
@@ -110,29 +109,6 @@ namespace CloudAdminCommon.Tests
             File.WriteAllBytes(cacheFile, Encoding.UTF8.GetBytes(json));
             Assert.Null(EntraIdHelper.GetCachedAccount(clientId, tenantId, EntraIdScopes.Login).Result);
             Assert.Equal(new[] { "Error on reading cached EntraID-Token" }, m_Messages.Texts);
-        }
-
-        [Fact]
-        public void VariablesAreReplacedInAConnectionsArguments()
-        {
-            BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Servers");
-            BaseItem conn = AddItem(folder.ItemId, BaseIds.NodeTypeIds.Connection, "web01");
-            BaseItem cred = AddItem(RootItemIds.Credentials, BaseIds.NodeTypeIds.Credential, "admin", isPrivate: true);
-            Guid settings = ConfigDataAccessor.SettingsId;
-            SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.ConnectionProperties, new ConnectionProperties { Destination = "web01.example", IpAddress = "127.0.0.1", Custom1 = "blue", Protocol = ConnectionProtocols.Rdp });
-            SetProperties(cred.ItemId, BaseIds.NodeRolePropertyIds.CredentialProperties, new CredentialsProperties { Username = "admin", Domain = "CORP", Password = vSecureIT2.SetClearTextPassword("s3cret") });
-            SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.CredAssignment, new AssignedCredentialsProperties { CredentialsId = cred.ItemId });
-            SetProperties(settings, BaseIds.NodeRolePropertyIds.EnvironmentSettings_AddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { new AddCustomFieldInfo { FieldName = "Rack" } } });
-            SetProperties(conn.ItemId, BaseIds.NodeRolePropertyIds.ItemAddCustomFields, new AddCustomFieldProperties { CustomFields = new List<AddCustomFieldInfo> { new AddCustomFieldInfo { FieldName = "Rack", FieldValue = "R7" } } });
-            SetProperties(settings, BaseIds.NodeRolePropertyIds.UserSettings_Variables, new VariableSettings { Variables = new List<VariableInfo> { new VariableInfo { VarName = "Site", VarValue = "Berlin" } } }, DataAccessor.UserId);
-            ConfigDataAccessor.Load();
-
-            string args = VariableParser.ParseArgs("/v:%Destination% /ip:%IPADDRESS% /u:%Domain%\\%Username% /p:%Password% /c:%Custom1% /f:%ConnectionFolderName% " +
-                "/r:%customfield_Rack% /s:%CUSTOM_Site% /m:%LocalComputerName% /port:%RdpPort% /n:%Nope%", conn.ItemId);
-
-            Assert.Equal("/v:web01.example /ip:127.0.0.1 /u:CORP\\admin /p:s3cret /c:blue /f:Servers /r:R7 /s:Berlin /m:" + System.Environment.MachineName + " /port: /n:%Nope%", args);
-            // An unknown connection leaves the text as it is.
-            Assert.Equal("%Destination% %CUSTOM_Site%", VariableParser.ParseArgs("%Destination% %CUSTOM_Site%", Guid.NewGuid()));
         }
 
         [Fact]

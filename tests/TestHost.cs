@@ -90,6 +90,17 @@ namespace CloudAdminCommon.Tests
             }
         }
 
+        /// <summary>Runs show, answering the message box it shows with its default button (Yes) as a user would.</summary>
+        protected static void Confirming(Action show)
+        {
+            using (var user = new Timer { Interval = 200 })
+            {
+                user.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault()?.AcceptButton?.PerformClick();
+                user.Start();
+                show();
+            }
+        }
+
         /// <summary>Runs action, closing every open form (the message boxes it shows) as a user would.</summary>
         protected static void ClosingForms(Action action)
         {

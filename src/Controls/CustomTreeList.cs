@@ -17,6 +17,11 @@ namespace CloudAdminCommon.Controls
 			findControl.Padding = new Padding(10, 2, 10, 2);
 		}
 
+		protected override FindControl CreateFindPanel(object findPanelProperties)
+		{
+			return new CustomFindControl(this, findPanelProperties);
+		}
+
 		public class CustomFindControl : FindControl
 		{
 			public CustomFindControl(TreeList treeList, object properties) : base(treeList, properties)

@@ -198,6 +198,11 @@ namespace CloudAdminCommon.Helper
                     connIds = new List<Guid>();
                     foreach (TreeListNode node in treeNodeItems)
                     {
+                        // A selected connection counts itself; a selected folder, the connections it holds.
+                        if (node.Tag is IBaseItem item && item.NodeTypeId == BaseIds.NodeTypeIds.Connection && !connIds.Contains(item.ItemId))
+                        {
+                            connIds.Add(item.ItemId);
+                        }
                         // Passes the whole selection on each pass, and duplicates are filtered, so
                         // the result matches a single call.
                         connIds = GetNodeChildIdsByType(treeNodeItems, connIds, BaseIds.NodeTypeIds.Connection, false);
