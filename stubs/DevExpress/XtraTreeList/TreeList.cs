@@ -483,7 +483,7 @@ namespace DevExpress.XtraTreeList
                     {
                         TextFormatFlags flags = column.AppearanceCell.TextOptions.GetFlags() | TextFormatFlags.NoPrefix;
                         var style = new AppearanceObject { Font = column.AppearanceCell.GetFont(Font), ForeColor = column.AppearanceCell.ForeColor };
-                        NodeCellStyle?.Invoke(this, new GetCustomNodeCellStyleEventArgs(column, node, style));
+                        NodeCellStyle?.Invoke(this, new GetCustomNodeCellStyleEventArgs(node, style));
                         HighlightFindText(g, node.GetDisplayText(column.FieldName), style.GetFont(Font), Rectangle.Inflate(cell, -2, 0), flags);
                         TextRenderer.DrawText(g, node.GetDisplayText(column.FieldName), style.GetFont(Font), Rectangle.Inflate(cell, -2, 0),
                             highlight ? fore : style.GetForeColor(ForeColor), flags);

@@ -166,13 +166,11 @@ namespace DevExpress.XtraTreeList
     /// <summary>The appearance a cell is drawn with, which a handler may change.</summary>
     public class GetCustomNodeCellStyleEventArgs : NodeEventArgs
     {
-        public GetCustomNodeCellStyleEventArgs(TreeListColumn column, TreeListNode node, AppearanceObject appearance) : base(node)
+        public GetCustomNodeCellStyleEventArgs(TreeListNode node, AppearanceObject appearance) : base(node)
         {
-            Column = column;
             Appearance = appearance;
         }
 
-        public TreeListColumn Column { get; }
         public AppearanceObject Appearance { get; }
     }
 
