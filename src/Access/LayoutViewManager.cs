@@ -66,8 +66,8 @@ namespace CloudAdminCommon.Access
             // layout starts with no existing sessions.
             ConnectionManagerAccessor.ConnectionManager.DisconnectAll(false);
             CloudAdminAPI.Access.DesktopAccessor.DesktopInterface.RestoreDockingLayout(props.LayoutXml, props.RestoreConnections);
-            ConfigDataAccessor.PauseSaveLayoutAndConnectionsImmediately = true;
-            // Only the user-action flag is cleared afterwards; the pause flag remains true.
+            ConfigDataAccessor.PauseSaveLayoutAndConnectionsImmediately = false;
+            // Both flags are cleared afterwards.
             ConfigDataAccessor.RestoreLayoutByUserAction = false;
         }
     }
