@@ -104,9 +104,8 @@ namespace CloudAdminCommon.Config
         // override object.GetHashCode
         public override int GetHashCode()
         {
-            // Returns the reference-based hash, so two environments that are equal by name can
-            // give different hashes and will not match reliably as hashtable keys.
-            return base.GetHashCode();
+            // Hashes by name, matching Equals.
+            return EnvironmentName?.GetHashCode() ?? 0;
         }
 
         /// <summary>
