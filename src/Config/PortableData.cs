@@ -154,6 +154,11 @@ namespace CloudAdminCommon.Config
                 itemsNode = xmlDoc.DocumentElement?.AppendChild(xmlDoc.CreateElement("PortableVersion"));
             }
 
+            if (itemsNode == null)
+            {
+                return retVal;
+            }
+
             foreach (XmlAttribute attrib in itemsNode.Attributes)
             {
                 // Attribute names are unique within an element, so this check only keeps Add from
