@@ -84,7 +84,7 @@ namespace CloudAdminCommon.DataObjects
                 return false;
             AddCustomFieldInfo compObj;
             compObj = (AddCustomFieldInfo)obj;
-            return (FieldId.Equals(compObj.FieldId) && FieldName.Equals(compObj.FieldName) && FieldValue.Equals(compObj.FieldValue));
+            return (string.Equals(FieldId, compObj.FieldId) && string.Equals(FieldName, compObj.FieldName) && string.Equals(FieldValue, compObj.FieldValue));
         }
         public override int GetHashCode()
         {
