@@ -27,7 +27,7 @@ namespace CloudAdminCommon.DataObjects
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ItemId.GetHashCode() ^ (UserId.GetHashCode() * 397);
         }
     }
 }
