@@ -29,7 +29,8 @@ namespace CloudAdminCommon.DataObjects
         {
             SysLogSettings compObj = obj as SysLogSettings;
             if (compObj == null) return false;
-            if (!((compObj.UseSpaces == UseSpaces) &&
+            if (!((compObj.ActivateSysLog == ActivateSysLog) &&
+                (compObj.UseSpaces == UseSpaces) &&
                 (compObj.Delimiter == Delimiter) &&
                 (compObj.HeaderFormat == HeaderFormat) &&
                 (compObj.Format == Format)))
