@@ -95,7 +95,7 @@ namespace CloudAdminCommon.Dialogs
       }
       else
       {
-        radioGroupIsPrivate.Enabled = true;
+        radioGroupIsPrivate.Enabled = EnvironmentAccessor.CurrentEnvironment.EnvironmentType != EnvironmentTypes.Team;
       }
     }
 
