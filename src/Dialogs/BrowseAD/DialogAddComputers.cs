@@ -92,17 +92,18 @@ namespace CloudAdminCommon.Dialogs.BrowseAD
               TreeNodeType.Computers, null, dirPro,
               "(|(objectClass=organizationalUnit)(objectClass=Container))");
 
-            // The array is sized to the number of configured domains the first time a provider
-            // opens. If every domain fails, givenDomains stays null, or stays as the caller passed
-            // it.
-            if (givenDomains == null)
+            // The first time a provider opens, the array is grown by the number of configured
+            // domains, keeping any caller-supplied entries in front. If every domain fails,
+            // givenDomains stays null, or stays as the caller passed it.
+            if (j == 0)
             {
-              givenDomains = new DirectoryView[customDomains.Count];
+              int givenCount = (givenDomains == null) ? 0 : givenDomains.Length;
+              Array.Resize(ref givenDomains, givenCount + customDomains.Count);
+              j = givenCount;
             }
             // Each domain that opens is stored at the next free index j, so domains that fail
-            // leave the trailing slots of the array null. A caller-supplied array is written into
-            // from index 0, which overwrites its entries and can overrun it when there are more
-            // configured domains than slots.
+            // leave the trailing slots of the array null. Caller-supplied entries are kept ahead
+            // of the configured domains.
             givenDomains[j] = customDomainRootDV;
             j++;
           }
