@@ -217,10 +217,11 @@ namespace CloudAdminCommon.Dialogs
                 }
                 else
                 {
-                    // With empty text the previous preview image and the OK button state stay as
-                    // they are.
+                    // With empty text the preview image is cleared and OK is disabled.
                     if(string.IsNullOrEmpty(m_SvgImageData.Text))
                     {
+                        svgImageBox1.SvgImage = null;
+                        simpleButtonOK.Enabled = false;
                         return;
                     }
 
@@ -285,8 +286,8 @@ namespace CloudAdminCommon.Dialogs
         {
             m_SvgImageData.Name = textEditDescription.Text;
 
-            // can only save if a name is specified
-            simpleButtonOK.Enabled = !string.IsNullOrEmpty(textEditDescription.Text);
+            // can only save if a name is specified and the image is valid
+            ShowPreview();
         }
 
         private void simpleButtonOK_Click(object sender, EventArgs e)
