@@ -114,9 +114,9 @@ namespace CloudAdminCommon.Helper
             {
                 if (props.CustomFields.Find(cp => cp.FieldName == info.FieldName) == null)
                 {
-                    // The new field is added as the shared config instance itself, so the
-                    // connection's list and the config refer to the same object.
-                    props.CustomFields.Add(info);
+                    // The new field is added as a separate copy, so editing the connection's
+                    // value leaves the config and other connections untouched.
+                    props.CustomFields.Add((AddCustomFieldInfo)info.Clone());
                 }
             }
         }
