@@ -17,7 +17,7 @@ namespace CloudAdminHost
         /// <summary>The command line of this start; the windows read it ("/readonly" opens pages read-only).</summary>
         public static CmdLineArguments Arguments { get; private set; } = new CmdLineArguments();
 
-        /// <summary>Whether pages and dialogs open read-only ("/readonly", "/runsilent").</summary>
+        /// <summary>Whether pages and dialogs open read-only ("/readonly").</summary>
         public static bool ReadOnly => Arguments.ReadOnly;
 
         [STAThread]

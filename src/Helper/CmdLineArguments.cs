@@ -172,10 +172,10 @@ namespace CloudAdminCommon.Helper
           this.ReadOnly = true;
         }
 
-        // This switch sets ReadOnly, not RunSilent; RunSilent is never set here.
+        // This switch sets RunSilent.
         if (arg.ToLower().IndexOf("/runsilent") >= 0)
         {
-          this.ReadOnly = true;
+          this.RunSilent = true;
         }
 
         if (arg.ToLower().IndexOf("/testparam:") >= 0)
