@@ -301,7 +301,7 @@ namespace CloudAdminCommon.Helper
 
                         if (item.NodeTypeId == NodeTypeIds.FolderConnections)
                         {
-                            if (syncColumns.FolderDescription && syncObject.Description != foundItem.Description)
+                            if ((syncColumns.FolderDescription && syncObject.Description != foundItem.Description) || foundItem.ImageId == ImageIds.DeletedFolder)
                             {
                                 if (syncColumns.FolderDescription)
                                 {
@@ -514,7 +514,7 @@ namespace CloudAdminCommon.Helper
                             {
                                 try
                                 {
-                                    if (changed2 != syncObject.RdpExecutablePath)
+                                    if (changed2 != syncObject.RdpExecutablePath && cpRdp != null)
                                     {
                                         update1 = true;
                                         if (cpRdp != null)
@@ -533,7 +533,7 @@ namespace CloudAdminCommon.Helper
                             {
                                 try
                                 {
-                                    if (changedStartProgram != syncObject.RdpStartProgram)
+                                    if (changedStartProgram != syncObject.RdpStartProgram && cpRdp != null)
                                     {
                                         update1 = true;
                                         if (cpRdp != null)
@@ -552,7 +552,7 @@ namespace CloudAdminCommon.Helper
                             {
                                 try
                                 {
-                                    if (changed3 != syncObject.RdpStartFolder)
+                                    if (changed3 != syncObject.RdpStartFolder && cpRdp != null)
                                     {
                                         update1 = true;
                                         if (cpRdp != null)
