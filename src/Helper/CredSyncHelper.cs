@@ -298,7 +298,7 @@ namespace CloudAdminCommon.Helper
                             {
                                 childItem.ImageId = ImageIds.Folder;
                             }
-                            else if (childItem.NodeTypeId == NodeTypeIds.Credential && childItem.ImageId == ImageIds.DeletedServer)
+                            else if (childItem.NodeTypeId == NodeTypeIds.Credential && childItem.ImageId == ImageIds.Credential_Invalid)
                             {
                                 childItem.ImageId = ImageIds.Credential;
                             }
@@ -315,15 +315,15 @@ namespace CloudAdminCommon.Helper
                         {
                             bool doUpdate = false;
                             // When neither the name nor the description changed, only
-                            // connection-type nodes have their deleted marker cleared here.
-                            if (childItem.NodeTypeId == NodeTypeIds.FolderConnections && childItem.ImageId == ImageIds.DeletedFolder)
+                            // the deleted marker is cleared here.
+                            if (childItem.NodeTypeId == NodeTypeIds.FolderCredentials && childItem.ImageId == ImageIds.DeletedFolder)
                             {
                                 childItem.ImageId = ImageIds.Folder;
                                 doUpdate = true;
                             }
-                            else if (childItem.NodeTypeId == NodeTypeIds.Connection && childItem.ImageId == ImageIds.DeletedServer)
+                            else if (childItem.NodeTypeId == NodeTypeIds.Credential && childItem.ImageId == ImageIds.Credential_Invalid)
                             {
-                                childItem.ImageId = ImageIds.Connection;
+                                childItem.ImageId = ImageIds.Credential;
 
                                 if (syncColumns.CredImageId && !syncObject.ImageId.Equals(Guid.Empty)) childItem.ImageId = syncObject.ImageId;
 
