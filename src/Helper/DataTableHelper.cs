@@ -66,9 +66,17 @@ namespace CloudAdminCommon.Helper
                     {
                         try
                         {
-                            // Conversion failures are swallowed. Non-string properties usually
-                            // stay at their default because the column values are strings.
-                            pro.SetValue(obj, dr[column.ColumnName], null);
+                            // Conversion failures are swallowed. String column values are
+                            // converted to the property type before assignment.
+                            object value = dr[column.ColumnName];
+                            Type target = Nullable.GetUnderlyingType(pro.PropertyType) ?? pro.PropertyType;
+                            if (value is string && target != typeof(string))
+                            {
+                                value = target == typeof(Guid) ? Guid.Parse((string)value)
+                                    : target.IsEnum ? Enum.Parse(target, (string)value)
+                                    : Convert.ChangeType(value, target);
+                            }
+                            pro.SetValue(obj, value, null);
                         }
                         catch (Exception)
                         {
