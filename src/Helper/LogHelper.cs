@@ -379,10 +379,9 @@ namespace CloudAdminCommon.Helper
                             {
                                 ChangeLogDetails lo = (ChangeLogDetails)SerializerFunctions.GetObjectFromXmlString(typeof(ChangeLogDetails), item.Details);
 
-                                // Entries without a resource id are dropped entirely; a null
-                                // result from deserialization would throw here, as there is no
-                                // null check as in the error log.
-                                if (!string.IsNullOrEmpty(lo.ResourceId))
+                                // Entries without a resource id, or whose details cannot be
+                                // deserialized, are dropped entirely, as in the error log.
+                                if (lo != null && !string.IsNullOrEmpty(lo.ResourceId))
                                 {
                                     string actionText = string.Empty;
                                     try
@@ -456,6 +455,8 @@ namespace CloudAdminCommon.Helper
                 foreach (LogItem item in logs)
                 {
                     SecurityLogDetails lo = (SecurityLogDetails)SerializerFunctions.GetObjectFromXmlString(typeof(SecurityLogDetails), item.Details);
+                    if (lo == null)
+                        continue;
                     // In connected-users mode only successful events are kept, one per user, the
                     // latest by timestamp; on equal timestamps the later entry in the list wins.
                     if (showConnectedUsers)
@@ -551,6 +552,8 @@ namespace CloudAdminCommon.Helper
                             if (string.IsNullOrEmpty(name) || item.ItemName.ToLowerInvariant().Contains(name.ToLowerInvariant()))
                             {
                                 ConnectionLogDetails lo = (ConnectionLogDetails)SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionLogDetails), item.Details);
+                                if (lo == null)
+                                    continue;
                                 DataRow row = dt.NewRow();
                                 row["LogId"] = item.LogId;
                                 row["Timestamp"] = item.Timestamp;
@@ -620,8 +623,8 @@ namespace CloudAdminCommon.Helper
                     if (string.IsNullOrEmpty(user) || item.Username.ToLowerInvariant().Contains(user.ToLowerInvariant()))
                     {
                         LogbookDetails lo = (LogbookDetails)SerializerFunctions.GetObjectFromXmlString(typeof(LogbookDetails), item.Details);
-                        // The details filter dereferences lo.Details, so entries with unreadable
-                        // details throw once a details filter is set.
+                        if (lo == null)
+                            continue;
                         if (string.IsNullOrEmpty(details) || lo.Details.ToLowerInvariant().Contains(details.ToLowerInvariant()))
                         {
                             DataRow row = dt.NewRow();
@@ -654,6 +657,8 @@ namespace CloudAdminCommon.Helper
                 foreach (LogItem item in logs)
                 {
                     LogbookDetails lo = (LogbookDetails)SerializerFunctions.GetObjectFromXmlString(typeof(LogbookDetails), item.Details);
+                    if (lo == null)
+                        continue;
                     DataRow row = dt.NewRow();
                     row["LogId"] = item.LogId;
                     row["Timestamp"] = item.Timestamp;
