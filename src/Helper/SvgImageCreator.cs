@@ -4,6 +4,8 @@ using DevExpress.Utils.Svg;
 
 using System.IO;
 using System.Drawing;
+using System.Globalization;
+using System.Security;
 using DevExpress.Utils.Drawing.Helpers;
 
 namespace CloudAdminCommon.Helper
@@ -21,7 +23,7 @@ namespace CloudAdminCommon.Helper
             var colBg = Color.FromArgb(backcolor.ToArgb());
             var colText = Color.FromArgb(textColor.ToArgb());
 
-            var svgContent = string.Format(Properties.Resources.CustomSvgTemplate, text,
+            var svgContent = string.Format(CultureInfo.InvariantCulture, Properties.Resources.CustomSvgTemplate, SecurityElement.Escape(text),
                     colBg.Name, colText.Name, fontName, fontSize);
             return SvgImage.FromStream(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(svgContent)));
         }
