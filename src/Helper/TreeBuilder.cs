@@ -76,6 +76,7 @@ namespace CloudAdminCommon.Helper {
         }
 
         public static void UpdateNodes(List<IBaseItem> list, NodeCollection nodes, SuperTooltip superTooltip, int imageSize, bool ignoreLinkedSubItems = false) {
+            m_IgnoreLinkedSubItems = ignoreLinkedSubItems;
             // Different counts mean items were added or removed, so positional matching is
             // impossible and the level is rebuilt.
             if (list.Count != nodes.Count) {
@@ -123,6 +124,9 @@ namespace CloudAdminCommon.Helper {
                         Node node = nodes[i];
 
                         List<IBaseItem> items = DataAccessor.BaseItemGetChilds(item.ItemId);
+                        if (item.NodeTypeId != NodeTypeIds.Connection) {
+                            items = items.Where(IsChildVisible).ToList();
+                        }
                         UpdateNodes(items, node.Nodes, superTooltip, imageSize, ignoreLinkedSubItems);
                     }
                 }
@@ -130,6 +134,19 @@ namespace CloudAdminCommon.Helper {
 
             // Reset after the whole recursive update so the flag does not leak into later calls.
             m_IgnoreLinkedSubItems = false;
+        }
+
+        private static bool IsChildVisible(IBaseItem child) {
+            if (child.NodeTypeId == NodeTypeIds.FavoritesLink || child.NodeTypeId == NodeTypeIds.FolderLink) {
+                IBaseItem linkedItem = null;
+                try {
+                    linkedItem = DataAccessor.BaseItemGet(new Guid(child.ExternalId));
+                } catch (Exception) { }
+                if (linkedItem != null && DataAccessor.SecurityItemIsAllowedForIdent(linkedItem.ItemId, linkedItem.Private ? "_Private_" : "_Read_")) {
+                    return true;
+                }
+            }
+            return DataAccessor.SecurityItemIsAllowedForIdent(child.ItemId, child.Private ? "_Private_" : "_Read_");
         }
 
         public static void CreateRootNodesWithoutChilds(List<IBaseItem> list, AdvTree tree, SuperTooltip superTooltip, int imageSize) {
@@ -667,7 +684,7 @@ namespace CloudAdminCommon.Helper {
             }
 
             foreach (Node node in nodes) {
-                if (idList.Contains((Guid)node.Tag)) {
+                if (node.Tag is Guid && idList.Contains((Guid)node.Tag)) {
                     node.Expanded = true;
                 }
                 if (node.Nodes != null && node.Nodes.Count > 0) {
