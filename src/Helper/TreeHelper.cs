@@ -385,7 +385,7 @@ namespace CloudAdminCommon.Helper
 								break;
 						}
 
-						if (toSearch.ToLower().Contains(viewRow.SearchText.Trim().ToLower()))
+						if ((toSearch ?? string.Empty).ToLower().Contains(viewRow.SearchText.Trim().ToLower()))
 							isFound = true;
 					}
 					else
