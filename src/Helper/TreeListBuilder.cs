@@ -839,7 +839,13 @@ namespace CloudAdminCommon.Helper
             // For links, the image comes from the target item, but the state is still read for the
             // link item's own id.
             if (item.NodeTypeId == BaseIds.NodeTypeIds.FavoritesLink || item.NodeTypeId == BaseIds.NodeTypeIds.FolderLink)
-                connectionItem = DataAccessor.BaseItemGet(new Guid(item.ExternalId));
+            {
+                try
+                {
+                    connectionItem = DataAccessor.BaseItemGet(new Guid(item.ExternalId));
+                }
+                catch (Exception) { }
+            }
             if (connectionItem == null)
                 connectionItem = item;
 
@@ -1056,7 +1062,7 @@ namespace CloudAdminCommon.Helper
                     // description, so the text format has to match how AddNodeFromBaseItem builds
                     // it.
                     string nodeText = node.GetValue("Text").ToString();
-                    string nodeDescription = node.GetValue("Description").ToString();
+                    string nodeDescription = node.GetValue("Description")?.ToString();
                     // for favorites item we have to refresh connected icon state
                     string newText = item.Text;
                     Guid itemId = item.ItemId;
