@@ -18,6 +18,7 @@ namespace CloudAdminCommon.Helper
 	public class TreeNodeBuilderCustomData
 	{
 		IDataAccessor m_CustomDataAccessor;
+		private readonly HashSet<Guid> m_AncestorIds = new HashSet<Guid>();
 		public IDataAccessor CustomDataAccessor
 		{
 			get { return m_CustomDataAccessor; }
@@ -144,6 +145,9 @@ namespace CloudAdminCommon.Helper
 				}
 			}
 
+			if (!m_AncestorIds.Add(itemId))
+				return;
+
 			List<IBaseItem> list = m_CustomDataAccessor.BaseItemGetChilds(itemId, DataAccessor.UserId);
 			// Sorting depends on the way IBaseItem compares items and fixes the order of the
 			// children.
@@ -183,10 +187,11 @@ namespace CloudAdminCommon.Helper
 					}
 				}
 
-				// Recursion has no cycle check, so links that lead back to one of their own
-				// ancestors would keep building nodes without end.
+				// Items already on the current path are added without their children, so links
+				// that lead back to one of their own ancestors do not recurse without end.
 				node.Nodes.Add(CreateNodeFromBaseItem(element, imageSize));
 			}
+			m_AncestorIds.Remove(itemId);
 		}
 
 
