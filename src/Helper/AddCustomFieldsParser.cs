@@ -27,6 +27,7 @@ namespace CloudAdminCommon.Helper
             // matching is case-insensitive
             string upperString = original.ToUpper();
             string upperPattern = pattern.ToUpper();
+            if (replacement == null) replacement = string.Empty;
 
             // compute the maximum size of the result
             int inc = (original.Length / pattern.Length) * (replacement.Length - pattern.Length);

@@ -16,6 +16,7 @@ namespace CloudAdminCommon.Helper
             int count, position0, position1; count = position0 = position1 = 0;
             string upperString = original.ToUpper();
             string upperPattern = pattern.ToUpper();
+            if (replacement == null) replacement = string.Empty;
             // Worst-case growth is one replacement per pattern length of input. For example, a
             // 30-char input with a 10-char pattern and a 15-char replacement allows 3 matches and
             // 15 extra chars. A shorter replacement gives a negative value, which is clamped to 0

@@ -329,6 +329,7 @@ namespace CloudAdminCommon.Helper
             count = position0 = position1 = 0;
             string upperString = original.ToUpper();
             string upperPattern = pattern.ToUpper();
+            if (replacement == null) replacement = string.Empty;
             // Sizes the buffer for the most matches possible. For example, a 20-character original
             // with a 5-character pattern and an 8-character replacement gives 20/5*3 = 12 spare
             // characters.
