@@ -749,7 +749,7 @@ namespace CloudAdminCommon
 			rp.Add(x);
 
 			// This entry uses InternalSettings as its data type, the same type as the internal
-			// user settings entry above. It sits under the UserSettings role with the General
+			// user settings entry above. It sits under the EnvironmentSettings role with the General
 			// scope, and each entry holds a separate instance.
 			x = new NodeRoleProperties()
 			{
@@ -759,7 +759,7 @@ namespace CloudAdminCommon
 				AllowedUsageType = PropertiesAllowedUsageTypes.General,
 				Text = string.Empty,
 				PropertyDataObject = new InternalSettings(),
-				NodeRoleId = BaseIds.NodeRoleIds.UserSettings
+				NodeRoleId = BaseIds.NodeRoleIds.EnvironmentSettings
 			};
 			rp.Add(x);
 
