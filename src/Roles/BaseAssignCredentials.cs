@@ -154,6 +154,10 @@ namespace CloudAdminCommon.Roles
             {
                 m_Properties.CredentialsId = ((IBaseItem)popupContainerEditCreds.EditValue).ItemId;
             }
+            else if (popupContainerEditCreds.EditValue != null && popupContainerEditCreds.EditValue is Guid)
+            {
+                m_Properties.CredentialsId = (Guid)popupContainerEditCreds.EditValue;
+            }
             else
             {
                 // Guid.Empty stands for no assigned credentials.
@@ -235,6 +239,7 @@ namespace CloudAdminCommon.Roles
 
             popupContainerEditFolder.Enabled = !m_ReadOnly;
             simpleButtonNew.Enabled = !m_ReadOnly;
+            PopupContainerEditCreds_EditValueChanged(popupContainerEditCreds, EventArgs.Empty);
         }
 
         public IBaseItem BaseItem
