@@ -298,7 +298,7 @@ namespace CloudAdminCommon.Roles
                 string newTags = string.Empty;
                 foreach (string s in tagsSplit)
                 {
-                    TagInfo ti = tags.Find(cp => cp.Tag == s);
+                    TagInfo ti = tags != null ? tags.Find(cp => cp.Tag == s) : null;
                     if (ti != null)
                         newTags += (newTags.Length > 0 ? "," : string.Empty) + ti.Tag;
                 }
