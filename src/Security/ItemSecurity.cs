@@ -454,7 +454,10 @@ namespace CloudAdminCommon.Security
             }
 
             treeList1.ExpandAll();
-            treeList1.FocusedNode = treeList1.Nodes[0];
+            if (treeList1.Nodes.Count > 0)
+            {
+                treeList1.FocusedNode = treeList1.Nodes[0];
+            }
         }
 
         private void LoadResources()
@@ -668,6 +671,11 @@ namespace CloudAdminCommon.Security
         /// </summary>
         private void simpleButtonAdd_Click(object sender, EventArgs e)
         {
+            if (m_LastSelectedGroup != null && DataHelper.GetGuidFromDataRow(m_LastSelectedGroup, "GroupId") != SecurityGroup.AdminGroupId)
+            {
+                ReadSecurityIdentsForGroup(m_LastSelectedGroup);
+            }
+
             var assignments = new List<SecurityGroupAssignments>();
             foreach (DataRow row in dt.Rows)
             {
