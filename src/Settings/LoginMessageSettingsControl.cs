@@ -158,9 +158,9 @@ namespace CloudAdminCommon.Settings
             // only SetValues and the generate button fill it.
             this.m_Properties.MessageId = new Guid(this.textEditMessageId.Text);
 
-            // Runs after every field has been copied, so the returned settings keep the edited
-            // dates; the date editors are then reset to now and a day later, or cleared.
-            this.checkEditActivate_CheckedChanged(null, null);
+            // Runs after every field has been copied; refreshes the editors' read-only state and
+            // leaves the date editors as they are.
+            this.CustomizeControls();
         } // ReadValues
 
         /// <summary>
