@@ -18,7 +18,7 @@ namespace CloudAdminCommon.User
         public string UserSid = string.Empty;
 
         /// <summary>
-        /// This is set only by the list constructor. When it is true, InitializeSIDs leaves the
+        /// This is set by the SID-supplying constructors. When it is true, InitializeSIDs leaves the
         /// list as given, so the caller must supply every SID needed for access checks.
         /// </summary>
         private readonly bool m_SIDsExternallyInitialized;
@@ -29,8 +29,8 @@ namespace CloudAdminCommon.User
         }
 
         /// <summary>
-        /// This constructor does not set the external flag. InitSecurityRoles therefore rebuilds
-        /// the list from the current Windows account and discards the SIDs copied here.
+        /// This constructor sets the external flag. InitSecurityRoles therefore keeps
+        /// the SIDs copied here instead of rebuilding them from the current Windows account.
         /// </summary>
         public vCCPrincipal(vCCIdentity identity, string userSID, System.Security.Principal.IdentityReferenceCollection sids)
         {
@@ -46,6 +46,7 @@ namespace CloudAdminCommon.User
             }
 
             UserSid = userSID;
+            m_SIDsExternallyInitialized = true;
         }
 
         public vCCPrincipal(vCCIdentity identity, string userSID, List<string> sids,bool useSids = true)
