@@ -16,7 +16,7 @@ namespace CloudAdminCommon.Tests
             bool go = args.ReadArguments(new[]
             {
                 "/instance:Office", "/loginusername:CORP\\alice", "/syncid:" + id, "/tracefile:C:\\Temp\\Trace.LOG",
-                "-qcdestination:Server01", "/resetlayout", "/setdb_scheme_version:42", "/setdb_sp_version:x"
+                "-qcdestination:Server01", "/resetlayout", "/setdb_scheme_version:42", "/setdb_sp_version:x", "/runsilent"
             });
 
             Assert.True(go);
@@ -27,6 +27,7 @@ namespace CloudAdminCommon.Tests
             Assert.Equal("c:\\temp\\trace.log", args.TraceFile);
             Assert.Equal("Server01", args.QCDestination);
             Assert.True(args.ResetLayout);
+            Assert.Equal((true, false), (args.RunSilent, args.ReadOnly));
             Assert.True(args.RunUpgrade);
             Assert.Equal(42, ConfigDataAccessor.SetDbSchemeVersion);
             Assert.Equal(-1, ConfigDataAccessor.SetDbStoredProcVersion);

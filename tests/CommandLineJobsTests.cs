@@ -99,7 +99,7 @@ namespace CloudAdminCommon.Tests
         public void SyncFromASourceFileCreatesUpdatesAndRemoves(string deleteOption)
         {
             BaseItem folder = AddItem(RootItemIds.Connections, BaseIds.NodeTypeIds.FolderConnections, "Synced");
-            string first = WriteFile("first.csv", "ConnectionName;ConnectionDestination;FolderName\nalpha;alpha.example;\nbeta;beta.example;\n");
+            string first = WriteFile("first.csv", "ConnectionName;ConnectionDestination;FolderName\nalpha;alpha.example;\nbeta;beta.example;\ndelta;delta.example;Old\n");
             string second = WriteFile("second.csv", "ConnectionName;ConnectionDestination;FolderName\nalpha;alpha2.example;\ngamma;gamma.example;Sub\n");
             string output = Path.Combine(Folder, "sync.txt");
 
@@ -122,6 +122,14 @@ namespace CloudAdminCommon.Tests
             Assert.Contains(File.ReadAllLines(output), l => l.Contains("gamma"));
             Assert.Contains(DataAccessor.LogsGet(LogTypes.ErrorLog, folder.ItemId), l => l.Details.Contains("gamma"));
             Assert.Equal(2, DataAccessor.LogsGet(LogTypes.ChangeLog, folder.ItemId).Count);
+
+            // A folder that is back in the source loses the deleted mark.
+            if (deleteOption == "showicon")
+            {
+                Assert.Equal(BaseIds.ImageIds.DeletedFolder, items.Single(i => i.Text == "Old").ImageId);
+                Assert.Equal(0, CommandLineJobs.RunJob(Args("/syncaction:connections", "/syncid:" + folder.ItemId, "/syncsource:" + first)));
+                Assert.Equal(BaseIds.ImageIds.Folder, DataAccessor.BaseItemGetChilds(folder.ItemId).Single(i => i.Text == "Old").ImageId);
+            }
         }
 
         [Fact]
@@ -138,6 +146,13 @@ namespace CloudAdminCommon.Tests
             Assert.Equal(("admin", "administrator", "CORP"), (admin.Text, credentials.Username, credentials.Domain));
             Assert.Equal("s3cret-pw", vSecureIT2.GetClearTextPassword(credentials.Password));
             Assert.DoesNotContain("s3cret-pw", Encoding.UTF8.GetString(credentials.Password) + Encoding.Unicode.GetString(credentials.Password));
+
+            // A credential marked deleted loses the mark when it is back in the source.
+            string empty = WriteFile("none.csv", "CredentialName;CredentialUsername;CredentialDomain;CredentialPassword\n");
+            Assert.Equal(0, CommandLineJobs.RunJob(Args("/syncaction:credentials", "/syncid:" + folder.ItemId, "/syncsource:" + empty, "/syncdeleteoption:showicon")));
+            Assert.Equal(BaseIds.ImageIds.Credential_Invalid, DataAccessor.BaseItemGet(admin.ItemId).ImageId);
+            Assert.Equal(0, CommandLineJobs.RunJob(Args("/syncaction:credentials", "/syncid:" + folder.ItemId, "/syncsource:" + source)));
+            Assert.Equal(BaseIds.ImageIds.Credential, DataAccessor.BaseItemGet(admin.ItemId).ImageId);
         }
 
         [Fact]
