@@ -38,72 +38,71 @@ namespace CloudAdminCommon.Helper
 			ActiveDataForItemProperties activeDataForItemProperties = DataAccessor.BaseItemRolesGetInherited(connectionParameter.BaseItem);
 			// The inherited roles arrive as an XML list of role ids. A null result is treated as
 			// no roles, so only the always-shown and inherited node type properties remain.
-			List<Guid> list = (List<Guid>)SerializerFunctions.GetObjectFromXmlString(typeof(List<Guid>), activeDataForItemProperties.XmlData);
-			List<INodeRoleProperties> list2 = new List<INodeRoleProperties>();
-			if (list == null)
+			List<Guid> roleIds = (List<Guid>)SerializerFunctions.GetObjectFromXmlString(typeof(List<Guid>), activeDataForItemProperties.XmlData);
+			List<INodeRoleProperties> connectionPages = new List<INodeRoleProperties>();
+			if (roleIds == null)
 			{
-				list = new List<Guid>();
+				roleIds = new List<Guid>();
 			}
-			foreach (Guid guid in list)
+			foreach (Guid roleId in roleIds)
 			{
-				List<INodeRoleProperties> nodeRoleProperties = NodeRolePropertiesAccessor.GetNodeRoleProperties(BaseIds.NodeTypeIds.Connection, guid);
-				if (nodeRoleProperties != null)
+				List<INodeRoleProperties> rolePages = NodeRolePropertiesAccessor.GetNodeRoleProperties(BaseIds.NodeTypeIds.Connection, roleId);
+				if (rolePages != null)
 				{
-					foreach (INodeRoleProperties nodeRoleProperties2 in nodeRoleProperties)
+					foreach (INodeRoleProperties rolePage in rolePages)
 					{
 						// Several roles can list the same property set, so it is added only once
 						// to avoid deserializing it twice.
-						if (!list2.Contains(nodeRoleProperties2))
+						if (!connectionPages.Contains(rolePage))
 						{
-							list2.Add(nodeRoleProperties2);
+							connectionPages.Add(rolePage);
 						}
 					}
 				}
 			}
 			// Always-shown properties are added before inherited ones, and both are added after
 			// the role-derived set.
-			list2 = NodeRolePropertiesAccessor.AddShowAlwaysNodeTypePropertiesToList(BaseIds.NodeTypeIds.Connection, list2);
-			list2 = DataAccessor.AddInheritedNodeTypePropertiesToList(itemId, BaseIds.NodeTypeIds.Connection, NodeRolePropertiesAccessor.GetNodeTypeProperties(BaseIds.NodeTypeIds.Connection), list2);
-			foreach (INodeRoleProperties nodeRoleProperties3 in list2)
+			connectionPages = NodeRolePropertiesAccessor.AddShowAlwaysNodeTypePropertiesToList(BaseIds.NodeTypeIds.Connection, connectionPages);
+			connectionPages = DataAccessor.AddInheritedNodeTypePropertiesToList(itemId, BaseIds.NodeTypeIds.Connection, NodeRolePropertiesAccessor.GetNodeTypeProperties(BaseIds.NodeTypeIds.Connection), connectionPages);
+			foreach (INodeRoleProperties page in connectionPages)
 			{
 				// Base properties, roles and security are skipped here because they are not
 				// per-connection settings.
-				if (!(nodeRoleProperties3.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseProperties) &&
-					!(nodeRoleProperties3.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseRoles) &&
-					!(nodeRoleProperties3.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseSecurity))
+				if (!(page.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseProperties) &&
+					!(page.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseRoles) &&
+					!(page.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseSecurity))
 				{
-					ActiveDataForItemProperties activeDataForItemProperties2 = DataAccessor.GetActiveDataForItemProperties(itemId, nodeRoleProperties3.RolePropertiesId);
-					if (activeDataForItemProperties2 != null)
+					ActiveDataForItemProperties pageData = DataAccessor.GetActiveDataForItemProperties(itemId, page.RolePropertiesId);
+					if (pageData != null)
 					{
-						if (nodeRoleProperties3.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseDisplay)
+						if (page.RolePropertiesId == BaseIds.NodeRolePropertyIds.BaseDisplay)
 						{
-							connectionParameter.DisplayProperties = (DisplayProperties)SerializerFunctions.GetObjectFromXmlString(typeof(DisplayProperties), activeDataForItemProperties2.XmlData);
+							connectionParameter.DisplayProperties = (DisplayProperties)SerializerFunctions.GetObjectFromXmlString(typeof(DisplayProperties), pageData.XmlData);
 						}
-						else if (nodeRoleProperties3.RolePropertiesId == BaseIds.NodeRolePropertyIds.ConnectionProperties)
+						else if (page.RolePropertiesId == BaseIds.NodeRolePropertyIds.ConnectionProperties)
 						{
-							connectionParameter.ConnectionProperties = (CloudAdminCommon.DataObjects.ConnectionProperties)SerializerFunctions.GetObjectFromXmlString(typeof(CloudAdminCommon.DataObjects.ConnectionProperties), activeDataForItemProperties2.XmlData);
+							connectionParameter.ConnectionProperties = (CloudAdminCommon.DataObjects.ConnectionProperties)SerializerFunctions.GetObjectFromXmlString(typeof(CloudAdminCommon.DataObjects.ConnectionProperties), pageData.XmlData);
 						}
-						else if (nodeRoleProperties3.RolePropertiesId == BaseIds.NodeRolePropertyIds.ConnectionPrePostApp)
+						else if (page.RolePropertiesId == BaseIds.NodeRolePropertyIds.ConnectionPrePostApp)
 						{
-							connectionParameter.ConnectionPrePostAppProperties = (ConnectionPrePostAppProperties)SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionPrePostAppProperties), activeDataForItemProperties2.XmlData);
+							connectionParameter.ConnectionPrePostAppProperties = (ConnectionPrePostAppProperties)SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionPrePostAppProperties), pageData.XmlData);
 						}
-						else if (nodeRoleProperties3.RolePropertiesId == BaseIds.NodeRolePropertyIds.ExtAppAssignment)
+						else if (page.RolePropertiesId == BaseIds.NodeRolePropertyIds.ExtAppAssignment)
 						{
-							connectionParameter.ConnectionExtAppProperties = (ConnectionExtAppProperties)SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionExtAppProperties), activeDataForItemProperties2.XmlData);
+							connectionParameter.ConnectionExtAppProperties = (ConnectionExtAppProperties)SerializerFunctions.GetObjectFromXmlString(typeof(ConnectionExtAppProperties), pageData.XmlData);
 						}
-						else if (nodeRoleProperties3.RolePropertiesId == BaseIds.NodeRolePropertyIds.CredAssignment)
+						else if (page.RolePropertiesId == BaseIds.NodeRolePropertyIds.CredAssignment)
 						{
-							connectionParameter.ConnectionCredentialsProperties = (AssignedCredentialsProperties)SerializerFunctions.GetObjectFromXmlString(typeof(AssignedCredentialsProperties), activeDataForItemProperties2.XmlData);
+							connectionParameter.ConnectionCredentialsProperties = (AssignedCredentialsProperties)SerializerFunctions.GetObjectFromXmlString(typeof(AssignedCredentialsProperties), pageData.XmlData);
 							// When doNotReadCredDetails is true, only the assignment is kept and
 							// CredentialsParameter stays null.
 							if (!doNotReadCredDetails)
 							{
 								if (connectionParameter.ConnectionCredentialsProperties != null)
 								{
-									Guid empty = Guid.Empty;
 									// An empty credentials id means no credential is assigned, so
 									// no lookup is made.
-									if (!empty.Equals(connectionParameter.ConnectionCredentialsProperties.CredentialsId))
+									if (!Guid.Empty.Equals(connectionParameter.ConnectionCredentialsProperties.CredentialsId))
 									{
 										connectionParameter.CredentialsParameter = StandardItemHelper.GetCredentials(connectionParameter.ConnectionCredentialsProperties.CredentialsId);
 									}
@@ -118,7 +117,7 @@ namespace CloudAdminCommon.Helper
 							}
 							// Property sets without a dedicated field are appended to Properties,
 							// deserialized using their own data type.
-							connectionParameter.Properties.Add(SerializerFunctions.GetObjectFromXmlString(nodeRoleProperties3.PropertyDataType, activeDataForItemProperties2.XmlData));
+							connectionParameter.Properties.Add(SerializerFunctions.GetObjectFromXmlString(page.PropertyDataType, pageData.XmlData));
 						}
 					}
 				}
@@ -153,10 +152,10 @@ namespace CloudAdminCommon.Helper
 			// ConnectField unset and does not fail the load.
 			try
 			{
-				ActiveDataForItemProperties activeDataForItemProperties3 = DataAccessor.GetActiveDataForItemProperties(connectionParameter.BaseItem.ParentItemId, BaseIds.NodeRolePropertyIds.FolderConnection);
-				if (activeDataForItemProperties3 != null)
+				ActiveDataForItemProperties folderConnectionData = DataAccessor.GetActiveDataForItemProperties(connectionParameter.BaseItem.ParentItemId, BaseIds.NodeRolePropertyIds.FolderConnection);
+				if (folderConnectionData != null)
 				{
-					FolderConnectionProperties folderConnectionProperties = (FolderConnectionProperties)SerializerFunctions.GetObjectFromXmlString(typeof(FolderConnectionProperties), activeDataForItemProperties3.XmlData);
+					FolderConnectionProperties folderConnectionProperties = (FolderConnectionProperties)SerializerFunctions.GetObjectFromXmlString(typeof(FolderConnectionProperties), folderConnectionData.XmlData);
 					if (folderConnectionProperties != null)
 					{
 						connectionParameter.ConnectField = folderConnectionProperties.ConnectField;
@@ -228,14 +227,14 @@ namespace CloudAdminCommon.Helper
 			{
 				if (!string.IsNullOrEmpty(credentialsParameter.CredentialsProperties.ResolveCredExternal))
 				{
-					string text = string.Empty;
+					string resolveDetail = string.Empty;
 					// The plugin may replace the properties object through ref. It returns an
 					// empty result when no plugin handles the request and "?" when the plugin
-					// failed, with an optional detail in text.
-					string text2 = PlugInAccessor.ResolveCredExternal(ref credentialsParameter.CredentialsProperties, credentialsParameter.BaseItem, ref text);
+					// failed, with an optional detail in resolveDetail.
+					string resolveResult = PlugInAccessor.ResolveCredExternal(ref credentialsParameter.CredentialsProperties, credentialsParameter.BaseItem, ref resolveDetail);
 					// On either failure the password prompt is forced, so the user can still
 					// connect.
-					if (string.IsNullOrEmpty(text2))
+					if (string.IsNullOrEmpty(resolveResult))
 					{
 						if (credentialsParameter.CredentialsProperties != null)
 						{
@@ -243,19 +242,19 @@ namespace CloudAdminCommon.Helper
 						}
 						MessagesAccessor.Messages.AddMessage(owner, MessageTypes.Error, Properties.Resources.ResolveExternalCred_NoPluginFound);
 					}
-					if (text2 == "?")
+					if (resolveResult == "?")
 					{
 						if (credentialsParameter.CredentialsProperties != null)
 						{
 							credentialsParameter.CredentialsProperties.AlwaysPromptForPassword = true;
 						}
-						if (string.IsNullOrEmpty(text))
+						if (string.IsNullOrEmpty(resolveDetail))
 						{
 							MessagesAccessor.Messages.AddMessage(owner, MessageTypes.Error, Properties.Resources.ResolveExternalCred_ErrorUsingPlugin);
 						}
 						else
 						{
-							MessagesAccessor.Messages.AddMessage(owner, MessageTypes.Error, Properties.Resources.ResolveExternalCred_ErrorUsingPlugin, text);
+							MessagesAccessor.Messages.AddMessage(owner, MessageTypes.Error, Properties.Resources.ResolveExternalCred_ErrorUsingPlugin, resolveDetail);
 						}
 					}
 				}
