@@ -485,12 +485,12 @@ namespace CloudAdminCommon.Helper
                                 updateProperty = true;
                             }
 
-                            bool update1 = false;
+                            bool updateRdpProgram = false;
 
-                            string changed1 = String.Empty;
-                            string changed2 = String.Empty;
-                            string changed3 = String.Empty;
-                            bool changedStartProgram = false;
+                            string rdpProgramXml = String.Empty;
+                            string storedRdpExecutablePath = String.Empty;
+                            string storedRdpStartFolder = String.Empty;
+                            bool storedRdpStartProgram = false;
 
                             ConnectionParameter cpRdp = null;
 
@@ -499,10 +499,10 @@ namespace CloudAdminCommon.Helper
                                 try
                                 {
                                     cpRdp = StandardItemHelper.GetConnection(id, false);
-                                    changed2 = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpExecutablePath");
-                                    changed3 = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpStartFolder");
-                                    string pChangedStartProgram = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpStartProgram");
-                                    changedStartProgram = !String.IsNullOrEmpty(pChangedStartProgram) && Convert.ToBoolean(pChangedStartProgram);
+                                    storedRdpExecutablePath = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpExecutablePath");
+                                    storedRdpStartFolder = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpStartFolder");
+                                    string storedRdpStartProgramText = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpStartProgram");
+                                    storedRdpStartProgram = !String.IsNullOrEmpty(storedRdpStartProgramText) && Convert.ToBoolean(storedRdpStartProgramText);
                                 }
                                 catch (Exception ex)
                                 {
@@ -514,12 +514,12 @@ namespace CloudAdminCommon.Helper
                             {
                                 try
                                 {
-                                    if (changed2 != syncObject.RdpExecutablePath && cpRdp != null)
+                                    if (storedRdpExecutablePath != syncObject.RdpExecutablePath && cpRdp != null)
                                     {
-                                        update1 = true;
+                                        updateRdpProgram = true;
                                         if (cpRdp != null)
                                         {
-                                            changed1 = PlugInAccessor.SetParameterValue(cpRdp.Properties, connectionProperties.Protocol, "RdpExecutablePath", syncObject.RdpExecutablePath);
+                                            rdpProgramXml = PlugInAccessor.SetParameterValue(cpRdp.Properties, connectionProperties.Protocol, "RdpExecutablePath", syncObject.RdpExecutablePath);
                                         }
                                     }
                                 }
@@ -533,12 +533,12 @@ namespace CloudAdminCommon.Helper
                             {
                                 try
                                 {
-                                    if (changedStartProgram != syncObject.RdpStartProgram && cpRdp != null)
+                                    if (storedRdpStartProgram != syncObject.RdpStartProgram && cpRdp != null)
                                     {
-                                        update1 = true;
+                                        updateRdpProgram = true;
                                         if (cpRdp != null)
                                         {
-                                            changed1 = PlugInAccessor.SetParameterValue(cpRdp.Properties, connectionProperties.Protocol, "RdpStartProgram", syncObject.RdpStartProgram.ToString());
+                                            rdpProgramXml = PlugInAccessor.SetParameterValue(cpRdp.Properties, connectionProperties.Protocol, "RdpStartProgram", syncObject.RdpStartProgram.ToString());
                                         }
                                     }
                                 }
@@ -552,12 +552,12 @@ namespace CloudAdminCommon.Helper
                             {
                                 try
                                 {
-                                    if (changed3 != syncObject.RdpStartFolder && cpRdp != null)
+                                    if (storedRdpStartFolder != syncObject.RdpStartFolder && cpRdp != null)
                                     {
-                                        update1 = true;
+                                        updateRdpProgram = true;
                                         if (cpRdp != null)
                                         {
-                                            changed1 = PlugInAccessor.SetParameterValue(cpRdp.Properties, connectionProperties.Protocol, "RdpStartFolder", syncObject.RdpStartFolder);
+                                            rdpProgramXml = PlugInAccessor.SetParameterValue(cpRdp.Properties, connectionProperties.Protocol, "RdpStartFolder", syncObject.RdpStartFolder);
                                         }
                                     }
                                 }
@@ -574,13 +574,13 @@ namespace CloudAdminCommon.Helper
                                 sp.Action = String.Format(Resources.Sync_Operation_Updated, foundItem.Text);
                             }
 
-                            if (update1)
+                            if (updateRdpProgram)
                             {
                                 PropertiesItemData pid = new PropertiesItemData();
                                 pid.ItemId = id;
                                 pid.PropertiesId = NodeRolePropertyIds.RDP_Program;
                                 pid.UserId = Guid.Empty;
-                                pid.XmlData = changed1;
+                                pid.XmlData = rdpProgramXml;
                                 DataAccessor.PropertiesSet(foundItem, pid);
                             }
 
@@ -733,10 +733,10 @@ namespace CloudAdminCommon.Helper
                                 {
                                     bool update = false;
 
-                                    string changed1 = String.Empty;
-                                    string changed2 = String.Empty;
-                                    string changed3 = String.Empty;
-                                    bool changedStartProgram = false;
+                                    string rdpProgramXml = String.Empty;
+                                    string storedRdpExecutablePath = String.Empty;
+                                    string storedRdpStartFolder = String.Empty;
+                                    bool storedRdpStartProgram = false;
 
                                     ConnectionParameter cpRdp = null;
                                     if (syncColumns.RdpExecutablePath || syncColumns.RdpStartProgram || syncColumns.RdpFolderPath)
@@ -744,10 +744,10 @@ namespace CloudAdminCommon.Helper
                                         try
                                         {
                                             cpRdp = StandardItemHelper.GetConnection(id, false);
-                                            changed2 = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpExecutablePath");
-                                            changed3 = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpStartFolder");
-                                            string pChangedStartProgram = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpStartProgram");
-                                            changedStartProgram = !String.IsNullOrEmpty(pChangedStartProgram) && Convert.ToBoolean(pChangedStartProgram);
+                                            storedRdpExecutablePath = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpExecutablePath");
+                                            storedRdpStartFolder = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpStartFolder");
+                                            string storedRdpStartProgramText = PlugInAccessor.GetParameterValue(cpRdp.Properties, ConnectionProtocols.RDP, "RdpStartProgram");
+                                            storedRdpStartProgram = !String.IsNullOrEmpty(storedRdpStartProgramText) && Convert.ToBoolean(storedRdpStartProgramText);
                                         }
                                         catch (Exception ex)
                                         {
@@ -759,10 +759,10 @@ namespace CloudAdminCommon.Helper
                                     {
                                         try
                                         {
-                                            if (changed2 != syncObject.RdpExecutablePath && cpRdp != null)
+                                            if (storedRdpExecutablePath != syncObject.RdpExecutablePath && cpRdp != null)
                                             {
                                                 update = true;
-                                                changed1 = PlugInAccessor.SetParameterValue(cpRdp.Properties, properties.Protocol, "RdpExecutablePath", syncObject.RdpExecutablePath);
+                                                rdpProgramXml = PlugInAccessor.SetParameterValue(cpRdp.Properties, properties.Protocol, "RdpExecutablePath", syncObject.RdpExecutablePath);
                                             }
                                         }
                                         catch (Exception ex)
@@ -775,10 +775,10 @@ namespace CloudAdminCommon.Helper
                                     {
                                         try
                                         {
-                                            if (changedStartProgram != syncObject.RdpStartProgram && cpRdp != null)
+                                            if (storedRdpStartProgram != syncObject.RdpStartProgram && cpRdp != null)
                                             {
                                                 update = true;
-                                                changed1 = PlugInAccessor.SetParameterValue(cpRdp.Properties, properties.Protocol, "RdpStartProgram", syncObject.RdpStartProgram.ToString());
+                                                rdpProgramXml = PlugInAccessor.SetParameterValue(cpRdp.Properties, properties.Protocol, "RdpStartProgram", syncObject.RdpStartProgram.ToString());
                                             }
                                         }
                                         catch (Exception ex)
@@ -791,10 +791,10 @@ namespace CloudAdminCommon.Helper
                                     {
                                         try
                                         {
-                                            if (changed3 != syncObject.RdpStartFolder && cpRdp != null)
+                                            if (storedRdpStartFolder != syncObject.RdpStartFolder && cpRdp != null)
                                             {
                                                 update = true;
-                                                changed1 = PlugInAccessor.SetParameterValue(cpRdp.Properties, properties.Protocol, "RdpStartFolder", syncObject.RdpStartFolder);
+                                                rdpProgramXml = PlugInAccessor.SetParameterValue(cpRdp.Properties, properties.Protocol, "RdpStartFolder", syncObject.RdpStartFolder);
                                             }
                                         }
                                         catch (Exception ex)
@@ -809,7 +809,7 @@ namespace CloudAdminCommon.Helper
                                         pid.ItemId = id;
                                         pid.PropertiesId = NodeRolePropertyIds.RDP_Program;
                                         pid.UserId = Guid.Empty;
-                                        pid.XmlData = changed1;
+                                        pid.XmlData = rdpProgramXml;
                                         DataAccessor.PropertiesSet(item, pid);
                                     }
                                 }
