@@ -352,7 +352,7 @@ namespace CloudAdminCommon
 				PropertyDataObject = new FavoritesSettings(),
 				NodeRoleId = BaseIds.NodeRoleIds.UserSettings,
 				ShowAlways = true,
-				HelpTopicId = 8958
+				HelpTopicId = Helper.HelpTopicIds.FAVORITES_OPTIONS
 			};
 			rp.Add(x);
 
