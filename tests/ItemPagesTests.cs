@@ -128,6 +128,10 @@ namespace CloudAdminCommon.Tests
                 combo.SelectedIndex = combo.Properties.Items.Cast<KeyValueIntString>().ToList().FindIndex(i => i.Key == (int)DoubleClickAction.ConnectDynamicPort);
             });
             Assert.Equal(DoubleClickAction.ConnectDynamicPort, saved.DoubleClickAction);
+            using (var unloaded = new FolderConnection())
+            {
+                Assert.Equal(DoubleClickAction.Default, ((FolderConnectionProperties)unloaded.Properties).DoubleClickAction);
+            }
         }
 
         [Fact]

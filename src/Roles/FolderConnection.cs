@@ -31,6 +31,7 @@ namespace CloudAdminCommon.Roles
             comboBoxEditConnectField.Properties.Items.Clear();
             comboBoxEditConnectField.Properties.Items.Add(new KeyValueIntString((int)ConnectFields.Destination, Resources.Folder_ConnectField_Destination));
             comboBoxEditConnectField.Properties.Items.Add(new KeyValueIntString((int)ConnectFields.IP, Resources.Folder_ConnectField_IP));
+            comboBoxEditConnectField.SelectedIndex = 0;
 
             imageComboBoxEditProtocol.Properties.AccessibleName = Resources.BaseConnection_Protocol.Replace("&", string.Empty);
             Helper.ProtocolsHelper.SetProtocolsImageComboBoxItems(imageComboBoxEditProtocol, true);
@@ -45,6 +46,7 @@ namespace CloudAdminCommon.Roles
             comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.ConnectNone, Resources.ConnectionSettings_ConnectAction_None));
             comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.ConnectMultipleOptions, Resources.ConnectionSettings_ConnectAction_MultipleOptions));
             comboBoxEditDoubleClick.Properties.Items.Add(new KeyValueIntString((int)DoubleClickAction.ConnectDynamicPort, Resources.ConnectionSettings_ConnectAction_DynamicPort));
+            comboBoxEditDoubleClick.SelectedIndex = 0;
 
             RegisterFocusLostHandlers(Controls);
         }
